@@ -1,0 +1,170 @@
+using System.Data.SQLite;
+using Dapper;
+using System.Collections.ObjectModel;
+using System.Windows.Media;
+using System.Windows;
+using System.Windows.Controls;
+using System.Security;
+using Microsoft.Win32;
+using System.IO.Compression;
+using Syncfusion.UI.Xaml.Grid.Helpers;
+using Syncfusion.UI.Xaml.Grid;
+
+namespace scoreboard_2019
+{
+    public partial class TotalVariables : Notifier
+    {
+        /// <summary>
+        /// Builds the hover tooltip for one batter row: logo, name and position, season year, and a
+        /// three-row stats table. Returns null when there is nothing to show, so callers must
+        /// handle a null tooltip.
+        /// </summary>
+        public UIElement ReturnBatterToolTip(SfDataGrid visitorOrHome, int recordIndex, BattingLineItem gridLineItem, int teamNum)
+        {
+            // An empty abbreviation skips the lookup and returns null.
+            if (gridLineItem.Abbreviation != "")
+            {
+                // The player is looked up by the row's abbreviation within the team at
+                // TempTeams[teamNum], so teamNum must be a valid index into TempTeams.
+                SeasonClass.Player batter = Statistics.ReturnPlayer(gridLineItem.Abbreviation, TempTeams[teamNum].Abbr);
+                SeasonClass.Team battingTeam = Statistics.ReturnTeam(TempTeams[teamNum].Abbr);
+
+                // If either the player or the team lookup misses, no tooltip is built and null is
+                // returned.
+                if (batter != null && battingTeam != null)
+                {
+                    //set duration time of tooltip
+                    ToolTipService.SetShowDuration(visitorOrHome, 2000);
+
+                    TextBlock tbx1 = new TextBlock();
+
+                    //create grid
+                    SfDataGrid grid = new SfDataGrid();
+                    // Games played is wins plus losses, so a team with no decided games passes
+                    // zero to the stats models.
+                    int statsGames = battingTeam.Wins + battingTeam.Losses;
+                    // BS is built without the year argument and AS with the year and a true flag.
+                    // Which rows these become is set by the models, not here.
+                    BatterToolTipDataModel BS = new BatterToolTipDataModel(statsGames, batter);
+                    BatterToolTipDataModel AS = new BatterToolTipDataModel(statsGames, Statistics.Year, batter, true);
+                    Collection<BatterToolTipDataModel> bcd = new Collection<BatterToolTipDataModel>();
+                    // Row order in the table is fixed by the Add order: the "Actual" row first,
+                    // then AS, then BS.
+                    bcd.Add(new BatterToolTipDataModel("Actual", Statistics.Year, batter));
+                    bcd.Add(AS);
+                    bcd.Add(BS);
+
+                    grid.ItemsSource = bcd;
+                    // Columns are declared by hand below. Each MappingName must match a property
+                    // name on BatterToolTipDataModel, or that column shows blank.
+                    grid.AutoGenerateColumns = false;
+                    grid.GridLinesVisibility = GridLinesVisibility.Both;
+                    grid.HeaderLinesVisibility = GridLinesVisibility.Both;
+                    grid.BorderBrush = Brushes.Transparent;
+                    
+                    //create border
+                    Border border = new Border();
+                    border.BorderBrush = Brushes.Gray;
+                    border.Background = Brushes.Blue;
+                    border.BorderThickness = new Thickness(1, 1, 2, 2);
+                    border.Margin = new Thickness(8, 8, 8, 8);
+
+                    // This lookup goes through the main window's resources. If "toolTipGridStyle"
+                    // is not defined there, FindResource throws instead of returning null.
+                    grid.HeaderStyle = (Application.Current.MainWindow.FindResource("toolTipGridStyle") as Style);
+                    grid.FontSize = 12;
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "PlayerName", HeaderText = "" });
+                    // Most stat columns use SizeToHeader so the table stays narrow. HR, W, K, SB
+                    // and E use Auto and size to their content instead.
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "AVG", HeaderText = "AVG", ColumnSizer = GridLengthUnitType.SizeToHeader, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "OBP", HeaderText = "OBP", ColumnSizer = GridLengthUnitType.SizeToHeader, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "AtBats", HeaderText = "AB", ColumnSizer = GridLengthUnitType.SizeToHeader, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "Runs", HeaderText = "R", ColumnSizer = GridLengthUnitType.SizeToHeader, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "Hits", HeaderText = "H", ColumnSizer = GridLengthUnitType.SizeToHeader, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "Doubles", HeaderText = "2", ColumnSizer = GridLengthUnitType.SizeToHeader, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "Triples", HeaderText = "3", ColumnSizer = GridLengthUnitType.SizeToHeader, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "HomeRuns", HeaderText = "HR", ColumnSizer = GridLengthUnitType.Auto, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "RBIS", HeaderText = "RBIs", ColumnSizer = GridLengthUnitType.SizeToHeader, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "Walks", HeaderText = "W", ColumnSizer = GridLengthUnitType.Auto, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "StrikeOuts", HeaderText = "K", ColumnSizer = GridLengthUnitType.Auto, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "SBS", HeaderText = "SB", ColumnSizer = GridLengthUnitType.Auto, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    grid.Columns.Add(new GridTextColumn() { MappingName = "Errors", HeaderText = "E", ColumnSizer = GridLengthUnitType.Auto, HorizontalHeaderContentAlignment = HorizontalAlignment.Center, TextAlignment = TextAlignment.Center });
+                    
+
+                    //create stack panelt
+                    StackPanel sp = new StackPanel();
+                    // The logo and the name sit side by side in a horizontal WrapPanel. The year
+                    // is placed separately so it can align right.
+                    WrapPanel wrpnl = new WrapPanel();
+                    wrpnl.Orientation = Orientation.Horizontal;
+                    wrpnl.Margin = new Thickness(5, 5, 0, 0);
+                    
+
+                    //create grid
+                    Grid titleGrid = new Grid();
+
+                    //create border
+                    Border border2 = new Border();
+                    border2.BorderBrush = Brushes.Blue;
+                    border2.BorderThickness = new Thickness(0, 0, 0, 1);
+                    border2.Margin = new Thickness(0, 5, 0, 7);
+
+                    tbx1.Text = batter.FirstName + " " + batter.LastName + ", " + batter.Position;
+                    tbx1.Margin = new Thickness(5, 0, 0, 0);
+                    tbx1.FontWeight = FontWeights.Bold;
+                    tbx1.FontSize = 16;
+                    tbx1.VerticalAlignment = VerticalAlignment.Center;
+                    TextBlock tb2 = new TextBlock();
+                    tb2.Text = Statistics.Year + "" + "";
+                    tb2.Margin = new Thickness(0, 0, 5, 0);
+                    tb2.FontWeight = FontWeights.Bold;
+                    tb2.FontSize = 16;
+                    tb2.VerticalAlignment = VerticalAlignment.Center;
+                    tb2.HorizontalAlignment = HorizontalAlignment.Right;
+
+                    Image myimage = new Image();
+                    // The logo file is chosen by team abbreviation and season year under
+                    // DataPath's Images folder. A null result means no file was found.
+                    string imagePath = Helper.FindImageFile(DataPath + "/Images/", TempTeams[teamNum].Abbr, Statistics.Year);
+                    if (imagePath != null)
+                    {
+                        // ImageSourceConverter turns the path string into an image source. Max
+                        // sizes keep the logo at no more than 35 by 35, and high-quality scaling
+                        // keeps the downscaled logo smooth.
+                        myimage.Source = new ImageSourceConverter().ConvertFromString(imagePath) as ImageSource;
+                        myimage.MaxWidth = 35;
+                        myimage.MaxHeight = 35;
+                        System.Windows.Media.RenderOptions.SetBitmapScalingMode(myimage, BitmapScalingMode.HighQuality);
+                        
+                    }
+                    else
+                    {
+                        // With no logo, the Image is still added with no source, so the name keeps
+                        // its place in the panel.
+                        myimage.Source = null;
+                    }
+
+                    
+                    wrpnl.Children.Add(myimage);
+                    wrpnl.Children.Add(tbx1);
+
+                    // Both children go into the same single-cell Grid and overlap. The year's
+                    // right alignment keeps it at the far edge, apart from the left-aligned logo
+                    // and name.
+                    titleGrid.Children.Add(wrpnl);
+                    titleGrid.Children.Add(tb2);
+                    sp.Children.Add(titleGrid);
+                    sp.Children.Add(border2);
+                    sp.Children.Add(grid);
+                    // The white panel sits inside the blue-backed border. The blue only shows
+                    // through where the border and the panel don't overlap.
+                    sp.Background = Brushes.White;
+                    border.Child = sp;
+                    return border;
+                }
+            }
+
+            return null;
+        }
+    }
+}

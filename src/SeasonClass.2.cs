@@ -28,7 +28,7 @@ namespace scoreboard_2019
                 {
                     Console.WriteLine("Found and using " + filename);
                     var data = File.ReadAllLines(filename);
-                    bool yes = ReadRetroData(data,Year);
+                    bool yes = ReadRetroLine(data);
                     if (!yes)
                     {
                         return false;
@@ -38,7 +38,7 @@ namespace scoreboard_2019
                 {
                     Console.WriteLine("Found and using " + filename2);
                     var data = File.ReadAllLines(filename2);
-                    bool yes = ReadRetroData(data, Year);
+                    bool yes = ReadRetroLine(data);
                     if (!yes)
                     {
                         return false;
@@ -62,14 +62,14 @@ namespace scoreboard_2019
                 Console.WriteLine("Found and using " + filename3);
 
                 var data = File.ReadAllLines(filename3);
-                ReadRetroData(data, Year);
+                ReadRetroLine(data);
             }
 
             if (File.Exists(filename4))
             {
                 Console.WriteLine("Found and using " + filename4);
                 var data = File.ReadAllLines(filename4);
-                ReadRetroData(data, Year);
+                ReadRetroLine(data);
             }
             
             foreach (Team team in Teams)

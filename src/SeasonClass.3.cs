@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Syncfusion.UI.Xaml.Grid;
-using Syncfusion.UI.Xaml.Charts;
-using Syncfusion.UI.Xaml.CellGrid;
 using System.Data;
 using System.Data.SQLite;
 using Dapper;
@@ -61,7 +58,7 @@ namespace scoreboard_2019
                     {
                         // Qualification threshold is 2.7 at-bats per team game, so after 40 team
                         // games a player needs at least 108 ABs (40 * 2.7) to be ranked.
-                        if (P.ABs >= SeasonClass.ReturnTeam(P.Team).TeamGames * 2.7)
+                        if (P.ABs >= ReturnTeam(P.Team).TeamGames * 2.7)
                         {
                             Output.Add(P);
                         }
@@ -85,7 +82,7 @@ namespace scoreboard_2019
                     {
                         // Same 2.7 at-bats per team game cutoff as the batting-average list, so
                         // slugging ranks only the same qualified players.
-                        if (P.ABs >= SeasonClass.ReturnTeam(P.Team).TeamGames * 2.7)
+                        if (P.ABs >= ReturnTeam(P.Team).TeamGames * 2.7)
                         {
                             Output.Add(P);
                         }

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Windows;
 using System.IO;
 using System.Windows.Controls;
-using Syncfusion.Licensing;
 using System.Xml.Serialization;
 using System.Collections;
-using Syncfusion.Windows.Shared;
 
 namespace scoreboard_2019
 {

@@ -4,9 +4,7 @@ using System.Linq;
 using scoreboard_2019.DataAccess;
 
 namespace scoreboard_2019 {
-    public class TotalVariables: Notifier {
-
-        public SeasonClass Statistics { get; set; }
+    public partial class TotalVariables: Notifier {
 
 
         //********** Return Player of the Week ***********

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Security;
 using Microsoft.Win32;
 using System.IO.Compression;
-using Syncfusion.UI.Xaml.Grid.Helpers;
 using Syncfusion.UI.Xaml.Grid;
 
 namespace scoreboard_2019

@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using scoreboard_2019;
-using WeightedRandomizer;
 using static scoreboard_2019.Helper;
 using System.Windows.Media;
 using Buffer = System.Buffer;
@@ -11,7 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Effects;
 using System.Collections.Generic;
 using static scoreboard_2019.TotalVariables.StandingsOverTimeEntry;
-using static scoreboard_2019.SeasonClass.TransactionEntry;
 
 namespace scoreboard_2019
 {

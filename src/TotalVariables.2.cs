@@ -1,5 +1,4 @@
 using Dapper;
-using Syncfusion.SfSkinManager;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -1254,11 +1253,11 @@ namespace scoreboard_2019
                                             PlayerPoints = 0;
                                             if (HomeTeam.League == "AL")
                                             {
-                                                LeaderInfo = Statistics.Leaders((int)ArrayOf.Players, (int)PlayerSortOrder.RelieverofTheYearLeaders, (int)Leagues.AmericanLeague);
+                                                LeaderInfo = Statistics.Leaders((int)ArrayOf.Players, (int)PlayerSortOrder.RelieverofTheYearLeaders, (int)global::scoreboard_2019.Leagues.AmericanLeague);
                                             }
                                             else
                                             {
-                                                LeaderInfo = Statistics.Leaders((int)ArrayOf.Players, (int)PlayerSortOrder.RelieverofTheYearLeaders, (int)Leagues.NationalLeague);
+                                                LeaderInfo = Statistics.Leaders((int)ArrayOf.Players, (int)PlayerSortOrder.RelieverofTheYearLeaders, (int)global::scoreboard_2019.Leagues.NationalLeague);
                                             }
 
                                             if (LeaderInfo != null)

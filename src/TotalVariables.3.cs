@@ -6,11 +6,7 @@ using System.Windows.Markup;
 
 namespace scoreboard_2019
 {
-    public class TotalVariables : Notifier {
-        public ObservableCollection<TeamItem> TempTeams { get; set; }
-        public SeasonClass Statistics { get; set; }
-        public string CurrentSeason { get; set; }
-        public string FirstRecapString { get; set; }
+    public partial class TotalVariables : Notifier {
 
         /// <summary>
         /// Builds the decision label for one pitcher of team WhichTeam (0 or 1), such as "Name, W.

@@ -1,4 +1,3 @@
-using Syncfusion.UI.Xaml.Chart;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -9,11 +8,8 @@ using System.Windows.Forms;
 
 namespace scoreboard_2019
 {
-    public class TotalVariables : Notifier
+    public partial class TotalVariables : Notifier
     {
-        public string DataPath { get; set; }
-
-        public SeasonClass Statistics { get; set; }
 
         /// <summary>
         /// Builds the mini box scores for one league on one date as a single string. With HTML it

@@ -8,11 +8,8 @@ using System.Windows.Controls;
 
 namespace scoreboard_2019
 {
-    public class TotalVariables : Notifier
+    public partial class TotalVariables : Notifier
     {
-        public ObservableCollection<TeamItem> TempTeams { get; set; }
-        public SeasonClass Statistics { get; set; }
-        public string CurrentSeason { get; set; }
         /// <summary>
         /// Score is four per inning minus three per run; 6 innings and 2 runs gives 24 - 6 = 18.
         /// </summary>

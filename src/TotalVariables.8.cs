@@ -87,7 +87,7 @@ namespace scoreboard_2019
 
                 if (Statistics.Games[Statistics.CurrentGame].parkID != null)
                 {
-                    (parkName, parkNickname) = Helper.ReturnPark(Statistics.Games[Statistics.CurrentGame].parkID, Int32.Parse(TotalVariables.CurrentSeason));
+                    (parkName, parkNickname) = Helper.ReturnPark(Statistics.Games[Statistics.CurrentGame].parkID, Int32.Parse(CurrentSeason));
                 }
             }
             else
@@ -107,29 +107,29 @@ namespace scoreboard_2019
             {
                 // The DecisiveInning value for this team is compared with 9 below, so only hits in
                 // the ninth inning or later can lock in the go-ahead hit.
-                int decisiveInning = DecisiveInning(TotalVariables.TempTeams[index], TotalVariables.TempTeams[1 - index]);
+                int decisiveInning = DecisiveInning(TempTeams[index], TempTeams[1 - index]);
 
                 if (!isGameTyingOrGoAheadRun)
                 {
-                    for (int h = 0; h < TotalVariables.TempTeams[index].HitterEventsList.Count(); h++)
+                    for (int h = 0; h < TempTeams[index].HitterEventsList.Count(); h++)
                     {
                         // Uses >= rather than >, so when two events tie, the later one wins. This
                         // holds across both teams, because the home team (index 1) is scanned
                         // second.
-                        if (TotalVariables.TempTeams[index].HitterEventsList[h].ExpectancyChange >= TheBestHittingEvent.ExpectancyChange)
+                        if (TempTeams[index].HitterEventsList[h].ExpectancyChange >= TheBestHittingEvent.ExpectancyChange)
                         {
-                            TheBestHittingEvent = TotalVariables.TempTeams[index].HitterEventsList[h];
-                            StatLineTeam = TotalVariables.TempTeams[index].Abbr;
+                            TheBestHittingEvent = TempTeams[index].HitterEventsList[h];
+                            StatLineTeam = TempTeams[index].Abbr;
                         }
                         // Only the team that finished ahead is checked. The first event in its
                         // decisive inning overrides the best-expectancy pick, and the break stops
                         // the scan at that event.
-                        if (TotalVariables.TempTeams[index].TotalRuns > TotalVariables.TempTeams[1 - index].TotalRuns && decisiveInning >= 9)
+                        if (TempTeams[index].TotalRuns > TempTeams[1 - index].TotalRuns && decisiveInning >= 9)
                         {
-                            if (TotalVariables.TempTeams[index].HitterEventsList[h].Inning == decisiveInning)
+                            if (TempTeams[index].HitterEventsList[h].Inning == decisiveInning)
                             {
-                                TheBestHittingEvent = TotalVariables.TempTeams[index].HitterEventsList[h];
-                                StatLineTeam = TotalVariables.TempTeams[index].Abbr;
+                                TheBestHittingEvent = TempTeams[index].HitterEventsList[h];
+                                StatLineTeam = TempTeams[index].Abbr;
                                 isGameTyingOrGoAheadRun = true;
                                 break;
                             }
@@ -156,20 +156,20 @@ namespace scoreboard_2019
 
             for (index = 0; index < 2; index++)
             {
-                if (TotalVariables.TempTeams[index].Hitters.Count() > 0)
+                if (TempTeams[index].Hitters.Count() > 0)
                 {
-                    for (int h = 0; h < TotalVariables.TempTeams[index].Hitters.Count(); h++)
+                    for (int h = 0; h < TempTeams[index].Hitters.Count(); h++)
                     {
                         // The strictly-greater test means the first hitter with the highest score
                         // is kept on ties. It also means a game where every score is 0 leaves
                         // TheBestHitter null.
-                        int BestHitterStat = DetermineBestHitter(TotalVariables.TempTeams[index].Hitters[h]);
+                        int BestHitterStat = DetermineBestHitter(TempTeams[index].Hitters[h]);
 
                         if (BestHitterStat > TheBestHitterStat)
                         {
-                            TheBestHitter = TotalVariables.TempTeams[index].Hitters[h];
+                            TheBestHitter = TempTeams[index].Hitters[h];
                             TheBestHitterStat = BestHitterStat;
-                            TheBestHitterTeam = TotalVariables.TempTeams[index];
+                            TheBestHitterTeam = TempTeams[index];
                         }
                     }
                 }
@@ -182,14 +182,14 @@ namespace scoreboard_2019
 
             // Only the first entry in PitchingList, taken as the starter, is rated. A team with no
             // pitching entries keeps a rating of 0.
-            if (TotalVariables.TempTeams[0].PitchingList.Count() > 0)
+            if (TempTeams[0].PitchingList.Count() > 0)
             {
-                VisitorStarteriEffective = DeterminePitcherEffectiveness(TotalVariables.TempTeams[0].PitchingList[0]);
+                VisitorStarteriEffective = DeterminePitcherEffectiveness(TempTeams[0].PitchingList[0]);
             }
 
-            if (TotalVariables.TempTeams[1].PitchingList.Count() > 0)
+            if (TempTeams[1].PitchingList.Count() > 0)
             {
-                HomeStarteriEffective = DeterminePitcherEffectiveness(TotalVariables.TempTeams[1].PitchingList[0]);
+                HomeStarteriEffective = DeterminePitcherEffectiveness(TempTeams[1].PitchingList[0]);
             }
 
             WinningTeamSeasonStats = null;
@@ -203,15 +203,15 @@ namespace scoreboard_2019
             j5 = "";
 
             // A tie goes to the else branch and makes the home team the winner.
-            if (TotalVariables.TempTeams[0].TotalRuns > TotalVariables.TempTeams[1].TotalRuns)
+            if (TempTeams[0].TotalRuns > TempTeams[1].TotalRuns)
             {
-                TheWinningTeam = TotalVariables.TempTeams[0];
-                TheLosingTeam = TotalVariables.TempTeams[1];
+                TheWinningTeam = TempTeams[0];
+                TheLosingTeam = TempTeams[1];
             }
             else
             {
-                TheWinningTeam = TotalVariables.TempTeams[1];
-                TheLosingTeam = TotalVariables.TempTeams[0];
+                TheWinningTeam = TempTeams[1];
+                TheLosingTeam = TempTeams[0];
             }
 
             if (TheWinningTeam != null)
@@ -278,7 +278,7 @@ namespace scoreboard_2019
                                 " precipitated a "+ Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),false,true)+" clubhouse celebration "
                             });
                     }
-                    else if (TheWinningTeam == TotalVariables.TempTeams[1])
+                    else if (TheWinningTeam == TempTeams[1])
                     {
                         string parkName2;
                         // Strips the leading "The " so that "The Stadium" reads "Stadium
@@ -489,9 +489,9 @@ namespace scoreboard_2019
                     {
                         // When the winning starter also rated at least 20, the starter and the
                         // hitter share one sentence.
-                        if (VisitorStarteriEffective >= 20 && TheWinningTeam == TotalVariables.TempTeams[0])
+                        if (VisitorStarteriEffective >= 20 && TheWinningTeam == TempTeams[0])
                         {
-                            j = this.ReturnStartingPitcherPhrase(TotalVariables.TempTeams[0], TotalVariables.TempTeams[1]);
+                            j = this.ReturnStartingPitcherPhrase(TempTeams[0], TempTeams[1]);
                             j2 = " and "+Helper.ReturnRandomString(new string[]{"",BestHitterPlayer.Position +" "}) + BestHitterPlayer.FirstName + " "
                                 + BestHitterPlayer.LastName + Helper.ReturnRandomString(new string[]{
                                     " had"," belted"," contributed"," starred at the plate for "," swung a big bat for "+Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),false,false)+" with"," led the way with"," whacked"," smacked"," was the offensive star contributing "," smashed "," bashed "," provided the offense with"," led the offense with"," hammered"," provided the offensive fireworks with"," led the "+ Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),true,false) + " offense with"}) + ReturnBestHitterPhrase(TheBestHitter, 1);
@@ -500,9 +500,9 @@ namespace scoreboard_2019
 
                             PlayersAlreadyGivenPlaugue.Add(BestHitterPlayer.Abbreviation);
                         }
-                        else if (HomeStarteriEffective >= 20 && TheWinningTeam == TotalVariables.TempTeams[1])
+                        else if (HomeStarteriEffective >= 20 && TheWinningTeam == TempTeams[1])
                         {
-                            j = this.ReturnStartingPitcherPhrase(TotalVariables.TempTeams[1], TotalVariables.TempTeams[0]);
+                            j = this.ReturnStartingPitcherPhrase(TempTeams[1], TempTeams[0]);
                             j2 = " and "+Helper.ReturnRandomString(new string[]{"",BestHitterPlayer.Position +" "}) + BestHitterPlayer.FirstName + " "
                                 + BestHitterPlayer.LastName + Helper.ReturnRandomString(new string[]{
                                     " had"," belted"," contributed"," starred at the plate for "+Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),false,false)+" with"," led the way with"," whacked"," smacked"," provided the offense with"})
@@ -522,11 +522,11 @@ namespace scoreboard_2019
                         }
                     }
                 }
-                else if ((VisitorStarteriEffective >= 20 && TheWinningTeam == TotalVariables.TempTeams[0]) || (HomeStarteriEffective >= 20 && TheWinningTeam == TotalVariables.TempTeams[1]))
+                else if ((VisitorStarteriEffective >= 20 && TheWinningTeam == TempTeams[0]) || (HomeStarteriEffective >= 20 && TheWinningTeam == TempTeams[1]))
                 {
-                    if (TheWinningTeam == TotalVariables.TempTeams[0])
+                    if (TheWinningTeam == TempTeams[0])
                     {
-                        j = this.ReturnStartingPitcherPhrase(TotalVariables.TempTeams[0], TotalVariables.TempTeams[1]);
+                        j = this.ReturnStartingPitcherPhrase(TempTeams[0], TempTeams[1]);
                         if (j4.Length > 0)
                         {
                             j4 = j4 + " and " + j;
@@ -538,7 +538,7 @@ namespace scoreboard_2019
                     }
                     else
                     {
-                        j = this.ReturnStartingPitcherPhrase(TotalVariables.TempTeams[1], TotalVariables.TempTeams[0]);
+                        j = this.ReturnStartingPitcherPhrase(TempTeams[1], TempTeams[0]);
                         if (j4.Length > 0)
                         {
                             j4 = j4 + " and " + j;
@@ -704,12 +704,12 @@ namespace scoreboard_2019
             largestLead = 0;
             // The loop runs over the home team's entry count, so both teams' Pitchers lists must
             // have at least that many entries.
-            for (int i = 0; i < TotalVariables.TempTeams[1].Pitchers.Count(); i++)
+            for (int i = 0; i < TempTeams[1].Pitchers.Count(); i++)
             {
                 // The visitor bats first. When the home team wins, the loser's (visitor's) runs
                 // are added before the winner's in each inning, and the reverse when the visitor
                 // wins.
-                if (TheWinningTeam.Abbr == TotalVariables.TempTeams[1].Abbr)
+                if (TheWinningTeam.Abbr == TempTeams[1].Abbr)
                 {
                     loserRuns = loserRuns + TheWinningTeam.Pitchers[i].Runs;
                 }
@@ -744,7 +744,7 @@ namespace scoreboard_2019
                     }
                 }
 
-                if (TheWinningTeam.Abbr == TotalVariables.TempTeams[1].Abbr)
+                if (TheWinningTeam.Abbr == TempTeams[1].Abbr)
                 {
                     winnerRuns = winnerRuns + TheLosingTeam.Pitchers[i].Runs;
                 }
@@ -799,7 +799,7 @@ namespace scoreboard_2019
                     if (g < 3)
                     {
                         myStr = Helper.ReturnRandomString(new string[]{
-                            Helper.ReturnTeamString(TotalVariables.TempTeams[1],StringHelper.ReturnTeamStringState(TotalVariables.TempTeams[1].Abbr),true,true)
+                            Helper.ReturnTeamString(TempTeams[1],StringHelper.ReturnTeamStringState(TempTeams[1].Abbr),true,true)
                             +Helper.ReturnRandomString(new string[]{" fans barely had time to take their seats before "," fans had barely taken their seats before "," fans had barely settled in their seats before "}),
                             "This game was over early as ",
                             "It was almost over before it began as ",
@@ -918,7 +918,7 @@ namespace scoreboard_2019
                 string Abbreviation = ThePivotHittingEvent.Abbreviation;
                 PivotPlayer = Statistics.ReturnPlayer(Abbreviation, TheWinningTeam.Abbr);
 
-                if (TheWinningTeam == TotalVariables.TempTeams[0] && PivotPlayer != null)
+                if (TheWinningTeam == TempTeams[0] && PivotPlayer != null)
                 {
                     j = Helper.ReturnRandomString(new string[]{
                         Helper.ReturnRandomString(new string[]{
@@ -1151,22 +1151,22 @@ namespace scoreboard_2019
                 string j2e = "";
                 // The home-team string is built with the winner's abbreviation state, not the home
                 // team's.
-                j2a = Helper.ReturnTeamString(TotalVariables.TempTeams[1],StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),true,true) +Helper.ReturnRandomString(new string[] {" fans were treated to "," fans were lucky to see "," fans were treated to "," fans witnessed "," got their money's worth and saw "})
+                j2a = Helper.ReturnTeamString(TempTeams[1],StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),true,true) +Helper.ReturnRandomString(new string[] {" fans were treated to "," fans were lucky to see "," fans were treated to "," fans witnessed "," got their money's worth and saw "})
                     +Helper.ReturnRandomString(new string[] {"a good, old-fashioned pitcher's duel between ", " dominating pitching by ", "a fine pitching peformance by "," peak pitching performances by both "," outstanding pitching by both "})
                     +TheWinningTeam.PitchingList[0].Name+" and "+TheLosingTeam.PitchingList[0].Name+".";
 
-                j2b = Helper.ReturnTeamString(TotalVariables.TempTeams[1],StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),true,true) +Helper.ReturnRandomString(new string[] {" fans witnessed "," fans watched "," partisans witnessed "," fans got to see "})
+                j2b = Helper.ReturnTeamString(TempTeams[1],StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),true,true) +Helper.ReturnRandomString(new string[] {" fans witnessed "," fans watched "," partisans witnessed "," fans got to see "})
                     +Helper.ReturnRandomString(new string[] {"dominating pitching","some filthy pitching","two quality performances"})+Helper.ReturnRandomString(new string[] {" as both starters combined to give up"," as today's starters combined to allow"," as today's starters limited their opponents to "})
                     +Helper.ReturnRandomString(new string[] {" only "," ", " just "})+Helper.ReturnSingularOrPlural(TheWinningTeam.PitchingList[0].RunsAllowed+TheLosingTeam.PitchingList[0].RunsAllowed, "run")+Helper.ReturnRandomString(new string[] {" on the day."," in the game."});
 
-                j2c = Helper.ReturnTeamString(TotalVariables.TempTeams[1],StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),true,true)+" fans were treated "+Helper.ReturnRandomString(new string[] {"to a fine pitching performance as both starters ","to a low-scoring game where the starters "})
+                j2c = Helper.ReturnTeamString(TempTeams[1],StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),true,true)+" fans were treated "+Helper.ReturnRandomString(new string[] {"to a fine pitching performance as both starters ","to a low-scoring game where the starters "})
                     +Helper.ReturnRandomString(new string[] { "pitched well", "dominated","were in complete control","were in a groove","carved up opposing batters"})+".";
 
                 j2d = Helper.ReturnRandomString(new string[] {
                     "Today's game was a real barn burner as ",
                     "Today's game was a tight one as ",
                     "A very tense game today as "
-                })+Helper.ReturnTeamString(TotalVariables.TempTeams[1],StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),true,false)
+                })+Helper.ReturnTeamString(TempTeams[1],StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),true,false)
                     +Helper.ReturnRandomString(new string[] {" fans witnessed "," fans watched "," fans saw "})
                     +Helper.ReturnRandomString(new string[] {" two starting pitchers in incredible form."," two starting pitchers in rare form."," two starters at the top of their game."," pitching at its finest."," outstanding pitching."
                     ,Helper.ReturnTimeOfDay(DayNight)+"'s starters combine for "+Helper.ReturnSingularOrPlural(TheWinningTeam.PitchingList[0].Innings+TheLosingTeam.PitchingList[0].Innings,"inning")
@@ -1927,7 +1927,7 @@ namespace scoreboard_2019
 
                     // Only for a losing staff of 4 or more pitchers, and only when the visitor's
                     // Pitchers list has 9 or fewer entries.
-                    if (TheLosingTeam.PitchingList.Count() > 3 && TotalVariables.TempTeams[0].Pitchers.Count() <= 9)
+                    if (TheLosingTeam.PitchingList.Count() > 3 && TempTeams[0].Pitchers.Count() <= 9)
                     {
                         int bullPenTime = 0;
                         int bullPenRuns = 0;

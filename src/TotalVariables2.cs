@@ -13,7 +13,6 @@ using System.Windows.Threading;
 using static System.Environment;
 using static System.String;
 using static scoreboard_2019.BinarySerialization;
-using static scoreboard_2019.CsvSerializer<scoreboard_2019.RosterFileItem>;
 using static System.Windows.Application;
 using static System.Windows.MessageBox;
 using static scoreboard_2019.SeasonClass;

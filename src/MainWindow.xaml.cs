@@ -17,6 +17,13 @@ namespace scoreboard_2019
             DataContext = viewModel;
         }
 
+        /// <summary>
+        /// Runs once a season has been created or opened.
+        /// </summary>
+        private void SeasonReady()
+        {
+        }
+
         private void About_Click(object sender, RoutedEventArgs e)
         {
             new AboutWindow() { Owner = this }.ShowDialog();

@@ -129,9 +129,22 @@ namespace scoreboard_2019
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Drops the hitter lines that name no player or record nothing at all, so the box score
+        /// and the season totals see only the batters who took part; SaveStatistics adds back,
+        /// with their counts, the batters it later hands a walk, strikeout, run or error.
+        /// </summary>
         public static void RemoveBadBatterData(TeamItem team)
         {
-            throw new NotImplementedException();
+            for (int i = team.Hitters.Count - 1; i >= 0; i--)
+            {
+                BattingLineItem h = team.Hitters[i];
+                if (string.IsNullOrEmpty(h.Abbreviation) || (h.Hits == 0 && h.Doubles == 0 && h.Triples == 0 && h.HRs == 0 && h.RBIs == 0 && h.SBs == 0
+                    && h.batterWalks == 0 && h.batterStrikeOuts == 0 && h.batterRuns == 0 && h.batterErrors == 0))
+                {
+                    team.Hitters.RemoveAt(i);
+                }
+            }
         }
 
         public static string ReturnHitType(int hitType)
@@ -144,9 +157,47 @@ namespace scoreboard_2019
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// The team's colours for the HTML box score as "#RRGGBB": Item1 the text colour of the
+        /// team's header row, Item2 its background. Keyed by Retrosheet team code; the year is not
+        /// used, and a team not listed gets white on grey.
+        /// </summary>
         public static (string, string) ReturnTeamColor(string teamAbbr, int year)
         {
-            throw new NotImplementedException();
+            switch (teamAbbr)
+            {
+                case "ANA": return ("#FFFFFF", "#BA0021");
+                case "ARI": return ("#E3D4AD", "#A71930");
+                case "ATL": return ("#FFFFFF", "#13274F");
+                case "BAL": return ("#000000", "#DF4601");
+                case "BOS": return ("#FFFFFF", "#BD3039");
+                case "CHA": return ("#C4CED4", "#27251F");
+                case "CHN": return ("#FFFFFF", "#0E3386");
+                case "CIN": return ("#FFFFFF", "#C6011F");
+                case "CLE": return ("#FFFFFF", "#00385D");
+                case "COL": return ("#C4CED4", "#333366");
+                case "DET": return ("#FA4616", "#0C2340");
+                case "HOU": return ("#EB6E1F", "#002D62");
+                case "KCA": return ("#BD9B60", "#004687");
+                case "LAN": return ("#FFFFFF", "#005A9C");
+                case "MIA": return ("#00A3E0", "#000000");
+                case "MIL": return ("#FFC52F", "#12284B");
+                case "MIN": return ("#FFFFFF", "#002B5C");
+                case "NYA": return ("#FFFFFF", "#0C2340");
+                case "NYN": return ("#FF5910", "#002D72");
+                case "OAK": return ("#EFB21E", "#003831");
+                case "PHI": return ("#FFFFFF", "#E81828");
+                case "PIT": return ("#FDB827", "#27251F");
+                case "SDN": return ("#FFC425", "#2F241D");
+                case "SEA": return ("#C4CED4", "#0C2C56");
+                case "SFN": return ("#FD5A1E", "#27251F");
+                case "SLN": return ("#FFFFFF", "#C41E3A");
+                case "TBA": return ("#8FBCE6", "#092C5C");
+                case "TEX": return ("#FFFFFF", "#003278");
+                case "TOR": return ("#FFFFFF", "#134A8E");
+                case "WAS": return ("#FFFFFF", "#AB0003");
+                default: return ("#FFFFFF", "#444444");
+            }
         }
 
         public static string ReturnTeamNickname(string teamAbbr, string year)

@@ -1,4 +1,6 @@
 using Dapper;
+using System;
+using System.ComponentModel;
 using System.Data.SQLite;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows;
@@ -11,10 +13,34 @@ namespace scoreboard_2019
     /// </summary>
     public partial class BoxscoreWindow : Window
     {
+        private TotalVariables viewModel;
+
+        /// <summary>
+        /// The text box is bound to the view model's BoxScoreString. A WebBrowser cannot be bound,
+        /// so each new BoxScoreStringHTML is handed to the browser while the window is open.
+        /// </summary>
         public BoxscoreWindow()
         {
             InitializeComponent();
+            viewModel = (Application.Current.MainWindow as MainWindow).viewModel;
+            DataContext = viewModel;
+            viewModel.PropertyChanged += ViewModel_PropertyChanged;
         }
+
+        private void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "BoxScoreStringHTML")
+            {
+                StatBrowser.NavigateToString(viewModel.BoxScoreStringHTML);
+            }
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            viewModel.PropertyChanged -= ViewModel_PropertyChanged;
+            base.OnClosed(e);
+        }
+
         private void Button_Click(object sender, RoutedEventArgs e)
         {
             this.Close();

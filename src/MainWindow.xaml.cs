@@ -70,8 +70,7 @@ namespace scoreboard_2019
                     {
                         viewModel.SaveSeason();
                     }
-
-                    // The day's headlines are updated here, once the game is recorded.
+                    UpdateHeadlinesForNextDay();
                 }
             }
         }

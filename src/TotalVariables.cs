@@ -274,7 +274,7 @@ namespace scoreboard_2019
         public int FindInning(TeamItem Visitor, TeamItem Home)
         {
             int returnvalue = 0;
-            for (int x = 0; x <= Home.Pitchers.Count(); x++)
+            for (int x = 0; x < Home.Pitchers.Count(); x++)
             {
                 if (Visitor.Pitchers[x].Runs == null)
                 {
@@ -297,12 +297,13 @@ namespace scoreboard_2019
 
         /// <summary>
         /// Mirrors FindInning but returns who bats: 0 when neither team has runs for that inning,
-        /// and 1 when only the home line is filled.
+        /// and 1 when only the home line is filled. If every visitor inning is filled, the result
+        /// stays 0.
         /// </summary>
         public int CurrentTeamAtbat(TeamItem Visitor, TeamItem Home)
         {
             int returnvalue = 0;
-            for (int x = 0; x <= Home.Pitchers.Count(); x++)
+            for (int x = 0; x < Home.Pitchers.Count(); x++)
             {
                 if (Visitor.Pitchers[x].Runs == null)
                 {

@@ -139,9 +139,50 @@ namespace scoreboard_2019
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// The park of a Retrosheet park code as (park name, sponsored name), from a small table of
+        /// the major-league parks of recent seasons; a park without a sponsor gives its name twice.
+        /// The year is not consulted, so the sponsored name is the park's latest. An unknown code
+        /// gives the code itself for both.
+        /// </summary>
         public static (string, string) ReturnPark(string parkID, int year)
         {
-            throw new NotImplementedException();
+            switch (parkID)
+            {
+                case "ANA01": return ("Angel Stadium", "Angel Stadium of Anaheim");
+                case "ARL02": return ("Rangers Ballpark in Arlington", "Globe Life Park in Arlington");
+                case "ARL03": return ("Globe Life Field", "Globe Life Field");
+                case "ATL02": return ("Turner Field", "Turner Field");
+                case "ATL03": return ("Truist Park", "Truist Park");
+                case "BAL12": return ("Oriole Park at Camden Yards", "Oriole Park at Camden Yards");
+                case "BOS07": return ("Fenway Park", "Fenway Park");
+                case "CHI11": return ("Wrigley Field", "Wrigley Field");
+                case "CHI12": return ("Comiskey Park", "Guaranteed Rate Field");
+                case "CIN09": return ("Great American Ball Park", "Great American Ball Park");
+                case "CLE08": return ("Jacobs Field", "Progressive Field");
+                case "DEN02": return ("Coors Field", "Coors Field");
+                case "DET05": return ("Comerica Park", "Comerica Park");
+                case "HOU03": return ("Minute Maid Park", "Minute Maid Park");
+                case "KAN06": return ("Kauffman Stadium", "Kauffman Stadium");
+                case "LOS03": return ("Dodger Stadium", "Dodger Stadium");
+                case "MIA02": return ("Marlins Park", "loanDepot park");
+                case "MIL06": return ("Miller Park", "American Family Field");
+                case "MIN04": return ("Target Field", "Target Field");
+                case "NYC20": return ("Citi Field", "Citi Field");
+                case "NYC21": return ("Yankee Stadium", "Yankee Stadium");
+                case "OAK01": return ("Oakland Coliseum", "RingCentral Coliseum");
+                case "PHI13": return ("Citizens Bank Park", "Citizens Bank Park");
+                case "PHO01": return ("Bank One Ballpark", "Chase Field");
+                case "PIT08": return ("PNC Park", "PNC Park");
+                case "SAN02": return ("Petco Park", "Petco Park");
+                case "SEA03": return ("Safeco Field", "T-Mobile Park");
+                case "SFO03": return ("Pacific Bell Park", "Oracle Park");
+                case "STL10": return ("Busch Stadium", "Busch Stadium");
+                case "STP01": return ("Tropicana Field", "Tropicana Field");
+                case "TOR02": return ("SkyDome", "Rogers Centre");
+                case "WAS11": return ("Nationals Park", "Nationals Park");
+                default: return (parkID, parkID);
+            }
         }
 
         public static (string, string) ReturnTeamColor(string teamAbbr, int year)
@@ -159,14 +200,68 @@ namespace scoreboard_2019
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// "today" for a day game ("D") and "tonight" for any other value, to be followed by "'s
+        /// game"; callers upper-case it where it starts a line.
+        /// </summary>
         public static string ReturnTimeOfDay(string dayOrNight)
         {
-            throw new NotImplementedException();
+            return dayOrNight == "D" ? "today" : "tonight";
         }
 
+        /// <summary>
+        /// The home team's chance of winning (0 to 1) when the top (half 0) or the bottom (half 1)
+        /// of the inning is next and the home team leads by runDifference (negative when behind).
+        /// Each half-inning left scores 0 runs 73% of the time, 1 run 14.5%, 2 runs 6.5%, 3 runs 3%,
+        /// 4 runs 1.5% and 5 runs 1.5%; a game still tied after the last inning goes to the home team
+        /// 52% of the time. Tied at the start this gives just over .5; a lead weighs more the fewer
+        /// innings are left.
+        /// </summary>
         public static double WinState(int half, int inning, int runDifference)
         {
-            throw new NotImplementedException();
+            double[] halfInning = { .73, .145, .065, .03, .015, .015 };
+            // The bottom of the inning is always still to come; extra innings count as the ninth.
+            int lastInning = Math.Max(9, inning);
+            int visitorHalves = lastInning - inning + (half == 0 ? 1 : 0);
+            int homeHalves = lastInning - inning + 1;
+
+            double[] RunsIn(int halves)
+            {
+                double[] runs = { 1 };
+                for (int h = 0; h < halves; h++)
+                {
+                    double[] next = new double[runs.Length + halfInning.Length - 1];
+                    for (int r = 0; r < runs.Length; r++)
+                    {
+                        for (int s = 0; s < halfInning.Length; s++)
+                        {
+                            next[r + s] += runs[r] * halfInning[s];
+                        }
+                    }
+                    runs = next;
+                }
+                return runs;
+            }
+
+            double[] visitorRuns = RunsIn(visitorHalves);
+            double[] homeRuns = RunsIn(homeHalves);
+            double win = 0;
+            for (int v = 0; v < visitorRuns.Length; v++)
+            {
+                for (int h = 0; h < homeRuns.Length; h++)
+                {
+                    int lead = runDifference + h - v;
+                    if (lead > 0)
+                    {
+                        win += visitorRuns[v] * homeRuns[h];
+                    }
+                    else if (lead == 0)
+                    {
+                        win += visitorRuns[v] * homeRuns[h] * .52;
+                    }
+                }
+            }
+            return win;
         }
     }
 

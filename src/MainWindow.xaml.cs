@@ -1,4 +1,9 @@
+using System;
+using System.Linq;
 using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Threading;
+using Syncfusion.UI.Xaml.Grid;
 
 namespace scoreboard_2019
 {
@@ -14,6 +19,11 @@ namespace scoreboard_2019
         {
             InitializeComponent();
             viewModel = new TotalVariables();
+            // The game sheet always has a visitor (TempTeams[0]) and a home team (TempTeams[1]);
+            // they stay blank for an exhibition game, played with no season ("").
+            viewModel.TempTeams.Add(new TeamItem());
+            viewModel.TempTeams.Add(new TeamItem());
+            viewModel.CurrentSeason = "";
             DataContext = viewModel;
         }
 
@@ -22,11 +32,142 @@ namespace scoreboard_2019
         /// </summary>
         private void SeasonReady()
         {
+            // The ticker gives a new message every ten seconds from now on.
+            viewModel.scoreboardTimer.Enabled = true;
         }
 
         private void About_Click(object sender, RoutedEventArgs e)
         {
             new AboutWindow() { Owner = this }.ShowDialog();
+        }
+
+        /// <summary>
+        /// Sets up the season's next unplayed game (its teams and, with starters, its starting
+        /// pitchers), makes it the current game and date, and introduces it on the ticker.
+        /// </summary>
+        private void NextGame_Click(object sender, RoutedEventArgs e)
+        {
+            int game = viewModel.FillNextGame(viewModel.Statistics.StartingPitchers);
+            SeasonClass.Game nextGame = viewModel.Statistics.Games.ElementAtOrDefault(game);
+            // FillNextGame has already told the user when no game is left to play.
+            if (nextGame == null || nextGame.Completed)
+            {
+                return;
+            }
+            viewModel.Statistics.CurrentGame = game;
+            viewModel.Statistics.CurrentDate = nextGame.Date;
+            string intro = viewModel.UpdateScoreboard((int)EventName.Intro, 0);
+            if (viewModel.Statistics.StartingPitchers)
+            {
+                intro = intro + "\n" + viewModel.UpdateScoreboard((int)EventName.StartingPitching, 0);
+            }
+            viewModel.ScoreboardString = intro;
+        }
+
+        private void comboBoxVisitor_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            TeamChosen(0, comboBoxVisitor.SelectedItem as SeasonClass.Team);
+        }
+
+        private void comboBoxHome_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            TeamChosen(1, comboBoxHome.SelectedItem as SeasonClass.Team);
+        }
+
+        /// <summary>
+        /// The team chosen in a team box becomes that side of a new game, and its players are the
+        /// choices of that side's pitcher column. A box left empty (a new season's team list)
+        /// leaves the side as it is.
+        /// </summary>
+        private void TeamChosen(int side, SeasonClass.Team team)
+        {
+            if (team == null)
+            {
+                return;
+            }
+            viewModel.SetGameTeam(side, team);
+            (side == 0 ? visitorPitcherColumn : homePitcherColumn).ItemsSource = viewModel.Statistics.Players.Where(p => p.Team == team.Abbreviation).ToList();
+        }
+
+        /// <summary>
+        /// The grid puts a cell's value on its line after this event, so the line is taken up once
+        /// the edit is through.
+        /// </summary>
+        private void InningGrid_CellEditEnding(object sender, DataGridCellEditEndingEventArgs e)
+        {
+            if (e.EditAction != DataGridEditAction.Commit)
+            {
+                return;
+            }
+            int side = sender == visitorInningGrid ? 0 : 1;
+            PitchingLineItem line = (PitchingLineItem)e.Row.Item;
+            Dispatcher.BeginInvoke(new Action(() => InningLineChanged(side, line)), DispatcherPriority.Background);
+        }
+
+        /// <summary>
+        /// A pitcher new to the line (the pitcher column gives his id) gets his name on the line and
+        /// is announced on the ticker; then the opponent's runs and hits, the errors, the end of the
+        /// game and the win expectancy are brought up to date.
+        /// </summary>
+        private void InningLineChanged(int side, PitchingLineItem line)
+        {
+            TeamItem team = viewModel.TempTeams[side];
+            SeasonClass.Player pitcher = viewModel.Statistics.Players.FirstOrDefault(p => p.Abbreviation == line.Abbreviation && p.Team == team.Abbr);
+            if (pitcher != null && line.Name != pitcher.ScreenName)
+            {
+                line.Name = pitcher.ScreenName;
+                int index = team.Pitchers.IndexOf(line);
+                viewModel.ScoreboardString = viewModel.UpdateScoreboard(side == 0 ? (int)EventName.PitchingChange : (int)EventName.BellowPitchingChange, index);
+            }
+            viewModel.UpdatePull2(team, viewModel.TempTeams[1 - side]);
+        }
+
+        /// <summary>
+        /// Totals the side's hitters once the edit has reached the line, and what is left to credit
+        /// against its line score.
+        /// </summary>
+        private void HitterGrid_CellEditEnding(object sender, DataGridCellEditEndingEventArgs e)
+        {
+            if (e.EditAction != DataGridEditAction.Commit)
+            {
+                return;
+            }
+            TeamItem team = viewModel.TempTeams[sender == visitorHitterGrid ? 0 : 1];
+            Dispatcher.BeginInvoke(new Action(() =>
+            {
+                viewModel.UpdateBatterGrid(team);
+                viewModel.UpdateHitsandRBIs(team);
+            }), DispatcherPriority.Background);
+        }
+
+        private void HitterRow_ToolTipOpening(object sender, ToolTipEventArgs e)
+        {
+            DataGridRow row = (DataGridRow)sender;
+            SfDataGrid grid = (SfDataGrid)ItemsControl.ItemsControlFromItemContainer(row);
+            ShowRowToolTip(row, viewModel.ReturnBatterToolTip(grid, row.GetIndex(), (BattingLineItem)row.Item, grid == visitorHitterGrid ? 0 : 1), e);
+        }
+
+        private void PitcherRow_ToolTipOpening(object sender, ToolTipEventArgs e)
+        {
+            DataGridRow row = (DataGridRow)sender;
+            SfDataGrid grid = (SfDataGrid)ItemsControl.ItemsControlFromItemContainer(row);
+            ShowRowToolTip(row, viewModel.ReturnPitcherToolTip(grid, row.GetIndex(), (PitchingLineItem)row.Item, grid == visitorInningGrid ? 0 : 1), e);
+        }
+
+        /// <summary>
+        /// The player's card, built afresh each time the row's tooltip opens; a row without one
+        /// (no player, or one the season does not know) keeps its tooltip shut.
+        /// </summary>
+        private static void ShowRowToolTip(DataGridRow row, UIElement card, ToolTipEventArgs e)
+        {
+            if (card == null)
+            {
+                e.Handled = true;
+            }
+            else
+            {
+                row.ToolTip = card;
+            }
         }
     }
 }

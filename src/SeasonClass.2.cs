@@ -383,11 +383,11 @@ namespace scoreboard_2019
 
             if (CurrentGame > 0)  // can't be the first game of the season!
             {
-                // The chart starts from the origin. The loop starts at index 1 and stops before
-                // the current game.
+                // The chart starts from the origin. The loop runs from the season's first game
+                // and stops before the current game.
                 TheData.Add(new TotalVariables.ChartData(0, 0, TeamToTrack.Abbreviation));
  
-                for (int jj = 1; jj <= CurrentGame-1; jj++)
+                for (int jj = 0; jj <= CurrentGame-1; jj++)
                 {
                    if (CurrentDate != Games[jj].Date)
                    {

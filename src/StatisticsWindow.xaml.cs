@@ -2,6 +2,7 @@ using Syncfusion.UI.Xaml.Charts;
 using Syncfusion.Windows.Tools.Controls;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows;
@@ -25,6 +26,22 @@ namespace scoreboard_2019
             else { TextorHTML.IsEnabled = false; }
             if ((Application.Current.MainWindow as MainWindow).viewModel.Statistics.AsPlayed) { btnSundaySports.IsEnabled = true; }
             else { btnSundaySports.IsEnabled = false; }
+            // The text box and the division list bind to the view model. The browser cannot bind,
+            // so it is handed each HTML report as StatisticsString changes, until the window closes.
+            TotalVariables viewModel = (Application.Current.MainWindow as MainWindow).viewModel;
+            DataContext = viewModel;
+            viewModel.PropertyChanged += ViewModel_PropertyChanged;
+            Closed += (sender, e) => viewModel.PropertyChanged -= ViewModel_PropertyChanged;
+        }
+
+        /// <summary>
+        /// Shows a report in the browser when it is an HTML page, that is, when it was made with the
+        /// Text toggle off (the season chart data and awards are text in either state).
+        /// </summary>
+        private void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            string Report = (sender as TotalVariables).StatisticsString;
+            if (e.PropertyName == "StatisticsString" && Report != null && Report.StartsWith("<html>")) { StatBrowser.NavigateToString(Report); }
         }
 
         private void Button_Click(object sender, RoutedEventArgs e) //Closes Window

@@ -134,9 +134,21 @@ namespace scoreboard_2019
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// The noun for a HitterEventList.HitType, as in "Baker's homer in the 4th": 1 single, 2
+        /// double, 3 triple, 4 homer or home run; 0 (the swings UpdatePull2 records) and any other
+        /// code give "hit".
+        /// </summary>
         public static string ReturnHitType(int hitType)
         {
-            throw new NotImplementedException();
+            switch (hitType)
+            {
+                case 1: return "single";
+                case 2: return "double";
+                case 3: return "triple";
+                case 4: return ReturnRandomString(new string[] { "homer", "home run" });
+                default: return "hit";
+            }
         }
 
         public static (string, string) ReturnPark(string parkID, int year)
@@ -149,14 +161,55 @@ namespace scoreboard_2019
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// The team's nickname in that year from CurrentNames.csv in the program's data folder
+        /// (Documents\Scoreboard_Data, where season creation keeps it): the line whose team id is
+        /// teamAbbr and whose first and last dates take in the year (an empty last date is still
+        /// current). "" when the file or such a line is missing; the recap then names the city.
+        /// </summary>
         public static string ReturnTeamNickname(string teamAbbr, string year)
         {
-            throw new NotImplementedException();
+            string fileName = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Scoreboard_Data", "CurrentNames.csv");
+            if (!System.IO.File.Exists(fileName))
+            {
+                return "";
+            }
+
+            // Dates are m/d/yyyy; only the year counts, as in SeasonClass.CreateTeams.
+            foreach (string line in System.IO.File.ReadAllLines(fileName))
+            {
+                string[] items = line.Split(',');
+                if (items[1] == teamAbbr)
+                {
+                    int firstYear = Int32.Parse(items[7].Split('/')[2]);
+                    int lastYear = items[8] == "" ? 3000 : Int32.Parse(items[8].Split('/')[2]);
+                    if (firstYear <= Int32.Parse(year) && Int32.Parse(year) <= lastYear)
+                    {
+                        return items[5];
+                    }
+                }
+            }
+            return "";
         }
 
+        /// <summary>
+        /// Names a team in a recap sentence. state (from StringHelper.ReturnTeamStringState) is the
+        /// form this recap uses for the team: "nickname", or else the city (team.Name), which
+        /// never takes an article. b1: the name stands before a noun, without an article ("the
+        /// Comets offense", "Comets fans"); b2: it opens a sentence, so the article is "The". So
+        /// the nickname form gives "the Comets", "The Comets" or "Comets", the city "Aurora".
+        /// </summary>
         public static string ReturnTeamString(TeamItem team, string state, bool b1, bool b2)
         {
-            throw new NotImplementedException();
+            if (state != "nickname")
+            {
+                return team.Name;
+            }
+            if (b1)
+            {
+                return team.NickName;
+            }
+            return (b2 ? "The " : "the ") + team.NickName;
         }
 
         public static string ReturnTimeOfDay(string dayOrNight)
@@ -172,9 +225,30 @@ namespace scoreboard_2019
 
     public static class StringHelper
     {
+        /// <summary>
+        /// The form each team has in the recap being written, by abbreviation.
+        /// </summary>
+        private static Dictionary<string, string> teamStringStates = new Dictionary<string, string>();
+
+        /// <summary>
+        /// The form Helper.ReturnTeamString gives the team in the recap being written: "city" or
+        /// "nickname", drawn at random the first time the team is asked for and kept after that,
+        /// so one recap names a club the same way throughout and the next may not. An empty
+        /// abbreviation starts a new recap (BoxScoreParagraphs asks for "" before its team
+        /// phrases): every choice is forgotten and "" comes back.
+        /// </summary>
         public static string ReturnTeamStringState(string teamAbbr)
         {
-            throw new NotImplementedException();
+            if (teamAbbr == "")
+            {
+                teamStringStates.Clear();
+                return "";
+            }
+            if (!teamStringStates.ContainsKey(teamAbbr))
+            {
+                teamStringStates[teamAbbr] = Helper.ReturnRandomString(new string[] { "city", "nickname" });
+            }
+            return teamStringStates[teamAbbr];
         }
     }
 }

@@ -221,7 +221,7 @@ namespace scoreboard_2019
                     {
                         if (item.Abbreviation == TeamAbbr)
                         {
-                            return p;
+                            return p == Enumerable.Count(sorted) ? 100 : p;
                         }
                         p++;
                     }

@@ -124,9 +124,23 @@ namespace scoreboard_2019
             return string.Join("\n", lines);
         }
 
+        /// <summary>
+        /// The team's logo in folder: "AUR2031.png" for that one season comes before the team's
+        /// usual "AUR.png"; null when neither is there.
+        /// </summary>
         public static string FindImageFile(string folder, string teamAbbr, string year)
         {
-            throw new NotImplementedException();
+            string seasonFile = System.IO.Path.Combine(folder, teamAbbr + year + ".png");
+            if (System.IO.File.Exists(seasonFile))
+            {
+                return seasonFile;
+            }
+            string teamFile = System.IO.Path.Combine(folder, teamAbbr + ".png");
+            if (System.IO.File.Exists(teamFile))
+            {
+                return teamFile;
+            }
+            return null;
         }
 
         public static void RemoveBadBatterData(TeamItem team)

@@ -570,16 +570,74 @@ namespace scoreboard_2019
 
             return true;
         }
+        /// <summary>
+        /// Counts one Retrosheet event file (all games of one team's park) into the players: the
+        /// at-bats, walks (WalkFactor) and strikeouts (StrikeOutFactor) of every batter, his hits,
+        /// home runs, doubles, triples, runs (RunsAsAHitter), RBIs and stolen bases, each
+        /// fielder's errors (ErrorsFromRetro), and each pitcher's games, starts, complete games,
+        /// decisions, outs, hits, runs, earned runs, walks and strikeouts allowed. A pitcher's
+        /// batting and fielding count for his team's PITCHER player. Counts add up over the files
+        /// of a season.
+        /// </summary>
         public bool ReadRetroLine(string[] lines)
         {
             string VisitingTeam = "";
             string HomeTeam = "";
+            // For the visitor [0] and the home team [1]: who plays each position (1 the pitcher),
+            // who bats in each lineup slot and the starting pitcher; the pitchers already counted
+            // in this game; who is on first, second and third, and the pitcher who let him on.
+            string[,] fielders = new string[2, 10];
+            string[,] lineup = new string[2, 10];
+            string[] starters = new string[2];
+            List<string> pitchersUsed = new List<string>();
+            string[] runners = new string[4];
+            string[] responsible = new string[4];
+            string[] placedRunners = new string[4];
+            string halfInning = "";
+
+            // Counting starts from 0, since null + 1 stays null; counts of an earlier file are kept.
+            foreach (Player player in Players)
+            {
+                player.WalkFactor = player.WalkFactor ?? 0;
+                player.StrikeOutFactor = player.StrikeOutFactor ?? 0;
+                player.RunsAsAHitter = player.RunsAsAHitter ?? 0;
+                player.HitsFactor = player.HitsFactor ?? 0;
+                player.HomeRunFactor = player.HomeRunFactor ?? 0;
+                player.ErrorsFromRetro = player.ErrorsFromRetro ?? 0;
+                player.RetroDoubles = player.RetroDoubles ?? 0;
+                player.RetroTriples = player.RetroTriples ?? 0;
+                player.RetroRBIs = player.RetroRBIs ?? 0;
+                player.RetroSBs = player.RetroSBs ?? 0;
+                player.RetroWins = player.RetroWins ?? 0;
+                player.RetroLosses = player.RetroLosses ?? 0;
+                player.RetroSaves = player.RetroSaves ?? 0;
+                player.RetroGames = player.RetroGames ?? 0;
+                player.RetroStarts = player.RetroStarts ?? 0;
+                player.RetroCGs = player.RetroCGs ?? 0;
+                player.RetroOutsPitched = player.RetroOutsPitched ?? 0;
+                player.RetroHitsAllowed = player.RetroHitsAllowed ?? 0;
+                player.RetroRunsAllowed = player.RetroRunsAllowed ?? 0;
+                player.RetroEarnedRunsAllowed = player.RetroEarnedRunsAllowed ?? 0;
+                player.RetroWalksAllowed = player.RetroWalksAllowed ?? 0;
+                player.RetroStrikeOutsAllowed = player.RetroStrikeOutsAllowed ?? 0;
+            }
 
             foreach (string line in lines)
             {
                 if (line != "\x1a")
                 {
                     string[] values = line.Split(',');
+
+                    // A new game: the last one's complete games are counted and its lineups dropped.
+                    if (values[0] == "id")
+                    {
+                        CountRetroCompleteGames(starters, fielders, VisitingTeam, HomeTeam);
+                        fielders = new string[2, 10];
+                        lineup = new string[2, 10];
+                        starters = new string[2];
+                        pitchersUsed.Clear();
+                        halfInning = "";
+                    }
 
                     if (values[0] == "info" && values[1] == "visteam")
                     {
@@ -588,6 +646,86 @@ namespace scoreboard_2019
                     if (values[0] == "info" && values[1] == "hometeam")
                     {
                         HomeTeam = values[2];
+                    }
+                    // The decisions, e.g. "info,wp,fordt001"; a game without a save has "info,save,".
+                    if (values[0] == "info" && (values[1] == "wp" || values[1] == "lp" || values[1] == "save") && values.Length > 2 && values[2] != "")
+                    {
+                        Player pitcher = ReturnPlayer(values[2], HomeTeam) ?? ReturnPlayer(values[2], VisitingTeam);
+                        if (pitcher != null)
+                        {
+                            if (values[1] == "wp")
+                            {
+                                pitcher.RetroWins += 1;
+                            }
+                            else if (values[1] == "lp")
+                            {
+                                pitcher.RetroLosses += 1;
+                            }
+                            else
+                            {
+                                pitcher.RetroSaves += 1;
+                            }
+                        }
+                    }
+                    // "start" or "sub",id,"name",side,lineup slot,position (1 the pitcher, 12 a
+                    // pinch runner); read from the end, since a name may hold a comma.
+                    if (values[0] == "start" || values[0] == "sub")
+                    {
+                        int side = values[values.Length - 3] == "1" ? 1 : 0;
+                        int.TryParse(values[values.Length - 2], out int slot);
+                        int.TryParse(values[values.Length - 1], out int position);
+                        // A pinch runner takes the base of the player whose slot he takes.
+                        for (int b = 1; b <= 3; b++)
+                        {
+                            if (runners[b] != null && runners[b] == lineup[side, slot])
+                            {
+                                runners[b] = values[1];
+                            }
+                            if (placedRunners[b] != null && placedRunners[b] == lineup[side, slot])
+                            {
+                                placedRunners[b] = values[1];
+                            }
+                        }
+                        lineup[side, slot] = values[1];
+                        if (position >= 1 && position <= 9)
+                        {
+                            fielders[side, position] = values[1];
+                        }
+                        if (position == 1)
+                        {
+                            if (values[0] == "start")
+                            {
+                                starters[side] = values[1];
+                            }
+                            if (!pitchersUsed.Contains(side + values[1]))
+                            {
+                                pitchersUsed.Add(side + values[1]);
+                                Player pitcher = ReturnPlayer(values[1], side == 1 ? HomeTeam : VisitingTeam);
+                                if (pitcher != null)
+                                {
+                                    pitcher.RetroGames += 1;
+                                    if (values[0] == "start")
+                                    {
+                                        pitcher.RetroStarts += 1;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    // A runner put on base before the half inning's first play, e.g. "radj,bakem001,2"
+                    // in an extra inning.
+                    if (values[0] == "radj" && values.Length > 2 && int.TryParse(values[2], out int placedBase) && placedBase >= 1 && placedBase <= 3)
+                    {
+                        placedRunners[placedBase] = values[1];
+                    }
+                    // The earned runs of each pitcher, e.g. "data,er,fordt001,2", after each game.
+                    if (values[0] == "data" && values[1] == "er" && values.Length > 3)
+                    {
+                        Player pitcher = ReturnPlayer(values[2], HomeTeam) ?? ReturnPlayer(values[2], VisitingTeam);
+                        if (pitcher != null && int.TryParse(values[3], out int earnedRuns))
+                        {
+                            pitcher.RetroEarnedRunsAllowed += earnedRuns;
+                        }
                     }
 
                     if (values[0] == "play")
@@ -692,12 +830,254 @@ namespace scoreboard_2019
                                 }
                             }
                         }
+
+                        // The bases are empty at the start of each half inning, but for a runner
+                        // put there.
+                        if (values[1] + "," + values[2] != halfInning)
+                        {
+                            halfInning = values[1] + "," + values[2];
+                            Array.Copy(placedRunners, runners, 4);
+                            Array.Clear(placedRunners, 0, 4);
+                            Array.Clear(responsible, 0, 4);
+                        }
+                        ReadRetroPlay(values, VisitingTeam, HomeTeam, fielders, runners, responsible);
                     }
 
                 }
             }
+            CountRetroCompleteGames(starters, fielders, VisitingTeam, HomeTeam);
 
             return true;
+        }
+
+        /// <summary>
+        /// Counts what one play line ("play,inning,side,batter,count,pitches,event", side 0 the
+        /// visitor batting) gives besides the at-bats, walks and strikeouts: the batter's hits and
+        /// RBIs, the runners' runs and stolen bases, the fielders' errors and the pitcher's hits,
+        /// walks, strikeouts, outs and runs allowed (a run to the pitcher who let that runner on),
+        /// and moves runners and responsible on for the next play. The event: "S7" single, "D8" or
+        /// "DGR" double, "T9" triple, "HR" or "H" home run, "W", "IW" walk, "HP", "C", "FC5" and
+        /// "E6" put the batter on first, "K" strikeout, "63" or "64(1)3" outs (a base in brackets
+        /// is a runner out; when the outs end on one, as in the force "64(1)", the batter is on
+        /// first), "SB2", "CS3(25)", "POCS2(14)", "PO1(13)", "WP" and the like for the runners,
+        /// "+" joins two of them; after a "/" its details, after a "." the advances, such as
+        /// "B-2;1-3;2-H" ("X" out, unless an error in its brackets; "(NR)" a run without RBI,
+        /// "(RBI)" one with it).
+        /// </summary>
+        private void ReadRetroPlay(string[] values, string VisitingTeam, string HomeTeam, string[,] fielders, string[] runners, string[] responsible)
+        {
+            int side = values[2] == "1" ? 1 : 0;
+            string battingTeam = side == 1 ? HomeTeam : VisitingTeam;
+            string fieldingTeam = side == 1 ? VisitingTeam : HomeTeam;
+            string pitcherId = fielders[1 - side, 1];
+            Player pitcher = pitcherId != null ? ReturnPlayer(pitcherId, fieldingTeam) : null;
+            Player batter = RetroHitter(values[3], battingTeam);
+
+            // "!", "#" and "?" only remark on the play.
+            string play = values[6].Replace("!", "").Replace("#", "").Replace("?", "");
+            int dot = play.IndexOf('.');
+            string basic = dot < 0 ? play : play.Substring(0, dot);
+            string[] advances = dot < 0 ? new string[0] : play.Substring(dot + 1).Split(';');
+            int depth = 0;
+            int cut = basic.Length;
+            for (int i = 0; i < basic.Length && cut == basic.Length; i++)
+            {
+                if (basic[i] == '(') { depth++; }
+                else if (basic[i] == ')') { depth--; }
+                else if (basic[i] == '/' && depth == 0) { cut = i; }
+            }
+            string main = basic.Substring(0, cut);
+            string batterEvent = main.Split('+')[0];
+            string runnerEvents = main.Contains("+") ? main.Substring(main.IndexOf('+') + 1) : "";
+
+            // Where the batter goes: -1 he is still at bat, 0 out, 1 to 3 a base, 4 home.
+            int batterTo = -1;
+            bool rbiPlay = false;
+            if (Regex.IsMatch(batterEvent, @"^HR?(\d|$)"))
+            {
+                batterTo = 4;
+                if (batter != null) { batter.HomeRunFactor += 1; }
+            }
+            else if (Regex.IsMatch(batterEvent, @"^T(\d|$)"))
+            {
+                batterTo = 3;
+                if (batter != null) { batter.RetroTriples += 1; }
+            }
+            else if (Regex.IsMatch(batterEvent, @"^D(\d|$|GR)"))
+            {
+                batterTo = 2;
+                if (batter != null) { batter.RetroDoubles += 1; }
+            }
+            else if (Regex.IsMatch(batterEvent, @"^S(\d|$)"))
+            {
+                batterTo = 1;
+            }
+
+            if (batterTo != -1)
+            {
+                rbiPlay = true;
+                if (batter != null) { batter.HitsFactor += 1; }
+                if (pitcher != null) { pitcher.RetroHitsAllowed += 1; }
+            }
+            else if (batterEvent == "W" || batterEvent == "IW" || batterEvent == "I")
+            {
+                batterTo = 1;
+                rbiPlay = true;
+                if (pitcher != null) { pitcher.RetroWalksAllowed += 1; }
+            }
+            else if (batterEvent == "HP" || batterEvent == "C" || batterEvent.StartsWith("FC"))
+            {
+                batterTo = 1;
+                rbiPlay = true;
+            }
+            else if (Regex.IsMatch(batterEvent, @"^E\d"))
+            {
+                batterTo = 1;
+            }
+            else if (batterEvent.StartsWith("K"))
+            {
+                batterTo = 0;
+                if (pitcher != null) { pitcher.RetroStrikeOutsAllowed += 1; }
+            }
+            else if (!Regex.IsMatch(batterEvent, @"^\d"))
+            {
+                runnerEvents = main;
+            }
+
+            // Where each one goes: [0] the batter, [1] to [3] the runner on that base; -1 stays.
+            int[] moveTo = { -1, -1, -1, -1 };
+            string[] notes = { "", "", "", "" };
+            if (Regex.IsMatch(batterEvent, @"^\d"))
+            {
+                batterTo = batterEvent.EndsWith(")") && !batterEvent.Contains("(B)") ? 1 : 0;
+                rbiPlay = !basic.Contains("GDP");
+                foreach (Match runnerOut in Regex.Matches(batterEvent, @"\(([123])\)"))
+                {
+                    moveTo[int.Parse(runnerOut.Groups[1].Value)] = 0;
+                }
+            }
+            foreach (string advance in advances)
+            {
+                Match move = Regex.Match(advance, @"^([B123])([-X])([123H])(.*)$");
+                if (move.Success)
+                {
+                    int from = move.Groups[1].Value == "B" ? 0 : int.Parse(move.Groups[1].Value);
+                    bool safe = move.Groups[2].Value == "-" || Regex.IsMatch(move.Groups[4].Value, @"E\d");
+                    moveTo[from] = !safe ? 0 : move.Groups[3].Value == "H" ? 4 : int.Parse(move.Groups[3].Value);
+                    notes[from] = move.Groups[4].Value;
+                }
+            }
+            foreach (string runnerEvent in runnerEvents.Split(';'))
+            {
+                Match steal = Regex.Match(runnerEvent, @"^(SB|CS|POCS|PO)([123H])(.*)$");
+                if (steal.Success)
+                {
+                    int to = steal.Groups[2].Value == "H" ? 4 : int.Parse(steal.Groups[2].Value);
+                    int from = steal.Groups[1].Value == "PO" ? to : to - 1;
+                    if (steal.Groups[1].Value == "SB")
+                    {
+                        Player runner = RetroHitter(runners[from], battingTeam);
+                        if (runner != null) { runner.RetroSBs += 1; }
+                        if (moveTo[from] == -1) { moveTo[from] = to; }
+                    }
+                    else if (moveTo[from] == -1 && !Regex.IsMatch(steal.Groups[3].Value, @"E\d"))
+                    {
+                        moveTo[from] = 0;
+                    }
+                }
+            }
+            if (moveTo[0] == -1)
+            {
+                moveTo[0] = batterTo;
+            }
+            // The batter on first forces on the runners ahead of him that no advance names.
+            for (int b = 1; b <= 3 && moveTo[b - 1] == b && runners[b] != null && moveTo[b] == -1; b++)
+            {
+                moveTo[b] = b + 1;
+            }
+
+            int outs = 0;
+            string[] nextRunners = (string[])runners.Clone();
+            string[] nextResponsible = (string[])responsible.Clone();
+            for (int from = 1; from <= 3; from++)
+            {
+                if (moveTo[from] != -1)
+                {
+                    nextRunners[from] = null;
+                    nextResponsible[from] = null;
+                }
+            }
+            for (int from = 0; from <= 3; from++)
+            {
+                string runnerId = from == 0 ? values[3] : runners[from];
+                string runnerPitcher = from == 0 ? pitcherId : responsible[from] ?? pitcherId;
+                if (moveTo[from] == 0)
+                {
+                    outs++;
+                }
+                else if (moveTo[from] == 4)
+                {
+                    Player scorer = RetroHitter(runnerId, battingTeam);
+                    if (scorer != null) { scorer.RunsAsAHitter += 1; }
+                    Player charged = runnerPitcher != null ? ReturnPlayer(runnerPitcher, fieldingTeam) : null;
+                    if (charged != null) { charged.RetroRunsAllowed += 1; }
+                    if (batter != null && ((rbiPlay && !notes[from].Contains("NR") && !notes[from].Contains("NORBI")) || notes[from].Contains("(RBI)")))
+                    {
+                        batter.RetroRBIs += 1;
+                    }
+                }
+                else if (moveTo[from] > 0)
+                {
+                    nextRunners[moveTo[from]] = runnerId;
+                    nextResponsible[moveTo[from]] = runnerPitcher;
+                }
+            }
+            Array.Copy(nextRunners, runners, 4);
+            Array.Copy(nextResponsible, responsible, 4);
+            if (pitcher != null) { pitcher.RetroOutsPitched += outs; }
+
+            // Each "E" and fielder number is an error by the fielder at that position.
+            foreach (Match error in Regex.Matches(play, @"E(\d)"))
+            {
+                Player fielder = RetroHitter(fielders[1 - side, int.Parse(error.Groups[1].Value)], fieldingTeam);
+                if (fielder != null) { fielder.ErrorsFromRetro += 1; }
+            }
+        }
+
+        /// <summary>
+        /// The player a Retrosheet id stands for when he bats, runs or fields: a pitcher counts for
+        /// his team's PITCHER player, as his at-bats do. Null for an empty id or an unknown player.
+        /// </summary>
+        private Player RetroHitter(string retroId, string team)
+        {
+            if (retroId == null)
+            {
+                return null;
+            }
+            Player p = ReturnPlayer(retroId, team);
+            if (p != null && p.Position == "P")
+            {
+                p = ReturnPlayer("PITCHER", team);
+            }
+            return p;
+        }
+
+        /// <summary>
+        /// A starting pitcher still pitching when his game ends has a complete game.
+        /// </summary>
+        private void CountRetroCompleteGames(string[] starters, string[,] fielders, string VisitingTeam, string HomeTeam)
+        {
+            for (int side = 0; side < 2; side++)
+            {
+                if (starters[side] != null && starters[side] == fielders[side, 1])
+                {
+                    Player pitcher = ReturnPlayer(starters[side], side == 1 ? HomeTeam : VisitingTeam);
+                    if (pitcher != null)
+                    {
+                        pitcher.RetroCGs += 1;
+                    }
+                }
+            }
         }
     }
 }

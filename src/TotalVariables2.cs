@@ -437,9 +437,40 @@ namespace scoreboard_2019
             }
         }
 
+        /// <summary>
+        /// Opens the season file whose full path is in Statistics.FileName, then restores what
+        /// the file does not carry: the current season, the connection to the season's database
+        /// (as CreateNewSeason writes it) and the leagues. False when the file could not be read;
+        /// UpdateFromFile then keeps the Statistics that was open.
+        /// </summary>
         public bool OpenSeason()
         {
+            SeasonClass previous = Statistics;
+            Statistics.UpdateFromFile(this);
+            if (Statistics == previous)
+            {
+                return false;
+            }
+            CurrentSeason = Statistics.Year;
+            ConnectionString = "Data Source = " + DataPath + "\\" + Statistics.FileName + ".db; Version = 3;";
+            FillLeagues();
             return true;
+        }
+
+        /// <summary>
+        /// One LeagueType per league and division of the season's teams, in the order the teams
+        /// come; the statistics window's chart lists them.
+        /// </summary>
+        public void FillLeagues()
+        {
+            Leagues.Clear();
+            foreach (Team team in Statistics.Teams)
+            {
+                if (!Leagues.Any(league => league.LeagueName == team.League && league.DivisionName == team.Division))
+                {
+                    Leagues.Add(new LeagueType(team.League, team.Division));
+                }
+            }
         }
 
         /// <summary>

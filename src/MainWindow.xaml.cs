@@ -116,6 +116,8 @@ namespace scoreboard_2019
             viewModel.Statistics = new SeasonClass();
             if (new CreateSeasonWindow { Owner = this, DataContext = viewModel }.ShowDialog() == true && viewModel.CreateNewSeason())
             {
+                // The tooltips read the season's year, which SaveSeason would set only later.
+                viewModel.Statistics.Year = viewModel.CurrentSeason;
                 viewModel.FillLeagues();
                 SeasonReady();
             }

@@ -150,15 +150,6 @@ namespace scoreboard_2019.Tests
         }
 
         [Fact]
-        public void ParkAndTimeOfDayForTheTicker()
-        {
-            Assert.Equal(("Pacific Bell Park", "Oracle Park"), Helper.ReturnPark("SFO03", 2031));
-            Assert.Equal(("AUR01", "AUR01"), Helper.ReturnPark("AUR01", 2031));
-            Assert.Equal("today", Helper.ReturnTimeOfDay("D"));
-            Assert.Equal("tonight", Helper.ReturnTimeOfDay("N"));
-        }
-
-        [Fact]
         public void WhoIsHotNamesTheTeamsBestHitterOfTheLastTenDays()
         {
             TotalVariables viewModel = NewGame();

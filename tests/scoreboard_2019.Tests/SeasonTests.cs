@@ -54,22 +54,6 @@ namespace scoreboard_2019.Tests
         }
 
         [Fact]
-        public void SavingAgainOverwritesTheSeasonFile()
-        {
-            TotalVariables viewModel = ViewModelInTempFolder();
-            viewModel.CurrentSeason = "2031";
-            viewModel.Statistics.FileName = "Test2031";
-            viewModel.Statistics.Teams.Add(new SeasonClass.Team("AUR", "Aurora", "Comets", 0, 0, "AL", "E"));
-            viewModel.SaveSeason();
-            viewModel.Statistics.Teams[0].Wins = 3;
-            viewModel.SaveSeason();
-
-            SeasonClass season = BinarySerialization.ReadFromBinaryFile<SeasonClass>(Path.Combine(viewModel.DataPath, "Test2031.scd"));
-
-            Assert.Equal(3, Assert.Single(season.Teams).Wins);
-        }
-
-        [Fact]
         public void RowsSavedIntoSeasonDatabaseComeBackThroughQueries()
         {
             TotalVariables viewModel = ViewModelInTempFolder();

@@ -246,11 +246,13 @@ namespace scoreboard_2019
                 viewModel.ScoreboardString = viewModel.UpdateScoreboard(side == 0 ? (int)EventName.PitchingChange : (int)EventName.BellowPitchingChange, index);
             }
             viewModel.UpdatePull2(team, viewModel.TempTeams[1 - side]);
+            // The innings the opponent has batted, which the recap reads as the game's length.
+            viewModel.TempTeams[1 - side].CurrentInning = team.Pitchers.Count(p => p.Runs != null);
         }
 
         /// <summary>
-        /// Totals the side's hitters once the edit has reached the line, and what is left to credit
-        /// against its line score.
+        /// Records the hits added to the line as hitting events, and totals the side's hitters once
+        /// the edit has reached the line, and what is left to credit against its line score.
         /// </summary>
         private void HitterGrid_CellEditEnding(object sender, DataGridCellEditEndingEventArgs e)
         {
@@ -258,9 +260,21 @@ namespace scoreboard_2019
             {
                 return;
             }
-            TeamItem team = viewModel.TempTeams[sender == visitorHitterGrid ? 0 : 1];
+            int side = sender == visitorHitterGrid ? 0 : 1;
+            TeamItem team = viewModel.TempTeams[side];
+            BattingLineItem hitter = (BattingLineItem)e.Row.Item;
+            int[] before = { hitter.Hits, hitter.Doubles, hitter.Triples, hitter.HRs };
             Dispatcher.BeginInvoke(new Action(() =>
             {
+                // Each hit, double, triple or home run added to the line is a hitting event.
+                int[] after = { hitter.Hits, hitter.Doubles, hitter.Triples, hitter.HRs };
+                for (int hitType = 1; hitType <= 4; hitType++)
+                {
+                    for (int n = before[hitType - 1]; n < after[hitType - 1]; n++)
+                    {
+                        viewModel.RecordHit(side, hitter, hitType);
+                    }
+                }
                 viewModel.UpdateBatterGrid(team);
                 viewModel.UpdateHitsandRBIs(team);
             }), DispatcherPriority.Background);

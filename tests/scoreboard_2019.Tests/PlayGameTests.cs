@@ -136,6 +136,30 @@ namespace scoreboard_2019.Tests
         }
 
         [Fact]
+        public void HitsOnTheHitterLineAreHittingEventsOfTheInningAtBat()
+        {
+            TotalVariables viewModel = NewGame();
+            PlayInnings(viewModel, 3);
+            BattingLineItem baker = new BattingLineItem(0, "M. Baker", 0, 0, 0, 0, 0, 0, 0, 0, 0) { Abbreviation = "bakem001" };
+
+            // The visitor bats in the 4th: a hit, then the same hit named a double.
+            baker.Hits = 1;
+            viewModel.RecordHit(0, baker, 1);
+            baker.Doubles = 1;
+            viewModel.RecordHit(0, baker, 2);
+            // Then a home run entered first, and its hit after it.
+            baker.HRs = 1;
+            viewModel.RecordHit(0, baker, 4);
+            baker.Hits = 2;
+            viewModel.RecordHit(0, baker, 1);
+
+            Assert.Equal(2, viewModel.TempTeams[0].HitterEventsList.Count);
+            Assert.All(viewModel.TempTeams[0].HitterEventsList, h => Assert.Equal(4, h.Inning));
+            Assert.Equal(new[] { 2, 4 }, new[] { viewModel.TempTeams[0].HitterEventsList[0].HitType, viewModel.TempTeams[0].HitterEventsList[1].HitType });
+            Assert.Empty(viewModel.TempTeams[1].HitterEventsList);
+        }
+
+        [Fact]
         public void HolidaysByTheNamesTheIntroGreets()
         {
             Assert.Equal("Jackie Robinson Day", SeasonClass.HolidayString(2031, new DateTime(2031, 4, 15)));

@@ -368,7 +368,6 @@ namespace scoreboard_2019
                                             if (TempTeams[x].Hitters[oi].Abbreviation == currentPlayer.Abbreviation)
                                             {
                                                 scoreFound = true;
-                                                TempTeams[x].Hitters[oi].batterRuns++;
                                                 break;
                                             }
                                         }

@@ -48,7 +48,7 @@ namespace scoreboard_2019
             // GROUP BY playerAbbr yields one row per player for yesterday. When a player has
             // several rows, SQLite takes the non-aggregated columns from one row of the group.
             // Rows whose playerAbbr is 'PITCHER' are excluded.
-            string sqlStatement = "select playerAbbr, teamAbbr, oppAbbr, battingHits, battingDoubles, battingTriples, battingHomeRuns, battingSBs, battingRBIs, battingRuns, battingABFactor from PlayerGameData where gameDate = " + yesterday + " and playerAbbr != 'PITCHER' GROUP BY playerAbbr";
+            string sqlStatement = "select playerAbbr, teamAbbr, oppAbbr, battingHits, battingDoubles, battingTriples, battingHomeRuns, battingSBs, battingRBIs, battingABFactor from PlayerGameData where gameDate = " + yesterday + " and playerAbbr != 'PITCHER' GROUP BY playerAbbr";
 
             List<BatterGameDataModel> batterGameData = SqliteDataAccess.LoadData<BatterGameDataModel>(this, sqlStatement, new Dictionary<string, object>(), "Default").ToList();
 

@@ -1,6 +1,7 @@
 // Stand-in for the WeightedRandomizer NuGet package, which no registry here serves, written from
 // what this project calls: new DynamicWeightedRandomizer<TKey>(), Add(key, weight) and
-// NextWithReplacement(). Keys with a total weight of zero or less are never picked.
+// NextWithReplacement(). Keys with a total weight of zero or less are never picked, unless no key
+// has a positive weight: then every key has the same chance.
 using System;
 using System.Collections.Generic;
 
@@ -42,7 +43,14 @@ namespace Weighted_Randomizer
             }
             if (total <= 0)
             {
-                throw new InvalidOperationException("There is nothing to pick: the total weight is 0.");
+                if (keys.Count == 0)
+                {
+                    throw new InvalidOperationException("There is nothing to pick: no key was added.");
+                }
+                lock (random)
+                {
+                    return keys[random.Next(keys.Count)];
+                }
             }
 
             long pick;

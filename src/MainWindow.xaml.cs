@@ -107,12 +107,13 @@ namespace scoreboard_2019
 
         /// <summary>
         /// The dialog fills a new SeasonClass through its bindings, so a cancelled or failed
-        /// creation leaves the open season as it was, and a new season starts without the old
-        /// one's games (CreateNewSeason clears only the teams and players).
+        /// creation leaves the open season and its year as they were, and a new season starts
+        /// without the old one's games (CreateNewSeason clears only the teams and players).
         /// </summary>
         private void CreateSeason_Click(object sender, RoutedEventArgs e)
         {
             SeasonClass previous = viewModel.Statistics;
+            string previousSeason = viewModel.CurrentSeason;
             viewModel.Statistics = new SeasonClass();
             if (new CreateSeasonWindow { Owner = this, DataContext = viewModel }.ShowDialog() == true && viewModel.CreateNewSeason())
             {
@@ -124,6 +125,7 @@ namespace scoreboard_2019
             else
             {
                 viewModel.Statistics = previous;
+                viewModel.CurrentSeason = previousSeason;
             }
         }
 
@@ -233,7 +235,7 @@ namespace scoreboard_2019
         /// <summary>
         /// A pitcher new to the line (the pitcher column gives his id) gets his name on the line and
         /// is announced on the ticker; then the opponent's runs and hits, the errors, the end of the
-        /// game and the win expectancy are brought up to date.
+        /// game, the win expectancy and the opponent's hits and RBIs to credit are brought up to date.
         /// </summary>
         private void InningLineChanged(int side, PitchingLineItem line)
         {
@@ -246,6 +248,7 @@ namespace scoreboard_2019
                 viewModel.ScoreboardString = viewModel.UpdateScoreboard(side == 0 ? (int)EventName.PitchingChange : (int)EventName.BellowPitchingChange, index);
             }
             viewModel.UpdatePull2(team, viewModel.TempTeams[1 - side]);
+            viewModel.UpdateHitsandRBIs(viewModel.TempTeams[1 - side]);
             // The innings the opponent has batted, which the recap reads as the game's length.
             viewModel.TempTeams[1 - side].CurrentInning = team.Pitchers.Count(p => p.Runs != null);
         }

@@ -47,10 +47,14 @@ namespace scoreboard_2019
             string[] HRsByTeam = new string[2];
             string[] SBsByTeam = new string[2];
             (string, string) BallparkStuff;
-            // Bad batter entries are removed before anything is counted, so every later loop sees
-            // the cleaned lineups.
-            Helper.RemoveBadBatterData(TempTeams[0]);
-            Helper.RemoveBadBatterData(TempTeams[1]);
+            // A final box score removes the bad batter entries before anything is counted, so every
+            // later loop sees the cleaned lineups; one of a game in progress leaves the game sheet's
+            // lines, which are still to be credited.
+            if (final)
+            {
+                Helper.RemoveBadBatterData(TempTeams[0]);
+                Helper.RemoveBadBatterData(TempTeams[1]);
+            }
 
             // BATTER STATS AND NOTES FOR THE BOX SCORE
             if (TempTeams[0].Hitters.Count > 0 || TempTeams[1].Hitters.Count > 0)

@@ -289,7 +289,7 @@ namespace scoreboard_2019
                             {
                                 // CurrentSeason is set before the database copy. If rawdb.db is
                                 // missing below, the season is still marked current even though
-                                // false is returned.
+                                // false is returned, until CreateSeason_Click restores the old one.
                                 CurrentSeason = ProposedSeason;
                                 Current.Dispatcher.Invoke(new Action(() =>
                                 {

@@ -28,7 +28,7 @@ namespace Syncfusion.UI.Xaml.Grid
             {
                 mappingName = value;
                 SortMemberPath = value;
-                Binding = new Binding(value) { Mode = BindingMode.TwoWay, UpdateSourceTrigger = UpdateSourceTrigger.LostFocus };
+                Binding = new Binding(value) { Mode = BindingMode.TwoWay, UpdateSourceTrigger = UpdateSourceTrigger.Explicit };
             }
         }
 
@@ -100,6 +100,14 @@ namespace Syncfusion.UI.Xaml.Grid
                 editing.Setters.Add(new Setter(TextBox.TextAlignmentProperty, value));
                 EditingElementStyle = editing;
             }
+        }
+
+        // The edited value reaches the row object when the cell edit is committed, after the
+        // grid's CellEditEnding, however the cell is left (Enter, Tab or a click elsewhere).
+        protected override bool CommitCellEdit(FrameworkElement editingElement)
+        {
+            (editingElement as TextBox)?.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
+            return base.CommitCellEdit(editingElement);
         }
 
         // The header alignment needs a style of its own for this column; it is based on the

@@ -408,11 +408,9 @@ namespace scoreboard_2019
 
                                 foreach (SeasonClass.Player player in listToBeRefilled)
                                 {
-                                    // The rebuilt weights use RunsFactor as it stands, without
-                                    // raising values below 1 to 1 as the first pass does. An entry
-                                    // whose factor is below 1 therefore keeps that lower weight
-                                    // from the second pick on.
-                                    WeightedRunList.Add(player.RunsFactor.Value);
+                                    // The rebuilt weights raise a RunsFactor below 1 to 1, as
+                                    // the first pass does.
+                                    WeightedRunList.Add(player.RunsFactor.Value < 1 ? 1 : player.RunsFactor.Value);
                                 }
                             }
                             runsLeft--;
@@ -733,16 +731,15 @@ namespace scoreboard_2019
                                         if (k == 0)
                                         {
                                             // Wins and Losses already include this game, because
-                                            // they were updated above. The value written here is
-                                            // therefore one more than the number of games played
-                                            // so far.
-                                            teamGameNumber = TeamA.Wins + TeamA.Losses + 1;
+                                            // they were updated above, so they give its number, as
+                                            // in the team rows.
+                                            teamGameNumber = TeamA.Wins + TeamA.Losses;
                                             league = TeamA.League;
                                             division = TeamA.Division;
                                         }
                                         else
                                         {
-                                            teamGameNumber = TeamB.Wins + TeamB.Losses + 1;
+                                            teamGameNumber = TeamB.Wins + TeamB.Losses;
                                             league = TeamB.League;
                                             division = TeamB.Division;
                                         }
@@ -1013,13 +1010,13 @@ namespace scoreboard_2019
 
                                         if (k == 0)
                                         {
-                                            teamGameNumber = TeamA.Wins + TeamA.Losses + 1;
+                                            teamGameNumber = TeamA.Wins + TeamA.Losses;
                                             league = TeamA.League;
                                             division = TeamA.Division;
                                         }
                                         else
                                         {
-                                            teamGameNumber = TeamB.Wins + TeamB.Losses + 1;
+                                            teamGameNumber = TeamB.Wins + TeamB.Losses;
                                             league = TeamB.League;
                                             division = TeamB.Division;
                                         }
@@ -1435,8 +1432,8 @@ namespace scoreboard_2019
 
                             if (gr == 0)
                             {
-                                // Unlike the player and pitcher rows, the team row uses Wins plus
-                                // Losses without adding 1.
+                                // Like the player and pitcher rows, the team row uses Wins plus
+                                // Losses, which already include this game.
                                 teamGameNumber = TeamA.Wins + TeamA.Losses;
                             }
                             else

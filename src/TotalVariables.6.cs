@@ -390,8 +390,7 @@ namespace scoreboard_2019
                 if (AwayTeamClass != null && HomeTeamClass != null)
                 {
                     // If either team lookup fails, only a message is shown. The records stay
-                    // empty, while later code in this block still reads AwayTeamClass and
-                    // HomeTeamClass.
+                    // empty, and the box score keeps the short format, which needs no team.
                     TeamARecord = TempTeams[0].Name + " (" + AwayTeamClass.Wins.ToString() + "-" + AwayTeamClass.Losses.ToString() + ")";  // Puts the record into the boxscore
                     TeamBRecord = TempTeams[1].Name + " (" + HomeTeamClass.Wins.ToString() + "-" + HomeTeamClass.Losses.ToString() + ")";  // ditto      
                 }
@@ -400,10 +399,10 @@ namespace scoreboard_2019
                     MessageBox.Show("Failure in Boxscore teams.", "Failure in Team Lookup", MessageBoxButton.OK, MessageBoxImage.Error);
                 }
                 // A single walk or strikeout factor on any player in the season switches the whole
-                // box score to the detailed format.
+                // box score to the detailed format, when both teams were found.
                 for (int i = 0; i < (Statistics.Players.Count()); i++)   // Check all players to see if they have Walk or K sabers in place
                 {
-                    if (Statistics.Players[i].WalkFactor != null || Statistics.Players[i].StrikeOutFactor != null)
+                    if ((Statistics.Players[i].WalkFactor != null || Statistics.Players[i].StrikeOutFactor != null) && AwayTeamClass != null && HomeTeamClass != null)
                     {
                         TrackedStats = false;   // A walk or strikeout factor exists
                         break;
@@ -2083,8 +2082,7 @@ namespace scoreboard_2019
 
 
                     // The recap splits on blank lines, and the page uses the paragraphs from index
-                    // 2 onward. The text recap reads indexes 2 to 6, so a split with four to six
-                    // parts throws IndexOutOfRangeException.
+                    // 2 onward. The text recap reads indexes 2 to 6, those that the split gives.
                     string[] RecapParagraphs = recapString.Split(new[] { "\n\n" }, StringSplitOptions.None);
                     string mwap = "";
                     if (RecapParagraphs.Length > 3)
@@ -2100,12 +2098,16 @@ namespace scoreboard_2019
                         // FirstRecapString and FirstBoxscoreRecapString are set only here. A later
                         // ReportType 1 call prints the stored recap.
                         FirstRecapString = RecapParagraphs[2];
-                        FirstBoxscoreRecapString = "\n" + Helper.Wrap(RecapParagraphs[2], 100) + "\n\n" + Helper.Wrap(RecapParagraphs[3], 100) + "\n\n" + Helper.Wrap(RecapParagraphs[4], 100) + "\n";
-                        if (RecapParagraphs[5].Length > 0)
+                        FirstBoxscoreRecapString = "\n" + Helper.Wrap(RecapParagraphs[2], 100) + "\n\n" + Helper.Wrap(RecapParagraphs[3], 100) + "\n";
+                        if (RecapParagraphs.Length > 4)
+                        {
+                            FirstBoxscoreRecapString += "\n" + Helper.Wrap(RecapParagraphs[4], 100) + "\n";
+                        }
+                        if (RecapParagraphs.Length > 5 && RecapParagraphs[5].Length > 0)
                         {
                             FirstBoxscoreRecapString += "\n" + Helper.Wrap(RecapParagraphs[5], 100) + "\n";
                         }
-                        if (RecapParagraphs[6].Length > 0)
+                        if (RecapParagraphs.Length > 6 && RecapParagraphs[6].Length > 0)
                         {
                             FirstBoxscoreRecapString += "\n" + Helper.Wrap(RecapParagraphs[6], 100) + "\n";
                         }

@@ -121,7 +121,7 @@ namespace scoreboard_2019 {
 			// Pads the home innings to the visitor's width so both rows' totals start in the same
 			// column.
 			if (homePitcherStrings.Length < visitPitcherStrings.Length) {
-				for (int i = 0; i < visitPitcherStrings.Length - homePitcherStrings.Length; i++) {
+				for (int i = homePitcherStrings.Length; i < visitPitcherStrings.Length; i++) {
 					homePitcherStrings += " ";
 				}
 			}

@@ -185,12 +185,12 @@ namespace scoreboard_2019
         {
             string label_string = "";
 
-            // Each list must hold at least ten players, and every ScreenName must be at least 11
-            // characters long, or Substring throws.
+            // Each list must hold at least ten players. Each ScreenName is padded and cut to 11
+            // characters.
             for (int ix = 0; ix <= 9; ++ix)
             {
-                label_string += PlayerList[ix].ScreenName.Substring(0, 11).PadRight(12) + PlayerList[ix].Team + PlayerList[ix].AVG.ToString().PadLeft(4) + " " + PlayerList2[ix].ScreenName.Substring(0, 11).PadRight(12) + PlayerList2[ix].Team + PlayerList2[ix].AVG.ToString().PadLeft(4) + "\n"
-                + PlayerList3[ix].ScreenName.Substring(0, 11).PadRight(12) + PlayerList3[ix].Team + PlayerList3[ix].AVG.ToString().PadLeft(4) + "\n";
+                label_string += PlayerList[ix].ScreenName.PadRight(11).Substring(0, 11).PadRight(12) + PlayerList[ix].Team + PlayerList[ix].AVG.ToString().PadLeft(4) + " " + PlayerList2[ix].ScreenName.PadRight(11).Substring(0, 11).PadRight(12) + PlayerList2[ix].Team + PlayerList2[ix].AVG.ToString().PadLeft(4) + "\n"
+                + PlayerList3[ix].ScreenName.PadRight(11).Substring(0, 11).PadRight(12) + PlayerList3[ix].Team + PlayerList3[ix].AVG.ToString().PadLeft(4) + "\n";
             }
 
             return label_string;

@@ -118,6 +118,16 @@ namespace scoreboard_2019.Tests
         }
 
         [Fact]
+        public void PlayerLeadersPadShortScreenNames()
+        {
+            List<SeasonClass.Player> leaders = Enumerable.Range(0, 10).Select(n => new SeasonClass.Player("bakem00" + n, "AUR", "Mike", "Baker", "CF", "Baker") { AVG = 300 }).ToList();
+
+            string text = viewModel.Statistics.PrintPlayerLeaders(leaders, leaders, leaders);
+
+            Assert.StartsWith("Baker       AUR 300 Baker       AUR 300\nBaker       AUR 300\n", text);
+        }
+
+        [Fact]
         public void ChartDataGivesEachTeamsRunningPlusMinusFromTheOpener()
         {
             AddGame("20310401", "BAY", 3, "AUR", 4);

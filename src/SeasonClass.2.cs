@@ -197,10 +197,10 @@ namespace scoreboard_2019
         }
 
         /// <summary>
-        /// Returns "wins-losses" for the team on the visitor side of the call. With one team given
-        /// as visitor or home, only games played in that role count. With the same team in both,
-        /// all of its games count. With two different teams, only games between them count. Tied
-        /// scores count for neither side.
+        /// Returns "wins-losses" for the team on the visitor side of the call, or for the home team
+        /// when it is the only one given. With one team given as visitor or home, only games played
+        /// in that role count. With the same team in both, all of its games count. With two
+        /// different teams, only games between them count. Tied scores count for neither side.
         /// </summary>
         public string FindGamesWL(Team visitor, Team home,string Month)
         {
@@ -249,26 +249,27 @@ namespace scoreboard_2019
                         else if (visitor != null && home == null && gam.VisitorScore < gam.HomeScore) { jj++; }
                         else if (visitor == null && home != null && gam.VisitorScore < gam.HomeScore) { i++; }
                         else if (visitor == null && home != null && gam.VisitorScore > gam.HomeScore) { jj++; }
-                        else if (visitor == home && visitor != null)
+                        else if (visitor != null && home != null)
                         {
                             if (visitor.Abbreviation == gam.Visitor && gam.VisitorScore > gam.HomeScore) { i++; }
                             else if (visitor.Abbreviation == gam.Visitor && gam.VisitorScore < gam.HomeScore) { jj++; }
-                            else if (home.Abbreviation == gam.Home && gam.VisitorScore > gam.HomeScore) { jj++; }
-                            else if (home.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { i++; }
+                            else if (visitor.Abbreviation == gam.Home && gam.VisitorScore > gam.HomeScore) { jj++; }
+                            else if (visitor.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { i++; }
                         }
                     }
                 }
             }
             else
             {
-                // The all-season branch dereferences both visitor and home, so it needs both teams
-                // to be non-null.
+                // The all-season branch counts the record of the visitor, or of the home team when
+                // only the home team is given.
+                Team team = visitor ?? home;
                 foreach (Game gam in games)
                 {
-                    if (visitor.Abbreviation == gam.Visitor && gam.VisitorScore > gam.HomeScore) { i++; }
-                    else if (visitor.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { i++; }
-                    else if (home.Abbreviation == gam.Visitor && gam.VisitorScore > gam.HomeScore) { jj++; }
-                    else if (home.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { jj++; }
+                    if (team.Abbreviation == gam.Visitor && gam.VisitorScore > gam.HomeScore) { i++; }
+                    else if (team.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { i++; }
+                    else if (team.Abbreviation == gam.Visitor && gam.VisitorScore < gam.HomeScore) { jj++; }
+                    else if (team.Abbreviation == gam.Home && gam.VisitorScore > gam.HomeScore) { jj++; }
 
                 }
             }

@@ -305,8 +305,8 @@ namespace scoreboard_2019 {
             string YesterDate = "";
             //Using the League. 1 = AL, 2 = NL, 3 = Both
             string LeagToUse = "";
-            // League 1 matches teams marked "AL" and 2 matches "NL". Any other value compares team
-            // leagues against the empty string.
+            // League 1 matches teams marked "AL" and 2 matches "NL". Any other value matches every
+            // game.
             if (League == 1) { LeagToUse = "AL"; }
             else if (League == 2) { LeagToUse = "NL"; }
             else { LeagToUse = ""; }
@@ -321,7 +321,7 @@ namespace scoreboard_2019 {
                 // is never listed. Results appear newest first.
                 for (int i = CurrentGame - 1; i >= 0; i--) {
                     // A game is shown if either team belongs to the chosen league.
-                    if (Games[i].Date == TodayDate && ((ReturnTeam(Games[i].Visitor).League == LeagToUse) || (ReturnTeam(Games[i].Home).League == LeagToUse))) {
+                    if (Games[i].Date == TodayDate && (LeagToUse == "" || (ReturnTeam(Games[i].Visitor).League == LeagToUse) || (ReturnTeam(Games[i].Home).League == LeagToUse))) {
                         // The header is added only once, and only when at least one game matches.
                         if (TodayCheck == false) {
                             TodayCheck = true;
@@ -353,7 +353,7 @@ namespace scoreboard_2019 {
                 if (TodayCheck == false) {
                     GameResults.Add("Yesterday's Results");
                     for (int i = CurrentGame - 1; i >= 0; i--) {
-                        if (Games[i].Date == YesterDate && ((ReturnTeam(Games[i].Visitor).League == LeagToUse) || (ReturnTeam(Games[i].Home).League == LeagToUse))) {
+                        if (Games[i].Date == YesterDate && (LeagToUse == "" || (ReturnTeam(Games[i].Visitor).League == LeagToUse) || (ReturnTeam(Games[i].Home).League == LeagToUse))) {
                             if (Games[i].VisitorScore > Games[i].HomeScore) {
                                 if (Games[i].Innings > 9) {
                                     GameResults.Add(ReturnTeam(Games[i].Visitor).City + " " + Games[i].VisitorScore.ToString() + ", " + ReturnTeam(Games[i].Home).City + " " + Games[i].HomeScore.ToString() + " (" + Games[i].Innings.ToString() + ")");

@@ -146,9 +146,10 @@ namespace scoreboard_2019
            
                     plyr.WalkFactor = (int)LocalWV;
                     plyr.StrikeOutFactor = (int)LocalKv;
-                    // A negative rate is clamped to zero. A negative value can only come from hits
+                    // A negative rate is clamped to zero, and so is the NaN or infinity of a player
+                    // with no hits other than home runs. A negative value can only come from hits
                     // being fewer than home runs.
-                    if (LocalRv < 0.0f)  //remove negative
+                    if (LocalRv < 0.0f || float.IsNaN(LocalRv.Value) || float.IsInfinity(LocalRv.Value))  //remove negative
                     {
                         plyr.RunsFactor = 0;
                     }

@@ -263,7 +263,7 @@ namespace scoreboard_2019
                     if (success)
                     {
                         // At-bat data is read and the factors are built only when hit tracking is
-                        // on. A parsing failure stops the whole creation.
+                        // on. A parsing or factor failure stops the whole creation.
                         if (Statistics.TrackHits)
                         {
                             success = Statistics.ReadRetrosheetAtbats(ProposedSeason, this);
@@ -271,7 +271,7 @@ namespace scoreboard_2019
                             {
                                 success = Statistics.CreateABFactors(this);
                             }
-                            else
+                            if (!success)
                             {
                                 Current.Dispatcher.Invoke(new Action(() =>
                                     {

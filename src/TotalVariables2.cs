@@ -295,15 +295,6 @@ namespace scoreboard_2019
                                 {
                                     Mouse.OverrideCursor = null;
                                 }));
-                                Show(CurrentSeason + " import successful.\n\nPlease note: " +
-                                    "You must play a game and 'Save Statistics' before you can 'Open' this season file.",
-                                    "Finished creating season", System.Windows.MessageBoxButton.OK,
-                                    System.Windows.MessageBoxImage.Asterisk);
-                                //removethe previous database before we add in this one
-                                if (File.Exists(DataPath + "/" + Statistics.FileName + ".db"))
-                                {
-                                    File.Delete(DataPath + "/" + Statistics.FileName + ".db");
-                                }
                                 //put in the raw database that has the tables
                                 string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
                                 // CodeBase is a file URI. After GetDirectoryName it starts with
@@ -314,6 +305,11 @@ namespace scoreboard_2019
                                 string DestinationPath = DataPath + "\\" + Statistics.FileName + ".db";
                                 if (File.Exists(SourcePath))
                                 {
+                                    //removethe previous database before we add in this one
+                                    if (File.Exists(DataPath + "/" + Statistics.FileName + ".db"))
+                                    {
+                                        File.Delete(DataPath + "/" + Statistics.FileName + ".db");
+                                    }
                                     // The shipped rawdb.db supplies the empty tables.
                                     // ConnectionString points at the copy only when the copy was
                                     // made.
@@ -326,6 +322,10 @@ namespace scoreboard_2019
                                           System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                                     return false;
                                 }
+                                Show(CurrentSeason + " import successful.\n\nPlease note: " +
+                                    "You must play a game and 'Save Statistics' before you can 'Open' this season file.",
+                                    "Finished creating season", System.Windows.MessageBoxButton.OK,
+                                    System.Windows.MessageBoxImage.Asterisk);
                                 var sqlStatement2 = CurrentSeriesTeamInsights(0);
                                 return true;
                             }
@@ -335,7 +335,7 @@ namespace scoreboard_2019
                                 {
                                     Mouse.OverrideCursor = null;
                                 }));
-                                System.Windows.MessageBox.Show("Failed Import", "Unable to load As-played game data.",
+                                System.Windows.MessageBox.Show("Unable to load As-played game data.", "Failed Import",
                                     System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                                 return false;
                             }

@@ -547,6 +547,7 @@ namespace scoreboard_2019
             else
             {
                 MessageBox.Show("Missing GL" + Year + " file.", "Import Failed", MessageBoxButton.OK, MessageBoxImage.Hand);
+                return false;
             }
 
             return true;

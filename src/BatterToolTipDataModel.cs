@@ -149,14 +149,15 @@ namespace scoreboard_2019
 
             if (player.HitsFactor != null)
             {
-                // AtBats is parsed back from the string set above; if it is "0", the double
-                // division gives infinity or NaN rather than throwing.
-                AVG = (((double)player.HitsFactor.Value / System.Convert.ToInt32(AtBats)).ToString(".000"));
+                // AtBats is parsed back from the string set above; with no at-bats the average
+                // shows ".000".
+                AVG = AtBats == "0" ? ".000" : (((double)player.HitsFactor.Value / System.Convert.ToInt32(AtBats)).ToString(".000"));
             }
             else
                 AVG = "---";
 
             if (player.HitsFactor == null || player.RetroWalks == null) { OBP = "---"; }
+            else if (AtBats == "0" && player.RetroWalks.Value == 0) { OBP = ".000"; }
             else
                 OBP = (((double)(player.HitsFactor.Value + player.RetroWalks.Value) / (System.Convert.ToInt32(AtBats) + player.RetroWalks.Value)).ToString(".000"));
 

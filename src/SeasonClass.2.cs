@@ -393,7 +393,7 @@ namespace scoreboard_2019
                 {
                    if (CurrentDate != Games[jj].Date)
                    {
-                        if (dateResulted == false)
+                        if (dateResulted == false && CurrentDate != "")
                         {
                             TheData.Add(new TotalVariables.ChartData (wins, dateNumber, TeamToTrack.Abbreviation));
                         }

@@ -141,9 +141,9 @@ namespace scoreboard_2019.Tests
 
             // Day 0 is the origin, then one point per game the team played; the unplayed fifth
             // game is not counted.
-            Assert.Equal(new[] { "0 0", "0 0", "1 1", "2 0", "2 1" }, TableRows(report, "AL E: Aurora Comets").Select(r => string.Join(" ", r)));
-            Assert.Equal(new[] { "0 0", "0 0", "1 -1", "2 0", "2 -1" }, TableRows(report, "AL E: Bayview Gulls").Select(r => string.Join(" ", r)));
-            Assert.Equal(new[] { "0 0", "0 0", "1 1" }, TableRows(report, "NL W: Cedar Falls Lumberjacks").Select(r => string.Join(" ", r)));
+            Assert.Equal(new[] { "0 0", "1 1", "2 0", "2 1" }, TableRows(report, "AL E: Aurora Comets").Select(r => string.Join(" ", r)));
+            Assert.Equal(new[] { "0 0", "1 -1", "2 0", "2 -1" }, TableRows(report, "AL E: Bayview Gulls").Select(r => string.Join(" ", r)));
+            Assert.Equal(new[] { "0 0", "1 1" }, TableRows(report, "NL W: Cedar Falls Lumberjacks").Select(r => string.Join(" ", r)));
             Assert.True(report.IndexOf("AL E: Bayview Gulls") < report.IndexOf("NL W: Cedar Falls Lumberjacks"));
         }
     }

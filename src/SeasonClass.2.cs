@@ -146,9 +146,10 @@ namespace scoreboard_2019
            
                     plyr.WalkFactor = (int)LocalWV;
                     plyr.StrikeOutFactor = (int)LocalKv;
-                    // A negative rate is clamped to zero. A negative value can only come from hits
+                    // A negative rate is clamped to zero, and so is the NaN or infinity of a player
+                    // with no hits other than home runs. A negative value can only come from hits
                     // being fewer than home runs.
-                    if (LocalRv < 0.0f)  //remove negative
+                    if (LocalRv < 0.0f || float.IsNaN(LocalRv.Value) || float.IsInfinity(LocalRv.Value))  //remove negative
                     {
                         plyr.RunsFactor = 0;
                     }
@@ -185,22 +186,22 @@ namespace scoreboard_2019
         {
             string label_string = "";
 
-            // Each list must hold at least ten players, and every ScreenName must be at least 11
-            // characters long, or Substring throws.
+            // Each list must hold at least ten players. Each ScreenName is padded and cut to 11
+            // characters.
             for (int ix = 0; ix <= 9; ++ix)
             {
-                label_string += PlayerList[ix].ScreenName.Substring(0, 11).PadRight(12) + PlayerList[ix].Team + PlayerList[ix].AVG.ToString().PadLeft(4) + " " + PlayerList2[ix].ScreenName.Substring(0, 11).PadRight(12) + PlayerList2[ix].Team + PlayerList2[ix].AVG.ToString().PadLeft(4) + "\n"
-                + PlayerList3[ix].ScreenName.Substring(0, 11).PadRight(12) + PlayerList3[ix].Team + PlayerList3[ix].AVG.ToString().PadLeft(4) + "\n";
+                label_string += PlayerList[ix].ScreenName.PadRight(11).Substring(0, 11).PadRight(12) + PlayerList[ix].Team + PlayerList[ix].AVG.ToString().PadLeft(4) + " " + PlayerList2[ix].ScreenName.PadRight(11).Substring(0, 11).PadRight(12) + PlayerList2[ix].Team + PlayerList2[ix].AVG.ToString().PadLeft(4) + "\n"
+                + PlayerList3[ix].ScreenName.PadRight(11).Substring(0, 11).PadRight(12) + PlayerList3[ix].Team + PlayerList3[ix].AVG.ToString().PadLeft(4) + "\n";
             }
 
             return label_string;
         }
 
         /// <summary>
-        /// Returns "wins-losses" for the team on the visitor side of the call. With one team given
-        /// as visitor or home, only games played in that role count. With the same team in both,
-        /// all of its games count. With two different teams, only games between them count. Tied
-        /// scores count for neither side.
+        /// Returns "wins-losses" for the team on the visitor side of the call, or for the home team
+        /// when it is the only one given. With one team given as visitor or home, only games played
+        /// in that role count. With the same team in both, all of its games count. With two
+        /// different teams, only games between them count. Tied scores count for neither side.
         /// </summary>
         public string FindGamesWL(Team visitor, Team home,string Month)
         {
@@ -249,26 +250,27 @@ namespace scoreboard_2019
                         else if (visitor != null && home == null && gam.VisitorScore < gam.HomeScore) { jj++; }
                         else if (visitor == null && home != null && gam.VisitorScore < gam.HomeScore) { i++; }
                         else if (visitor == null && home != null && gam.VisitorScore > gam.HomeScore) { jj++; }
-                        else if (visitor == home && visitor != null)
+                        else if (visitor != null && home != null)
                         {
                             if (visitor.Abbreviation == gam.Visitor && gam.VisitorScore > gam.HomeScore) { i++; }
                             else if (visitor.Abbreviation == gam.Visitor && gam.VisitorScore < gam.HomeScore) { jj++; }
-                            else if (home.Abbreviation == gam.Home && gam.VisitorScore > gam.HomeScore) { jj++; }
-                            else if (home.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { i++; }
+                            else if (visitor.Abbreviation == gam.Home && gam.VisitorScore > gam.HomeScore) { jj++; }
+                            else if (visitor.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { i++; }
                         }
                     }
                 }
             }
             else
             {
-                // The all-season branch dereferences both visitor and home, so it needs both teams
-                // to be non-null.
+                // The all-season branch counts the record of the visitor, or of the home team when
+                // only the home team is given.
+                Team team = visitor ?? home;
                 foreach (Game gam in games)
                 {
-                    if (visitor.Abbreviation == gam.Visitor && gam.VisitorScore > gam.HomeScore) { i++; }
-                    else if (visitor.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { i++; }
-                    else if (home.Abbreviation == gam.Visitor && gam.VisitorScore > gam.HomeScore) { jj++; }
-                    else if (home.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { jj++; }
+                    if (team.Abbreviation == gam.Visitor && gam.VisitorScore > gam.HomeScore) { i++; }
+                    else if (team.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { i++; }
+                    else if (team.Abbreviation == gam.Visitor && gam.VisitorScore < gam.HomeScore) { jj++; }
+                    else if (team.Abbreviation == gam.Home && gam.VisitorScore > gam.HomeScore) { jj++; }
 
                 }
             }
@@ -391,7 +393,7 @@ namespace scoreboard_2019
                 {
                    if (CurrentDate != Games[jj].Date)
                    {
-                        if (dateResulted == false)
+                        if (dateResulted == false && CurrentDate != "")
                         {
                             TheData.Add(new TotalVariables.ChartData (wins, dateNumber, TeamToTrack.Abbreviation));
                         }

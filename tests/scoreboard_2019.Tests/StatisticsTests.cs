@@ -118,6 +118,16 @@ namespace scoreboard_2019.Tests
         }
 
         [Fact]
+        public void PlayerLeadersPadShortScreenNames()
+        {
+            List<SeasonClass.Player> leaders = Enumerable.Range(0, 10).Select(n => new SeasonClass.Player("bakem00" + n, "AUR", "Mike", "Baker", "CF", "Baker") { AVG = 300 }).ToList();
+
+            string text = viewModel.Statistics.PrintPlayerLeaders(leaders, leaders, leaders);
+
+            Assert.StartsWith("Baker       AUR 300 Baker       AUR 300\nBaker       AUR 300\n", text);
+        }
+
+        [Fact]
         public void ChartDataGivesEachTeamsRunningPlusMinusFromTheOpener()
         {
             AddGame("20310401", "BAY", 3, "AUR", 4);
@@ -131,9 +141,9 @@ namespace scoreboard_2019.Tests
 
             // Day 0 is the origin, then one point per game the team played; the unplayed fifth
             // game is not counted.
-            Assert.Equal(new[] { "0 0", "0 0", "1 1", "2 0", "2 1" }, TableRows(report, "AL E: Aurora Comets").Select(r => string.Join(" ", r)));
-            Assert.Equal(new[] { "0 0", "0 0", "1 -1", "2 0", "2 -1" }, TableRows(report, "AL E: Bayview Gulls").Select(r => string.Join(" ", r)));
-            Assert.Equal(new[] { "0 0", "0 0", "1 1" }, TableRows(report, "NL W: Cedar Falls Lumberjacks").Select(r => string.Join(" ", r)));
+            Assert.Equal(new[] { "0 0", "1 1", "2 0", "2 1" }, TableRows(report, "AL E: Aurora Comets").Select(r => string.Join(" ", r)));
+            Assert.Equal(new[] { "0 0", "1 -1", "2 0", "2 -1" }, TableRows(report, "AL E: Bayview Gulls").Select(r => string.Join(" ", r)));
+            Assert.Equal(new[] { "0 0", "1 1" }, TableRows(report, "NL W: Cedar Falls Lumberjacks").Select(r => string.Join(" ", r)));
             Assert.True(report.IndexOf("AL E: Bayview Gulls") < report.IndexOf("NL W: Cedar Falls Lumberjacks"));
         }
     }

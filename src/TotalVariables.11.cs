@@ -48,7 +48,7 @@ namespace scoreboard_2019
             // GROUP BY playerAbbr yields one row per player for yesterday. When a player has
             // several rows, SQLite takes the non-aggregated columns from one row of the group.
             // Rows whose playerAbbr is 'PITCHER' are excluded.
-            string sqlStatement = "select playerAbbr, teamAbbr, oppAbbr, battingHits, battingDoubles, battingTriples, battingHomeRuns, battingSBs, battingRBIs, battingABFactor from PlayerGameData where gameDate = " + yesterday + " and playerAbbr != 'PITCHER' GROUP BY playerAbbr";
+            string sqlStatement = "select playerAbbr, teamAbbr, oppAbbr, battingHits, battingDoubles, battingTriples, battingHomeRuns, battingSBs, battingRBIs, battingRuns, battingABFactor from PlayerGameData where gameDate = " + yesterday + " and playerAbbr != 'PITCHER' GROUP BY playerAbbr";
 
             List<BatterGameDataModel> batterGameData = SqliteDataAccess.LoadData<BatterGameDataModel>(this, sqlStatement, new Dictionary<string, object>(), "Default").ToList();
 
@@ -57,9 +57,9 @@ namespace scoreboard_2019
             // independent, so the same player can also get HR, RBI and SB leader lines.
             foreach (BatterGameDataModel p in batterGameData)
             {
-                // A player missing any one extra-base hit type falls through to the lower checks.
-                // A cycle that also includes 2 homers gets only the cycle headline.
-                if (p.battingDoubles >= 1 && p.battingTriples >= 1 && p.battingHomeRuns >= 1)
+                // A player missing any one extra-base hit type, or a single, falls through to the
+                // lower checks. A cycle that also includes 2 homers gets only the cycle headline.
+                if (p.battingDoubles >= 1 && p.battingTriples >= 1 && p.battingHomeRuns >= 1 && p.battingHits > p.battingDoubles + p.battingTriples + p.battingHomeRuns)
                 {
                     // A cycle also needs a single. Hits must exceed the sum of doubles, triples
                     // and homers. Example: 4 hits with one 2B, one 3B and one HR leaves one

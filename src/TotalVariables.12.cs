@@ -23,7 +23,7 @@ namespace scoreboard_2019 {
             // Ranks by a weighted score: singles (hits minus extra-base hits) at 0.46, 2B 0.80, 3B
             // 1.02, HR 1.40, SB 0.30, minus 0.26 per out (ABFactor minus hits). Example: 8 hits
             // with 2 HR, 1 SB over 24 ABFactor gives 6*0.46 + 2*1.40 + 0.30 - 16*0.26 = 1.70.
-            List<BatterGameDataModel> PlayerWeek = PlayerWeekSummaries.OrderByDescending(item => (item.battingHits - (item.battingDoubles + item.battingTriples + item.battingHomeRuns) * 0.46) + (item.battingDoubles * 0.80) + (item.battingTriples * 1.02) + (item.battingHomeRuns * 1.40) + (item.battingSBs * 0.30) - (item.battingABFactor - item.battingHits) * 0.26).Take(1).ToList();
+            List<BatterGameDataModel> PlayerWeek = PlayerWeekSummaries.OrderByDescending(item => ((item.battingHits - (item.battingDoubles + item.battingTriples + item.battingHomeRuns)) * 0.46) + (item.battingDoubles * 0.80) + (item.battingTriples * 1.02) + (item.battingHomeRuns * 1.40) + (item.battingSBs * 0.30) - (item.battingABFactor - item.battingHits) * 0.26).Take(1).ToList();
             SeasonClass.Player CurrentPlayer = null;
             SeasonClass.Team CurrentTeam = null;
             // Without a row no player or team is looked up, and the method returns an empty
@@ -184,43 +184,45 @@ namespace scoreboard_2019 {
      
         public List<BatterGameDataModel> GameLogByBatter(string teamAbbr, string playerAbbr, int numberOfDays) {
             string sql = "";
+            string sqlDateByDay = "";
             List<BatterGameDataModel> BatterGameLogs;
             List<BatterGameDataModel> BatterGameLogsWithDates;
-            // Zero days returns the player's full per-game log. Any other value returns a ten-day
-            // style NL summary that ignores @playerAbbr.
+            // Zero days returns the player's full per-game log. Any other value returns his
+            // per-game log for the team over the last numberOfDays days.
             if (numberOfDays == 0) {
                 sql = "select playerAbbr, teamAbbr, battingHits, " +
                     "battingDoubles, battingTriples, battingHomeRuns, battingSBs, battingRuns, battingWalks, battingStrikeOuts, " +
                     "battingRBIs, battingABFactor, gameDate from PlayerGameData where playerabbr = @playerAbbr ORDER BY gameDate";
             }
             else {
-                string sqlDateByDay = SQLDateStringInThePastByDay(numberOfDays);
-                sql = "select playerAbbr, teamAbbr, SUM(battingHits) as battingHits, " +
-                    "SUM(battingDoubles) as battingDoubles, SUM(battingTriples) as battingTriples, " +
-                    "SUM(battingHomeRuns) as battingHomeRuns, SUM(battingSBs) as battingSBs, " +
-                    "SUM(battingRBIs) as battingRBIs, battingABFactor from PlayerGameData where gameDate >= " + sqlDateByDay + " and league = 'NL' and playerabbr != 'PITCHER' GROUP BY playerAbbr " +
-                    "ORDER BY SUM(battingHits * 2 + battingDoubles * 5 + battingTriples * 5 + battingHomeRuns * 8 + battingSBs * 2 + battingRBIs * 5) ASC, battingABFactor DESC LIMIT 5";
+                sqlDateByDay = SQLDateStringInThePastByDay(numberOfDays);
+                sql = "select playerAbbr, teamAbbr, battingHits, " +
+                    "battingDoubles, battingTriples, battingHomeRuns, battingSBs, battingRuns, battingWalks, battingStrikeOuts, " +
+                    "battingRBIs, battingABFactor, gameDate from PlayerGameData where playerabbr = @playerAbbr and teamAbbr = @teamAbbr and gameDate >= @gameDate ORDER BY gameDate";
             }
         
-            BatterGameLogs = SqliteDataAccess.LoadData<BatterGameDataModel>(this, sql, new Dictionary<string, object> { { "@playerAbbr", playerAbbr } }).ToList();
-            // The second argument is not read by AddMissingGamesToBattingLog.
-            BatterGameLogsWithDates = AddMissingGamesToBattingLog(BatterGameLogs, 0);
+            BatterGameLogs = SqliteDataAccess.LoadData<BatterGameDataModel>(this, sql, new Dictionary<string, object> { { "@playerAbbr", playerAbbr }, { "@teamAbbr", teamAbbr }, { "@gameDate", sqlDateByDay } }).ToList();
+            // The team's games are listed over the same days as the batter's rows.
+            BatterGameLogsWithDates = AddMissingGamesToBattingLog(BatterGameLogs, numberOfDays);
             return BatterGameLogsWithDates;
         }
 
 
 
         /// <summary>
-        /// Returns one entry per team game in date order. Games the batter has no row for get a
-        /// blank model with only gameDate set. The log must not be empty, because the team is read
-        /// from its first row.
+        /// Returns one entry per team game in date order, over the last numberOfDays days when
+        /// that is not zero. Games the batter has no row for get a blank model with only gameDate
+        /// set. The team is read from the log's first row, so an empty log comes back empty.
         /// </summary>
         public List<BatterGameDataModel> AddMissingGamesToBattingLog(List<BatterGameDataModel> batterLog, int numberOfDays) {
+            if (batterLog.Count() == 0) {
+                return batterLog;
+            }
             //Get the batting team from the game log first
             string battingTeam = batterLog[0].teamAbbr;
-            string sqlTeamGames = "select gameDate from TeamGameData where teamAbbr = '" + battingTeam + "' ORDER BY gameDate";
+            string sqlTeamGames = "select gameDate from TeamGameData where teamAbbr = '" + battingTeam + "' and gameDate >= @gameDate ORDER BY gameDate";
 
-            List<TeamGameDataModel> GameLogWithDate = SqliteDataAccess.LoadData<TeamGameDataModel>(this, sqlTeamGames).ToList();
+            List<TeamGameDataModel> GameLogWithDate = SqliteDataAccess.LoadData<TeamGameDataModel>(this, sqlTeamGames, new Dictionary<string, object> { { "@gameDate", numberOfDays == 0 ? "" : SQLDateStringInThePastByDay(numberOfDays) } }).ToList();
 
             List<string> BatterDates = new List<string>();
             foreach (TeamGameDataModel item in GameLogWithDate) {
@@ -303,9 +305,9 @@ namespace scoreboard_2019 {
                 var CurrentPlayer = Statistics.ReturnPlayer(item.playerAbbr, item.teamAbbr);
 
                 if (CurrentPlayer != null) {
-                    // This count uses gameDate >, but the batting query above uses >=, so a game
-                    // on the boundary day is counted in hits but not in team games.
-                    sql = "select COUNT(*) as teamGameNumber from TeamGameData where gameDate > " + sqlDateByDay + " and teamAbbr = '" + item.teamAbbr + "' GROUP BY teamAbbr";
+                    // This count uses gameDate >= like the batting query above, so a game on the
+                    // boundary day is counted in both hits and team games.
+                    sql = "select COUNT(*) as teamGameNumber from TeamGameData where gameDate >= " + sqlDateByDay + " and teamAbbr = '" + item.teamAbbr + "' GROUP BY teamAbbr";
                     List<TeamGameDataModel> GameNumber = SqliteDataAccess.LoadData<TeamGameDataModel>(this, sql);
 
                     // At-bats are estimated as team games times the summed ABFactor, rounded.

@@ -88,6 +88,36 @@ namespace scoreboard_2019.Tests
         }
 
         [Fact]
+        public void GameLogByBatterIsThatBattersLogOverTheTeamsGamesOfTheLastDays()
+        {
+            TotalVariables viewModel = ViewModelInTempFolder();
+            string database = Path.Combine(viewModel.DataPath, "Test2031.db");
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "rawdb.db"), database, true);
+            viewModel.ConnectionString = "Data Source = " + database + "; Version = 3;";
+            viewModel.Statistics.AsPlayed = true;
+            viewModel.Statistics.CurrentDate = "20310410";
+            foreach (string date in new[] { "20310401", "20310405", "20310408", "20310409" })
+            {
+                DataAccess.SqliteDataAccess.SaveData(viewModel, "insert into TeamGameData (teamAbbr, gameDate) values ('AUR', @gameDate)", new Dictionary<string, object> { { "@gameDate", date } });
+            }
+            string[][] rows = { new[] { "bakem001", "AUR", "AL", "20310401", "2" }, new[] { "bakem001", "AUR", "AL", "20310408", "1" }, new[] { "hollj001", "CDF", "NL", "20310409", "0" } };
+            foreach (string[] row in rows)
+            {
+                DataAccess.SqliteDataAccess.SaveData(viewModel, "insert into PlayerGameData (playerAbbr, teamAbbr, league, gameDate, battingHits) values (@p, @t, @l, @d, @h)",
+                    new Dictionary<string, object> { { "@p", row[0] }, { "@t", row[1] }, { "@l", row[2] }, { "@d", row[3] }, { "@h", int.Parse(row[4]) } });
+            }
+
+            // Five days back from April 10: Aurora's games from April 5, a blank where he has no row.
+            List<BatterGameDataModel> log = viewModel.GameLogByBatter("AUR", "bakem001", 5);
+            Assert.Equal(new[] { "20310405", "20310408", "20310409" }, log.ConvertAll(g => g.gameDate));
+            Assert.Equal(new[] { null, "bakem001", null }, log.ConvertAll(g => g.playerAbbr));
+            Assert.Equal(1, log[1].battingHits);
+            Assert.Equal(4, viewModel.GameLogByBatter("AUR", "bakem001", 0).Count);
+            // A player with no game rows yet has an empty log.
+            Assert.Empty(viewModel.GameLogByBatter("AUR", "cruzr001", 0));
+        }
+
+        [Fact]
         public void AtBatFactorsArePerGameOverTheSeason()
         {
             TotalVariables viewModel = ViewModelInTempFolder();

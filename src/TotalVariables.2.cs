@@ -419,16 +419,16 @@ namespace scoreboard_2019
                             if (currentseason != "" && Statistics.AsPlayed == true)
                             {
                                 int rndnum = 0;
-                                // Random.Next excludes the upper bound. The range is 1 to 68 when
-                                // hits are tracked and 1 to 51 otherwise, so the hit-based facts
+                                // Random.Next excludes the upper bound. The range is 1 to 69 when
+                                // hits are tracked and 1 to 52 otherwise, so the hit-based facts
                                 // with higher numbers are only reachable when TrackHits is set.
                                 if (Statistics.TrackHits == true)
                                 {
-                                    rndnum = Helper.rnd.Next(1, 69); //1,68
+                                    rndnum = Helper.rnd.Next(1, 70); //1,69
                                 }
                                 else
                                 {
-                                    rndnum = Helper.rnd.Next(1, 52); //1,51
+                                    rndnum = Helper.rnd.Next(1, 53); //1,52
                                 }
 
                                 // This initial value is replaced by every case that uses
@@ -1688,7 +1688,7 @@ namespace scoreboard_2019
                                                         tr24 = LeaderInfo[2].currentHittingStreak;
                                                         if (tr23 == tr24)
                                                         {
-                                                            UpdatedString = UpdatedString + LeaderInfo[2].FirstName + " " + LeaderInfo[2].LastName + " " + LeaderInfo[2].longestHittingStreak.ToString();
+                                                            UpdatedString = UpdatedString + LeaderInfo[2].FirstName + " " + LeaderInfo[2].LastName + " " + LeaderInfo[2].longestHittingStreak.ToString() + "*";
                                                         }
                                                         else
                                                         {
@@ -1699,9 +1699,7 @@ namespace scoreboard_2019
                                             }
                                         }
                                         break;
-                                    // Home hitting streaks. Only rows whose longest streak equals
-                                    // the current streak are written here, so the list can hold
-                                    // just the heading.
+                                    // Home hitting streaks, marked with "*" as the visitor's are.
                                     case 64: //HOme Hitting Streaks
                                         if (HomeTeam.Wins + HomeTeam.Losses > 0)
                                         {
@@ -1717,6 +1715,10 @@ namespace scoreboard_2019
                                                     {
                                                         UpdatedString = UpdatedString + LeaderInfo[0].FirstName + " " + LeaderInfo[0].LastName + " " + LeaderInfo[0].longestHittingStreak.ToString() + "*" + "\n";
                                                     }
+                                                    else
+                                                    {
+                                                        UpdatedString = UpdatedString + LeaderInfo[0].FirstName + " " + LeaderInfo[0].LastName + " " + LeaderInfo[0].longestHittingStreak.ToString() + "\n";
+                                                    }
                                                     if (LeaderInfo.Count > 1)
                                                     {
                                                         tr24 = LeaderInfo[1].longestHittingStreak;
@@ -1725,12 +1727,20 @@ namespace scoreboard_2019
                                                         {
                                                             UpdatedString = UpdatedString + LeaderInfo[1].FirstName + " " + LeaderInfo[1].LastName + " " + LeaderInfo[1].longestHittingStreak.ToString() + "*" + "\n";
                                                         }
+                                                        else
+                                                        {
+                                                            UpdatedString = UpdatedString + LeaderInfo[1].FirstName + " " + LeaderInfo[1].LastName + " " + LeaderInfo[1].longestHittingStreak.ToString() + "\n";
+                                                        }
                                                     }
                                                     if (LeaderInfo.Count > 2)
                                                     {
                                                         tr23 = LeaderInfo[2].longestHittingStreak;
                                                         tr24 = LeaderInfo[2].currentHittingStreak;
                                                         if (tr23 == tr24)
+                                                        {
+                                                            UpdatedString = UpdatedString + LeaderInfo[2].FirstName + " " + LeaderInfo[2].LastName + " " + LeaderInfo[2].longestHittingStreak.ToString() + "*";
+                                                        }
+                                                        else
                                                         {
                                                             UpdatedString = UpdatedString + LeaderInfo[2].FirstName + " " + LeaderInfo[2].LastName + " " + LeaderInfo[2].longestHittingStreak.ToString();
                                                         }
@@ -1838,9 +1848,14 @@ namespace scoreboard_2019
                     string ParkName = null;
                     string SponsorName = null;
                     // These are looked up again because this block also runs when the event
-                    // branches did not. Both must resolve, or the name reads below throw.
+                    // branches did not. When either is missing from the season data, only the
+                    // welcome line is returned.
                     SeasonClass.Team VisitorTeamInfo = Statistics.ReturnTeam(TempTeams[0].Abbr);
                     SeasonClass.Team HomeTeamInfo = Statistics.ReturnTeam(TempTeams[1].Abbr);
+                    if (VisitorTeamInfo == null || HomeTeamInfo == null)
+                    {
+                        rndnum = 0;
+                    }
                     if (Statistics.Games.Count > 0 && Statistics.Games[Statistics.CurrentGame].parkID != null)
                     {
                         (string, string) ParkInfo = Helper.ReturnPark(Statistics.Games[Statistics.CurrentGame].parkID, Int32.Parse(CurrentSeason));

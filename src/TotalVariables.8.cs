@@ -283,14 +283,15 @@ namespace scoreboard_2019
                         string parkName2;
                         // Strips the leading "The " so that "The Stadium" reads "Stadium
                         // faithful". Replace removes every "The " in the name, not only the first
-                        // one.
-                        if (parkName.Contains("The"))
+                        // one. An as-played game without a park ID has no park name, and reads
+                        // "home faithful".
+                        if (parkName != null && parkName.Contains("The"))
                         {
                             parkName2 = parkName.Replace("The ", "");
                         }
                         else
                         {
-                            parkName2 = parkName;
+                            parkName2 = parkName ?? "home";
                         }
                         // The walk-off wording is built from the first event ReturnHittingEvent
                         // finds for the winner in that inning. That event may not be the
@@ -312,13 +313,13 @@ namespace scoreboard_2019
                     else
                     {
                         string parkName2;
-                        if (parkName.Contains("The"))
+                        if (parkName != null && parkName.Contains("The"))
                         {
                             parkName2 = parkName.Replace("The ", "");
                         }
                         else
                         {
-                            parkName2 = parkName;
+                            parkName2 = parkName ?? "home";
                         }
                         // The visiting team won with a late hit, so the phrasing is about the top
                         // half of the inning and a crowd that is let down.
@@ -436,7 +437,7 @@ namespace scoreboard_2019
                                 " crushed the "+TheLosingTeam.NickName+"' hopes",
                                 inningRuns > 2 ? " put an exclamation point on a " + inningRuns + " run outburst " : " was the big hit ",
                                 inningRuns > 2 ? " keyed a " + inningRuns + " run outburst" : " was clutch for the " + TheWinningTeam.NickName,
-                                inningRuns > 2 ? " was part of a " + inningRuns + " run outburst" : "led the " + TheWinningTeam.NickName,
+                                inningRuns > 2 ? " was part of a " + inningRuns + " run outburst" : " led the " + TheWinningTeam.NickName,
                                 " was the big hit ",
                                 " set the tone for the " + TheWinningTeam.NickName,
                                 " led the way for " + TheWinningTeam.NickName,
@@ -551,7 +552,7 @@ namespace scoreboard_2019
                 }
                 else if (TheWinningTeam.TotalHits >= 15)
                 {
-                    j = Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),false,false) + " battered "+TheLosingTeam.PitchingList.Count()+" "+TheLosingTeam.Name+" "+Helper.ReturnRandomString(new string[]{"pitchers","hurlers","pitching"})+" for "+TheWinningTeam.TotalHits + " hits as ";
+                    j = Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),false,false) + " battered "+TheLosingTeam.PitchingList.Count()+" "+TheLosingTeam.Name+" "+Helper.ReturnRandomString(new string[]{"pitchers","hurlers","pitching"})+" for "+TheWinningTeam.TotalHits + " hits";
                     j4 = Helper.FirstCharToUpper(Helper.ReturnRandomString(new string[] { j }));
                 }
 
@@ -643,10 +644,10 @@ namespace scoreboard_2019
                         if (Helper.rnd.Next(10) < 4)
                         {
                             // Attendance is stored as a string and parsed every time it is used. A
-                            // missing or non-numeric value would throw here. Attendance from 7,000
-                            // to 9,999 passes this check but matches neither inner branch, so
-                            // nothing is added.
-                            if (Double.Parse(Statistics.Games[Statistics.CurrentGame].Attendance) > 35000 || Double.Parse(Statistics.Games[Statistics.CurrentGame].Attendance) < 10000)
+                            // missing value gives the park clause; a non-numeric one would throw
+                            // here. Attendance from 7,000 to 9,999 passes this check but matches
+                            // neither inner branch, so nothing is added.
+                            if (Statistics.Games[Statistics.CurrentGame].Attendance != "" && (Double.Parse(Statistics.Games[Statistics.CurrentGame].Attendance) > 35000 || Double.Parse(Statistics.Games[Statistics.CurrentGame].Attendance) < 10000))
                             {
                                 // The lower bound of 0 stops an attendance of zero from being
                                 // reported as a sparse crowd.
@@ -947,7 +948,7 @@ namespace scoreboard_2019
                     }) + Helper.ReturnHitType(ThePivotHittingEvent.HitType)+Helper.ReturnRandomString(new string[] {" in the bottom"," in the last half"})+" of the "+ Helper.ReturnRandomString(new string[]{ Helper.Ordinal(g),Helper.Ordinal(g) + " inning "})
                         + Helper.ReturnRandomString(new string[]{
                             Helper.ReturnRandomString(new string[]{" brought the "," sent the "})+TheWinningTeam.Name
-                        }) +" crowd "+Helper.ReturnRandomString(new string[] {"to its feet","into a frenzy","into a joyous celebration"," into a state of delirium"," of "+ string.Format("{0:n0}", Double.Parse(Statistics.Games[Statistics.CurrentGame].Attendance))+" home happy"," home happy as they experienced a walk-off victory"}) + ".";
+                        }) +" crowd "+Helper.ReturnRandomString(new string[] {"to its feet","into a frenzy","into a joyous celebration"," into a state of delirium",Statistics.AsPlayed && Statistics.Games[Statistics.CurrentGame].Attendance != "" ? " of "+ string.Format("{0:n0}", Double.Parse(Statistics.Games[Statistics.CurrentGame].Attendance))+" home happy" : "home happy"," home happy as they experienced a walk-off victory"}) + ".";
 
                     string j2a = Helper.ReturnRandomString(new string[]{"A walk-off "}) + Helper.ReturnHitType(ThePivotHittingEvent.HitType)
                         + " by " + PivotPlayer.FirstName + " " + PivotPlayer.LastName + " sent "
@@ -976,7 +977,7 @@ namespace scoreboard_2019
                     gameStory += Helper.ReturnRandomString(new string[]{j,j2a,j2b});
                 }
             }
-            else if (g > 5 && g != 0)
+            else if (g >= 5 && g != 0)
             {
                 HitterEventList ThePivotHittingEvent = ReturnHittingEvent(TheWinningTeam, g);
                 SeasonClass.Player PivotPlayer = null;

@@ -121,7 +121,7 @@ namespace scoreboard_2019
                             tempPlayer = Statistics.ReturnPlayer(TempTeams[team].Hitters[player].Abbreviation, TempTeams[team].Abbr);
                             if (tempPlayer != null)
                             {
-                                CycleString = Helper.ReturnRandomString("", tempPlayer.Position! + " ") + tempPlayer.FirstName + " " + tempPlayer.LastName + Helper.ReturnRandomString(" had himself a day ", " put his name in the record books ", " was unstoppable ", " had a career-defining day ", " has a story for his grandchildren ", " had a career day ", "starred at the plate ") + Helper.ReturnRandomString("by hitting for the cycle ");
+                                CycleString = Helper.ReturnRandomString("", tempPlayer.Position! + " ") + tempPlayer.FirstName + " " + tempPlayer.LastName + Helper.ReturnRandomString(" had himself a day ", " put his name in the record books ", " was unstoppable ", " had a career-defining day ", " has a story for his grandchildren ", " had a career day ", " starred at the plate ") + Helper.ReturnRandomString("by hitting for the cycle ");
                             }
                         }
                         else if(TempTeams[team].Hitters[player].HRs > 2 )
@@ -155,11 +155,11 @@ namespace scoreboard_2019
             {
                 StreakGood = (Helper.ReturnRandomString("The " + tempteam1.NickName + " continue ", tempteam1.City + " continues ")) + Helper.ReturnRandomString("their victory march", "rolling", "firing on all cylinders", "rolling along", "their plundering of opponents") + Helper.ReturnRandomString(" winning their " + Helper.Ordinal(tempteam1.Streak + 1) + " in a row ", " scoring their " + Helper.Ordinal(tempteam1.Streak + 1) + " win in a row ");
             }
-            // Same +1 rule for the loser. Streak here is treated as a count of losses, as the text
-            // describes it.
-            if (tempteam2.Streak + 1> 10)
+            // A losing streak is kept as a negative count, so the loss just played makes it
+            // Streak - 1; a prior streak of -10 gives "11th in a row".
+            if (tempteam2.Streak - 1 < -10)
             {
-                StreakBad = (Helper.ReturnRandomString("The "+ tempteam2.NickName, tempteam2.City)) + Helper.ReturnRandomString(Helper.ReturnRandomString(" extended", " continued") + Helper.ReturnRandomString(" their miserable streak", " their freefall", " their string of ineptitude", " their embarrassing string")) + Helper.ReturnRandomString(" losing their " + Helper.Ordinal(tempteam2.Streak + 1) + " in a row ", " scoring their " + Helper.Ordinal(tempteam2.Streak + 1) + " loss in a row ");
+                StreakBad = (Helper.ReturnRandomString("The "+ tempteam2.NickName, tempteam2.City)) + Helper.ReturnRandomString(Helper.ReturnRandomString(" extended", " continued") + Helper.ReturnRandomString(" their miserable streak", " their freefall", " their string of ineptitude", " their embarrassing string")) + Helper.ReturnRandomString(" losing their " + Helper.Ordinal(Math.Abs(tempteam2.Streak - 1)) + " in a row ", " scoring their " + Helper.Ordinal(Math.Abs(tempteam2.Streak - 1)) + " loss in a row ");
             }
 
             // Picks one headline by priority: cycle, winning streak, losing streak, three-homer

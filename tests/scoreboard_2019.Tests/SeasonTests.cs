@@ -18,6 +18,19 @@ namespace scoreboard_2019.Tests
             return viewModel;
         }
 
+        /// <summary>
+        /// A view model in a fresh temporary folder whose connection string points at a copy of
+        /// rawdb.db, as CreateNewSeason makes them.
+        /// </summary>
+        static TotalVariables ViewModelWithSeasonDatabase()
+        {
+            TotalVariables viewModel = ViewModelInTempFolder();
+            string database = Path.Combine(viewModel.DataPath, "Test2031.db");
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "rawdb.db"), database, true);
+            viewModel.ConnectionString = "Data Source = " + database + "; Version = 3;";
+            return viewModel;
+        }
+
         [Fact]
         public void SavedSeasonReadsBackWithTeamsPlayersAndGames()
         {
@@ -56,11 +69,7 @@ namespace scoreboard_2019.Tests
         [Fact]
         public void RowsSavedIntoSeasonDatabaseComeBackThroughQueries()
         {
-            TotalVariables viewModel = ViewModelInTempFolder();
-            // The copy and connection string as CreateNewSeason makes them.
-            string database = Path.Combine(viewModel.DataPath, "Test2031.db");
-            File.Copy(Path.Combine(AppContext.BaseDirectory, "rawdb.db"), database, true);
-            viewModel.ConnectionString = "Data Source = " + database + "; Version = 3;";
+            TotalVariables viewModel = ViewModelWithSeasonDatabase();
             string sql = "insert into TeamGameData (teamAbbr, oppAbbr, league, division, teamGameNumber, gameDate, teamScore, oppScore) " +
                 "values (@teamAbbr, @oppAbbr, @league, @division, @teamGameNumber, @gameDate, @teamScore, @oppScore)";
             string[][] rows =
@@ -90,10 +99,7 @@ namespace scoreboard_2019.Tests
         [Fact]
         public void GameLogByBatterIsThatBattersLogOverTheTeamsGamesOfTheLastDays()
         {
-            TotalVariables viewModel = ViewModelInTempFolder();
-            string database = Path.Combine(viewModel.DataPath, "Test2031.db");
-            File.Copy(Path.Combine(AppContext.BaseDirectory, "rawdb.db"), database, true);
-            viewModel.ConnectionString = "Data Source = " + database + "; Version = 3;";
+            TotalVariables viewModel = ViewModelWithSeasonDatabase();
             viewModel.Statistics.AsPlayed = true;
             viewModel.Statistics.CurrentDate = "20310410";
             foreach (string date in new[] { "20310401", "20310405", "20310408", "20310409" })

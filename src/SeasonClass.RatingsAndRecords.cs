@@ -14,7 +14,7 @@ namespace scoreboard_2019
         /// </summary>
         public bool ReadRetrosheetAtbats(string Year, TotalVariables viewModel)
         {
-            viewModel.ImportFile(Year.ToString(),"");
+            viewModel.ImportFile(Year,"");
 
             foreach (Team team in Teams)
             {
@@ -28,8 +28,7 @@ namespace scoreboard_2019
                 {
                     Console.WriteLine("Found and using " + filename);
                     var data = File.ReadAllLines(filename);
-                    bool yes = ReadRetroLine(data);
-                    if (!yes)
+                    if (!ReadRetroLine(data))
                     {
                         return false;
                     }
@@ -38,8 +37,7 @@ namespace scoreboard_2019
                 {
                     Console.WriteLine("Found and using " + filename2);
                     var data = File.ReadAllLines(filename2);
-                    bool yes = ReadRetroLine(data);
-                    if (!yes)
+                    if (!ReadRetroLine(data))
                     {
                         return false;
                     }
@@ -81,37 +79,34 @@ namespace scoreboard_2019
                 // Team walk and strikeout totals are summed over every player whose team resolves
                 // to this team, and they form the denominators below. They must be complete before
                 // the second loop runs.
-                int? polled = 0;
+                int? teamWalks = 0;
 
-                int? strike = 0;
+                int? teamStrikeOuts = 0;
 
                 Console.WriteLine(team.FullTeamName + " " + leader[0].ScreenName + " ABs:" + leader[0].ABs + " Ks:" + leader[0].StrikeOutFactor + " Ws: " + leader[0].WalkFactor);
 
-                List<Player> list = new List<Player>();
-                List<Player> list2 = new List<Player>();
+                List<Player> teamPlayers = new List<Player>();
 
                 foreach (Player Plyr in Players)
                 {
                     if (ReturnTeam(Plyr.Team) == team)
                     {
-                        list.Add(Plyr);
+                        teamPlayers.Add(Plyr);
 
-                        polled += Plyr.WalkFactor;
+                        teamWalks += Plyr.WalkFactor;
 
-                        strike += Plyr.StrikeOutFactor;
+                        teamStrikeOuts += Plyr.StrikeOutFactor;
                     }
                 }
 
             
 
-                foreach (Player plyr in list)
+                foreach (Player plyr in teamPlayers)
                 {
                     // offset required
                         
-                    float? urn;
-
                     float PWFPct = plyr.WalkFactor.Value;
-                    float PWFRate = (float)polled;
+                    float PWFRate = (float)teamWalks;
                     // Each player's walk share of the team total, scaled by 200. Example: 50 of a
                     // team's 500 walks gives 50/500*200 = 20. If the team total is zero the float
                     // division gives NaN or infinity, and the int cast below does not throw.
@@ -121,7 +116,7 @@ namespace scoreboard_2019
                        
 
                     float PKFPct = plyr.StrikeOutFactor.Value;
-                    float PKFRate = (float)strike;
+                    float PKFRate = (float)teamStrikeOuts;
                     // Same scaling for strikeouts. Example: 120 of 1200 team strikeouts gives
                     // 120/1200*200 = 20.
                     float PKFPar = PKFPct / PKFRate;
@@ -206,8 +201,8 @@ namespace scoreboard_2019
         public string FindGamesWL(Team visitor, Team home,string Month)
         {
             List<Game> games = new List<Game>();
-            int i = 0;
-            int jj = 0;
+            int wins = 0;
+            int losses = 0;
 
             if (visitor != null && home == null)
             {
@@ -246,16 +241,16 @@ namespace scoreboard_2019
 
                     if (month == month2)
                     {
-                        if (visitor != null && home == null && gam.VisitorScore > gam.HomeScore) { i++; }
-                        else if (visitor != null && home == null && gam.VisitorScore < gam.HomeScore) { jj++; }
-                        else if (visitor == null && home != null && gam.VisitorScore < gam.HomeScore) { i++; }
-                        else if (visitor == null && home != null && gam.VisitorScore > gam.HomeScore) { jj++; }
+                        if (visitor != null && home == null && gam.VisitorScore > gam.HomeScore) { wins++; }
+                        else if (visitor != null && home == null && gam.VisitorScore < gam.HomeScore) { losses++; }
+                        else if (visitor == null && home != null && gam.VisitorScore < gam.HomeScore) { wins++; }
+                        else if (visitor == null && home != null && gam.VisitorScore > gam.HomeScore) { losses++; }
                         else if (visitor != null && home != null)
                         {
-                            if (visitor.Abbreviation == gam.Visitor && gam.VisitorScore > gam.HomeScore) { i++; }
-                            else if (visitor.Abbreviation == gam.Visitor && gam.VisitorScore < gam.HomeScore) { jj++; }
-                            else if (visitor.Abbreviation == gam.Home && gam.VisitorScore > gam.HomeScore) { jj++; }
-                            else if (visitor.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { i++; }
+                            if (visitor.Abbreviation == gam.Visitor && gam.VisitorScore > gam.HomeScore) { wins++; }
+                            else if (visitor.Abbreviation == gam.Visitor && gam.VisitorScore < gam.HomeScore) { losses++; }
+                            else if (visitor.Abbreviation == gam.Home && gam.VisitorScore > gam.HomeScore) { losses++; }
+                            else if (visitor.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { wins++; }
                         }
                     }
                 }
@@ -267,17 +262,15 @@ namespace scoreboard_2019
                 Team team = visitor ?? home;
                 foreach (Game gam in games)
                 {
-                    if (team.Abbreviation == gam.Visitor && gam.VisitorScore > gam.HomeScore) { i++; }
-                    else if (team.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { i++; }
-                    else if (team.Abbreviation == gam.Visitor && gam.VisitorScore < gam.HomeScore) { jj++; }
-                    else if (team.Abbreviation == gam.Home && gam.VisitorScore > gam.HomeScore) { jj++; }
+                    if (team.Abbreviation == gam.Visitor && gam.VisitorScore > gam.HomeScore) { wins++; }
+                    else if (team.Abbreviation == gam.Home && gam.VisitorScore < gam.HomeScore) { wins++; }
+                    else if (team.Abbreviation == gam.Visitor && gam.VisitorScore < gam.HomeScore) { losses++; }
+                    else if (team.Abbreviation == gam.Home && gam.VisitorScore > gam.HomeScore) { losses++; }
 
                 }
             }
 
-                string carry = i.ToString() + "-" + jj.ToString();
-
-            return carry;
+            return wins.ToString() + "-" + losses.ToString();
         }
 
         public string ReturnLastGameResult(Team Visitor, Team Home)
@@ -451,70 +444,68 @@ namespace scoreboard_2019
         {
             List<GameResult> result = new List<GameResult>();
 
-            List<int> QessyList = new List<int>();
-
             string overstatement = "";
 
             int won = 0;
-            int num = 0;
+            int played = 0;
             
             if (CurrentGame > 0)
             {
-                for (int seriouserror = CurrentGame - 1; seriouserror >= 0; seriouserror--)
+                for (int i = CurrentGame - 1; i >= 0; i--)
                 {
-                    if (Games[seriouserror].Visitor == TeamToTrack.Abbreviation)
+                    if (Games[i].Visitor == TeamToTrack.Abbreviation)
                     {
-                        num += 1;
+                        played += 1;
 
-                        if (Games[seriouserror].VisitorScore > Games[seriouserror].HomeScore)
+                        if (Games[i].VisitorScore > Games[i].HomeScore)
                         {
                             won += 1;
                         }
 
-                        result.Add(new GameResult(num, (float)won / (float)num));
+                        result.Add(new GameResult(played, (float)won / played));
                     }
-                    else if (Games[seriouserror].Home == TeamToTrack.Abbreviation)
+                    else if (Games[i].Home == TeamToTrack.Abbreviation)
                     {
-                        num += 1;
+                        played += 1;
 
-                        if (Games[seriouserror].HomeScore > Games[seriouserror].VisitorScore)
+                        if (Games[i].HomeScore > Games[i].VisitorScore)
                         {
                             won += 1;
                         }
 
-                        result.Add(new GameResult(num, (float)won / (float)num));
+                        result.Add(new GameResult(played, (float)won / played));
                     }
                 }
             }
 
 
             // Streak text needs at least five past games.
-            if (num > 4)
+            if (played > 4)
             {
-                GameResult yes = (from x in result orderby x.Percentage descending select x).Select(x => x).Where(x => x.Percentage < 1).FirstOrDefault(); // must be accurate!
-                GameResult wow = (from x in result orderby x.Percentage ascending select x).Select(x => x).Where(x => x.Percentage > 0).FirstOrDefault(); // must be accurate!
-                Console.WriteLine(yes);
-                if (yes != null && yes.Percentage > .6)
+                GameResult winningRun = (from x in result orderby x.Percentage descending select x).Where(x => x.Percentage < 1).FirstOrDefault(); // must be accurate!
+                GameResult losingRun = (from x in result orderby x.Percentage ascending select x).Where(x => x.Percentage > 0).FirstOrDefault(); // must be accurate!
+                Console.WriteLine(winningRun);
+                if (winningRun != null && winningRun.Percentage > .6)
                 {
                     Console.WriteLine("I have found a worthwhile streak!");
 
 
                     // The win count is recovered from the rounded percentage. Example: 0.7 over 10
                     // games gives 7.
-                    int n = (int)Math.Round(yes.Percentage * yes.GameNumber);
+                    int n = (int)Math.Round(winningRun.Percentage * winningRun.GameNumber);
 
 
-                    overstatement = TeamToTrack.City + " has won " + n + " of their last " + yes.GameNumber;
+                    overstatement = TeamToTrack.City + " has won " + n + " of their last " + winningRun.GameNumber;
 
                 }
 
-                if (wow != null && wow.Percentage < .4)
+                if (losingRun != null && losingRun.Percentage < .4)
                 {
                     // Losses are games minus rounded wins. Example: 0.3 over 10 games gives 10 - 3
                     // = 7.
-                    int n2 = wow.GameNumber - (int)Math.Round(wow.Percentage * wow.GameNumber);
+                    int n2 = losingRun.GameNumber - (int)Math.Round(losingRun.Percentage * losingRun.GameNumber);
 
-                    overstatement = TeamToTrack.City + " has lost " + n2 + " of their last " + wow.GameNumber;
+                    overstatement = TeamToTrack.City + " has lost " + n2 + " of their last " + losingRun.GameNumber;
                 }
             }
             
@@ -530,75 +521,71 @@ namespace scoreboard_2019
         {
             List<GameResult> result = new List<GameResult>();
 
-            List<int> QessyList = new List<int>();
-
 
             int won = 0;
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int played = 0;
+            int streakCount = 0;
+            int streakGames = 0;
 
             if (CurrentGame > 0)
             {
-                for (int seriouserror = CurrentGame - 1; seriouserror >= 0; seriouserror--)
+                for (int i = CurrentGame - 1; i >= 0; i--)
                 {
-                    if (Games[seriouserror].Visitor == TeamToTrack.Abbreviation)
+                    if (Games[i].Visitor == TeamToTrack.Abbreviation)
                     {
-                        num += 1;
+                        played += 1;
 
-                        if (Games[seriouserror].VisitorScore > Games[seriouserror].HomeScore)
+                        if (Games[i].VisitorScore > Games[i].HomeScore)
                         {
                             won += 1;
                         }
 
-                        result.Add(new GameResult(num, (float)won / (float)num));
+                        result.Add(new GameResult(played, (float)won / played));
                     }
-                    else if (Games[seriouserror].Home == TeamToTrack.Abbreviation)
+                    else if (Games[i].Home == TeamToTrack.Abbreviation)
                     {
-                        num += 1;
+                        played += 1;
 
-                        if (Games[seriouserror].HomeScore > Games[seriouserror].VisitorScore)
+                        if (Games[i].HomeScore > Games[i].VisitorScore)
                         {
                             won += 1;
                         }
                         
-                        result.Add(new GameResult(num, (float)won / (float)num));
+                        result.Add(new GameResult(played, (float)won / played));
                     }
                 }
             }
 
 
-            if (num > 4)
+            if (played > 4)
             {
-                GameResult yes = (from x in result orderby x.Percentage descending select x).Select(x => x).Where(x => x.Percentage < 1).FirstOrDefault(); // must be accurate!
-                GameResult wow = (from x in result orderby x.Percentage ascending select x).Select(x => x).Where(x => x.Percentage > 0).FirstOrDefault(); // must be accurate!
-                Console.WriteLine(yes);
+                GameResult winningRun = (from x in result orderby x.Percentage descending select x).Where(x => x.Percentage < 1).FirstOrDefault(); // must be accurate!
+                GameResult losingRun = (from x in result orderby x.Percentage ascending select x).Where(x => x.Percentage > 0).FirstOrDefault(); // must be accurate!
+                Console.WriteLine(winningRun);
 
-                if (yes != null)
+                if (winningRun != null)
                 {
 
-                    if (yes.Percentage > .6)
+                    if (winningRun.Percentage > .6)
                     {
-                        int n = (int)Math.Round(yes.Percentage * yes.GameNumber);
-
-                        num2 = n;
-                        num3 = yes.GameNumber;
+                        streakCount = (int)Math.Round(winningRun.Percentage * winningRun.GameNumber);
+                        streakGames = winningRun.GameNumber;
                     }
                 }
 
-                if (wow != null)
+                if (losingRun != null)
                 {
-                    if (wow.Percentage < .4)
+                    if (losingRun.Percentage < .4)
                     {
-                        int n2 = wow.GameNumber - (int)Math.Round(wow.Percentage * wow.GameNumber);
+                        int n2 = losingRun.GameNumber - (int)Math.Round(losingRun.Percentage * losingRun.GameNumber);
 
-                        num2 = n2 * -1;
-                        num3 = wow.GameNumber;
+                        streakCount = n2 * -1;
+                        streakGames = losingRun.GameNumber;
                     }
                 }
             }
 
-            return (num2, num3);
+            return (streakCount, streakGames);
         }
     }
 }

@@ -101,8 +101,7 @@ namespace scoreboard_2019
             }
             else
             {
-                Player p = Players.Where(z => z.Abbreviation == PlayerAbbr).FirstOrDefault();
-                return p;
+                return Players.Where(z => z.Abbreviation == PlayerAbbr).FirstOrDefault();
             }
         }
         public string ChooseWeightedPlayer(string TeamToSearch, int Statistic)
@@ -141,7 +140,7 @@ namespace scoreboard_2019
                 Weighted_Randomizer.IWeightedRandomizer<int> randomizer = new Weighted_Randomizer.DynamicWeightedRandomizer<int>();
                 for (int i = 0; i < weightedListToSearch.Count(); i++)
                 {
-                    randomizer.Add(i, (int)weightedListToSearch[i]);
+                    randomizer.Add(i, weightedListToSearch[i]);
                 }
                 return randomizer.NextWithReplacement();
             }
@@ -185,8 +184,7 @@ namespace scoreboard_2019
             }
             else
             {
-                Player p = Players.Where(z => (z.Abbreviation == PlayerAbbr && z.Team == TeamAbbr)).FirstOrDefault();
-                return p;
+                return Players.Where(z => (z.Abbreviation == PlayerAbbr && z.Team == TeamAbbr)).FirstOrDefault();
             }
         }
 
@@ -199,8 +197,7 @@ namespace scoreboard_2019
             }
             else
             {
-                Team t = Teams.Where(z => z.Abbreviation == TeamAbbr).Select(c => c).FirstOrDefault();
-                return t;
+                return Teams.Where(z => z.Abbreviation == TeamAbbr).FirstOrDefault();
             }
         }
 
@@ -277,7 +274,7 @@ namespace scoreboard_2019
 
         public bool CreateTeams(string year, TotalVariables viewModel)
         {
-            bool TeamSize = true;
+            bool NoTeamsFound = true;
 
             //Get the teams from the Currentnames file
             if ((viewModel.ImportFile("CurrentNames.csv", "") || File.Exists(viewModel.DataPath + "/CurrentNames.csv")))
@@ -321,7 +318,7 @@ namespace scoreboard_2019
                                                 Teams[Teams.Count - 1].Image = null;
                                             }
 
-                                            TeamSize = false;
+                                            NoTeamsFound = false;
                                             Console.WriteLine("Found " + items[4] + " " + items[5] + " from the CurrentNames.csv file.");
                                         }
                                     }
@@ -347,7 +344,7 @@ namespace scoreboard_2019
                                         Teams[Teams.Count - 1].Image = null;
                                     }
 
-                                    TeamSize = false;
+                                    NoTeamsFound = false;
                                 }
                             }
                         }
@@ -372,7 +369,7 @@ namespace scoreboard_2019
                 return false;
             }
 
-            if (TeamSize == false)
+            if (NoTeamsFound == false)
             {
                 //This is taking care of duplicates, i.e. two teams from the same city
                 //get the first letter of their league added to the name
@@ -561,11 +558,11 @@ namespace scoreboard_2019
 
                 if(!File.Exists(filename1) && item.League == "AL")
                 {
-                    return viewModel.ImportFile(Year.ToString(), "");
+                    return viewModel.ImportFile(Year, "");
                 }
                 else if (!File.Exists(filename2) && item.League == "NL")
                 {
-                    return viewModel.ImportFile(Year.ToString(), "");
+                    return viewModel.ImportFile(Year, "");
                 }
             }
 

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Data;
 using System.Data.SQLite;
 using Dapper;
-using System.CodeDom;
 
 namespace scoreboard_2019
 {
@@ -120,7 +119,7 @@ namespace scoreboard_2019
         {
             var TempPlayers = new List<Player>();
 
-            int output = new int();
+            int output = 0;
 
 
             List<Player> Report = new List<Player>();

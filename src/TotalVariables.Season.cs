@@ -16,7 +16,6 @@ using static scoreboard_2019.BinarySerialization;
 using static System.Windows.Application;
 using static System.Windows.MessageBox;
 using static scoreboard_2019.SeasonClass;
-using static scoreboard_2019.TotalVariables;
 
 namespace scoreboard_2019
 {
@@ -326,7 +325,7 @@ namespace scoreboard_2019
                                     "You must play a game and 'Save Statistics' before you can 'Open' this season file.",
                                     "Finished creating season", System.Windows.MessageBoxButton.OK,
                                     System.Windows.MessageBoxImage.Asterisk);
-                                var sqlStatement2 = CurrentSeriesTeamInsights(0);
+                                CurrentSeriesTeamInsights(0);
                                 return true;
                             }
                             else
@@ -492,14 +491,14 @@ namespace scoreboard_2019
                     Game.Current = true;
                     MainWindow MainWindow = Current.Windows.Cast<System.Windows.Window>().FirstOrDefault(window => window is MainWindow) as MainWindow;
                     Team VisitingTeam = Statistics.Teams.Where(awayTeam => awayTeam.Abbreviation == Game.Visitor).FirstOrDefault();
-                    Team HomingTeam = Statistics.Teams.Where(homeTeam => homeTeam.Abbreviation == Game.Home).FirstOrDefault();
+                    Team HomeTeam = Statistics.Teams.Where(homeTeam => homeTeam.Abbreviation == Game.Home).FirstOrDefault();
                     // Each box is first given the other team and then its own. The final
                     // assignment is therefore a change even when the box already held that team,
                     // so selection handling runs again.
-                    MainWindow.comboBoxVisitor.SelectedValue = HomingTeam.FullTeamName;
+                    MainWindow.comboBoxVisitor.SelectedValue = HomeTeam.FullTeamName;
                     MainWindow.comboBoxHome.SelectedValue = VisitingTeam.FullTeamName;
                     MainWindow.comboBoxVisitor.SelectedValue = VisitingTeam.FullTeamName;
-                    MainWindow.comboBoxHome.SelectedValue = HomingTeam.FullTeamName;
+                    MainWindow.comboBoxHome.SelectedValue = HomeTeam.FullTeamName;
                     if (Pitchers)
                     {
                         // Starters are matched on both abbreviation and team, since the same

@@ -129,8 +129,6 @@ namespace scoreboard_2019
 
         private void ReplayType_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            bool complete = false;
-
             if (ReplayType.SelectedIndex == 3)
             {
                 ReplayTeamType.IsEnabled = true;
@@ -140,12 +138,11 @@ namespace scoreboard_2019
                 if (System.IO.File.Exists((System.Windows.Application.Current.MainWindow as MainWindow).viewModel.DataPath + "/CurrentNames.csv")  || (System.Windows.Application.Current.MainWindow as MainWindow).viewModel.ImportFile("CurrentNames.csv","") == true)
                 {
                     
-                    complete = (System.Windows.Application.Current.MainWindow as MainWindow).viewModel.Statistics.CreateTeams((System.Windows.Application.Current.MainWindow as MainWindow).viewModel.ProposedSeason, (System.Windows.Application.Current.MainWindow as MainWindow).viewModel);                   
+                    (System.Windows.Application.Current.MainWindow as MainWindow).viewModel.Statistics.CreateTeams((System.Windows.Application.Current.MainWindow as MainWindow).viewModel.ProposedSeason, (System.Windows.Application.Current.MainWindow as MainWindow).viewModel);                   
                 }
                 else
                 {
                     MessageBox.Show("Could not find currentnames.csv in your data path.  Please confirm you have downloaded this file from retrosheet.org.", "File Missing Error", MessageBoxButton.OK, MessageBoxImage.Error);
-                    complete = false;                    
                 }                
             }
             else

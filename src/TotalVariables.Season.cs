@@ -480,14 +480,14 @@ namespace scoreboard_2019
         /// </summary>
         public int FillNextGame(bool Pitchers)
         {
-            bool startedS = false;
+            bool foundGame = false;
             int StartIndex = 0;
             //find the next game..
             foreach (Game Game in Statistics.Games)
             {
                 if (!Game.Completed)
                 {
-                    startedS = true;
+                    foundGame = true;
                     Game.Current = true;
                     MainWindow MainWindow = Current.Windows.Cast<System.Windows.Window>().FirstOrDefault(window => window is MainWindow) as MainWindow;
                     Team VisitingTeam = Statistics.Teams.Where(awayTeam => awayTeam.Abbreviation == Game.Visitor).FirstOrDefault();
@@ -521,7 +521,7 @@ namespace scoreboard_2019
                 }
                 StartIndex++;
             }
-            if (!startedS)
+            if (!foundGame)
             {
                 Show("I wasn't able to find an uncompleted game on the schedule.", "End of Season", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Exclamation);
             }

@@ -20,7 +20,7 @@ namespace scoreboard_2019
         {
             string BoxScore = null;      /* Text boxscore */
             int gap2 = 27;                   /* Spaces between text tables */
-            string HRSum = null;         /* Attendance and game length rows for the HTML boxscore */
+            string AttendanceAndTimeRows = null;         /* Attendance and game length rows for the HTML boxscore */
             string BuiltScore = null;    /* Final score lines that lead the recap */
             string style1 = "font:12px sans-serif";      /* Font settings */
             string style2 = "font:14px sans-serif";
@@ -411,28 +411,27 @@ namespace scoreboard_2019
 
                 /*  BATTER TABLE HEADER */
                 string BoxHeader = "AB  R  H  RBI  W  K   AVG";
-                int TeamAHits = 0;
-                int TeamARBIs = 0;      // Collects the number of hits/RBIs by team
-                int TeamBHits = 0;
+                int TeamAAtBats = 0;
+                int TeamARBIs = 0;      // Collects the number of at-bats/RBIs by team
+                int TeamBAtBats = 0;
                 int TeamBRBIs = 0;
                 // The full batting table is written only when some player has a walk or strikeout
                 // factor. Otherwise the report falls back to the line score plus the note lists.
                 if (TrackedStats == false)
                 {
-                    int aWins, aLosses, hWins, hLosses;
-                    // These four variables hold games played, not wins or losses. aWins is the
-                    // away team's games and aLosses is the home team's games. Before the final,
+                    int awayGames, homeGames;
+                    // Games played by the away and home teams. Before the final,
                     // one is added because the current game is not yet in the stored record.
                     // Example: a 10-8 away team reads 18 games when final and 19 otherwise.
                     if (final == true)      // Get the games played for the case of a final game status
                     {
-                        aWins = AwayTeamClass.Wins + AwayTeamClass.Losses;
-                        aLosses = HomeTeamClass.Wins + HomeTeamClass.Losses;
+                        awayGames = AwayTeamClass.Wins + AwayTeamClass.Losses;
+                        homeGames = HomeTeamClass.Wins + HomeTeamClass.Losses;
                     }
                     else   // Games played in the middle of a game
                     {
-                        aWins = AwayTeamClass.Wins + AwayTeamClass.Losses + 1;
-                        aLosses = HomeTeamClass.Wins + HomeTeamClass.Losses + 1;
+                        awayGames = AwayTeamClass.Wins + AwayTeamClass.Losses + 1;
+                        homeGames = HomeTeamClass.Wins + HomeTeamClass.Losses + 1;
                     }
                     // A tie goes to the home branch. The final-score line always leads with the
                     // team that has more runs.
@@ -471,26 +470,26 @@ namespace scoreboard_2019
                                 if (TempTeams[0].Hitters[i].Hits > guy.ABFactor) // Make an AB calc if they don't have enough
                                 {
                                     thing1 = TempTeams[0].Hitters[i].Hits.ToString();
-                                    TeamAHits += TempTeams[0].Hitters[i].Hits;
+                                    TeamAAtBats += TempTeams[0].Hitters[i].Hits;
                                 }
                                 else
                                 {
                                     thing1 = Math.Round(guy.ABFactor).ToString();
-                                    TeamAHits += (int)System.Math.Round(guy.ABFactor);
+                                    TeamAAtBats += (int)System.Math.Round(guy.ABFactor);
                                 }
 
                                 TeamARBIs += TempTeams[0].Hitters[i].RBIs;
 
                                 // Produce the avg string
-                                if (guy.BattingHits + TempTeams[0].Hitters[i].Hits > (int)(System.Math.Round(aWins * guy.ABFactor)))
+                                if (guy.BattingHits + TempTeams[0].Hitters[i].Hits > (int)(System.Math.Round(awayGames * guy.ABFactor)))
                                 {
                                     thing2 = "1.000";
                                 }
                                 else
                                 {
-                                    if ((int)(System.Math.Round(aWins * guy.ABFactor)) > 0)
+                                    if ((int)(System.Math.Round(awayGames * guy.ABFactor)) > 0)
                                     {
-                                        thing2 = ((guy.BattingHits + TempTeams[0].Hitters[i].Hits) / (double)(System.Math.Round(aWins * guy.ABFactor))).ToString(".000");
+                                        thing2 = ((guy.BattingHits + TempTeams[0].Hitters[i].Hits) / (double)(System.Math.Round(awayGames * guy.ABFactor))).ToString(".000");
                                     }
                                     else
                                     {
@@ -522,26 +521,26 @@ namespace scoreboard_2019
                                         if (TempTeams[1].Hitters[i].Hits > guy.ABFactor) // Make an AB calc if they don't have enough
                                         {
                                             thing1 = TempTeams[1].Hitters[i].Hits.ToString();
-                                            TeamBHits += TempTeams[1].Hitters[i].Hits;
+                                            TeamBAtBats += TempTeams[1].Hitters[i].Hits;
                                         }
                                         else
                                         {
                                             thing1 = Math.Round(guy.ABFactor).ToString();
-                                            TeamBHits += (int)System.Math.Round(guy.ABFactor);
+                                            TeamBAtBats += (int)System.Math.Round(guy.ABFactor);
                                         }
 
                                         TeamBRBIs += TempTeams[1].Hitters[i].RBIs;
 
                                         // Produce the avg string
-                                        if (guy.BattingHits + TempTeams[1].Hitters[i].Hits > (int)(System.Math.Round(aLosses * guy.ABFactor)))
+                                        if (guy.BattingHits + TempTeams[1].Hitters[i].Hits > (int)(System.Math.Round(homeGames * guy.ABFactor)))
                                         {
                                             thing2 = "1.000";
                                         }
                                         else
                                         {
-                                            if ((int)(System.Math.Round(aLosses * guy.ABFactor)) > 0)
+                                            if ((int)(System.Math.Round(homeGames * guy.ABFactor)) > 0)
                                             {
-                                                thing2 = ((guy.BattingHits + TempTeams[1].Hitters[i].Hits) / (double)(System.Math.Round(aLosses * guy.ABFactor))).ToString(".000");
+                                                thing2 = ((guy.BattingHits + TempTeams[1].Hitters[i].Hits) / (double)(System.Math.Round(homeGames * guy.ABFactor))).ToString(".000");
                                             }
                                             else
                                             {
@@ -591,26 +590,26 @@ namespace scoreboard_2019
                                     if (TempTeams[1].Hitters[i].Hits > guy.ABFactor) // Make an AB calc if they don't have enough
                                     {
                                         thing1 = TempTeams[1].Hitters[i].Hits.ToString();
-                                        TeamBHits += TempTeams[1].Hitters[i].Hits;
+                                        TeamBAtBats += TempTeams[1].Hitters[i].Hits;
                                     }
                                     else
                                     {
                                         thing1 = Math.Round(guy.ABFactor).ToString();
-                                        TeamBHits += (int)System.Math.Round(guy.ABFactor);
+                                        TeamBAtBats += (int)System.Math.Round(guy.ABFactor);
                                     }
 
                                     TeamBRBIs += TempTeams[1].Hitters[i].RBIs;
 
                                     // Produce the avg string
-                                    if (guy.BattingHits + TempTeams[1].Hitters[i].Hits > (int)(System.Math.Round(aLosses * guy.ABFactor)))
+                                    if (guy.BattingHits + TempTeams[1].Hitters[i].Hits > (int)(System.Math.Round(homeGames * guy.ABFactor)))
                                     {
                                         thing2 = "1.000";
                                     }
                                     else
                                     {
-                                        if ((int)(System.Math.Round(aLosses * guy.ABFactor)) > 0)
+                                        if ((int)(System.Math.Round(homeGames * guy.ABFactor)) > 0)
                                         {
-                                            thing2 = ((guy.BattingHits + TempTeams[1].Hitters[i].Hits) / (double)(System.Math.Round(aLosses * guy.ABFactor))).ToString(".000");
+                                            thing2 = ((guy.BattingHits + TempTeams[1].Hitters[i].Hits) / (double)(System.Math.Round(homeGames * guy.ABFactor))).ToString(".000");
                                         }
                                         else
                                         {
@@ -664,7 +663,7 @@ namespace scoreboard_2019
                     // table ends without them.
                     if (final == true)
                     {
-                        BoxScore = BoxScore + "\n" + "Totals" + TeamAHits.ToString().PadLeft(21) + TempTeams[0].TotalRuns.ToString().PadLeft(3) +
+                        BoxScore = BoxScore + "\n" + "Totals" + TeamAAtBats.ToString().PadLeft(21) + TempTeams[0].TotalRuns.ToString().PadLeft(3) +
                         TempTeams[0].TotalHits.ToString().PadLeft(3) + TeamARBIs.ToString().PadLeft(4) + awayWalks.ToString().PadLeft(4) +
                         awayK.ToString().PadLeft(3);
                     }
@@ -681,7 +680,7 @@ namespace scoreboard_2019
                     }
                     if (final == true)
                     {
-                        BoxScore = BoxScore + "\n" + "Totals".PadLeft(14) + TeamBHits.ToString().PadLeft(21) + TempTeams[1].TotalRuns.ToString().PadLeft(3) +
+                        BoxScore = BoxScore + "\n" + "Totals".PadLeft(14) + TeamBAtBats.ToString().PadLeft(21) + TempTeams[1].TotalRuns.ToString().PadLeft(3) +
                         TempTeams[1].TotalHits.ToString().PadLeft(3) + TeamBRBIs.ToString().PadLeft(4) + homeWalks.ToString().PadLeft(4) +
                         homeK.ToString().PadLeft(3) + "\n";
                     }
@@ -1518,7 +1517,6 @@ namespace scoreboard_2019
                     TotalOuts += TempTeams[i].PitchingList[j1].Innings * 3;
                 }
             }
-            bool IsPitchingSet = true;
             // The trailing ", " after the last pitcher is removed before wrapping at 100 columns.
             PitchesBlurb = PitchesBlurb.TrimEnd(new char[] { ',', ' ' });
             PitchesBlurb = "\n" + Helper.Wrap(PitchesBlurb, 100) + "\n";
@@ -1534,9 +1532,8 @@ namespace scoreboard_2019
                     // FormatException. "n0" adds the culture's thousands separators and drops
                     // decimals.
                     BoxScore = BoxScore + "\nAtt: " + string.Format("{0:n0}", double.Parse(Statistics.Games[Statistics.CurrentGame].Attendance));
-                    // HRSum collects the attendance and time rows for the recap table in the HTML
-                    // page.
-                    HRSum = "<tr><td align=\"left\"><span style=\"color:#444444; " + style1 + ";\"><b>Att: " + string.Format("{0:n0}", double.Parse(Statistics.Games[Statistics.CurrentGame].Attendance)) + "</b></span></td></tr>";
+                    // These rows close the recap table in the HTML page.
+                    AttendanceAndTimeRows = "<tr><td align=\"left\"><span style=\"color:#444444; " + style1 + ";\"><b>Att: " + string.Format("{0:n0}", double.Parse(Statistics.Games[Statistics.CurrentGame].Attendance)) + "</b></span></td></tr>";
                 }
             }
 
@@ -1547,12 +1544,12 @@ namespace scoreboard_2019
             int minutes = (2 * TotalOuts + (3 * TotalWalks) + TotalHits + 2 * TotalPitchers) + 2 * TotalOuts / 4;
             // Negative estimates are clamped to zero so the time never prints with a minus sign.
             if (minutes < 0) { minutes = 0; }
-            string g1 = (minutes / 60).ToString();
+            string hours = (minutes / 60).ToString();
             // Minutes are always two digits, so 177 shows as "2:57" and 125 as "2:05".
-            string g2 = (minutes % 60).ToString("00");
-            string delimiter11 = "\nT: " + g1 + ":" + g2 + "\n";
-            BoxScore += delimiter11; // Simulated Time
-            HRSum += "<tr><td align=\"left\"><span style=\"color:#444444; " + style1 + ";\"><b>T: " + g1 + ":" + g2 + "</b></span></td></tr>";
+            string minutesPart = (minutes % 60).ToString("00");
+            string timeLine = "\nT: " + hours + ":" + minutesPart + "\n";
+            BoxScore += timeLine; // Simulated Time
+            AttendanceAndTimeRows += "<tr><td align=\"left\"><span style=\"color:#444444; " + style1 + ";\"><b>T: " + hours + ":" + minutesPart + "</b></span></td></tr>";
             // An end time at or before the start time means the game has not been closed yet. In
             // that case the real length is measured up to now.
             if (GameEndTime <= GameStartTime)
@@ -1562,14 +1559,14 @@ namespace scoreboard_2019
                 // instead of hours and minutes.
                 string RealLengthDisplay = string.Format("{0}:{1:00}", (int)RealLength.TotalMinutes, RealLength.Seconds);
                 BoxScore = BoxScore + "Actual Time: " + RealLengthDisplay;   // Add in the actual length.
-                HRSum += "<tr><td align=\"left\"><span style=\"color:#444444;" + style1 + ";\"><b>Actual Time: " + RealLengthDisplay + "</b></span></td></tr>";
+                AttendanceAndTimeRows += "<tr><td align=\"left\"><span style=\"color:#444444;" + style1 + ";\"><b>Actual Time: " + RealLengthDisplay + "</b></span></td></tr>";
             }
             else
             {
                 TimeSpan RealLength = GameEndTime - GameStartTime;
                 string RealLengthDisplay = string.Format("{0}:{1:00}", (int)RealLength.TotalMinutes, RealLength.Seconds);
                 BoxScore = BoxScore + "Actual Time: " + RealLengthDisplay;   // Add in the actual length.
-                HRSum += "<tr><td align=\"left\"><span style=\"color:#444444;" + style1 + ";\"><b>Actual Time: " + RealLengthDisplay + "</b></span></td></tr>";
+                AttendanceAndTimeRows += "<tr><td align=\"left\"><span style=\"color:#444444;" + style1 + ";\"><b>Actual Time: " + RealLengthDisplay + "</b></span></td></tr>";
             }
             if (ReportType == 2)
             {
@@ -1964,7 +1961,7 @@ namespace scoreboard_2019
                     }
 
                     string buildscorevis = "";
-                    string buildscorehome = "";
+                    string pitcherERA = "";
 
                     // /VISITING PITCHER
                     if (TempTeams[0].PitchingList.Count > 0)
@@ -1978,10 +1975,10 @@ namespace scoreboard_2019
                                 if (megaguy != null)
                                 {
                                     float megaERA = ((float)TempTeams[0].PitchingList[i].EarnedRunsAllowed + ((float)megaguy.EarnedRunsAllowed)) * 9 / ((float)TempTeams[0].PitchingList[i].Innings + ((float)megaguy.IP));
-                                    // buildscorehome is shared by both pitcher tables. When no
+                                    // pitcherERA is shared by both pitcher tables. When no
                                     // lookup happens, the ERA cell repeats the previous value,
                                     // which may come from the other team.
-                                    buildscorehome = megaERA.ToString("0.00");
+                                    pitcherERA = megaERA.ToString("0.00");
                                 }
                                 else
                                 {
@@ -1998,7 +1995,7 @@ namespace scoreboard_2019
                                 "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].PitchingList[i].EarnedRunsAllowed + "</b></span></td>" +
                                 "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].PitchingList[i].WalksAllowed + "</b></span></td>" +
                                 "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].PitchingList[i].StrikeOutsAllowed + "</b></span></td>" +
-                                "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + buildscorehome + "</b></span></td>" +
+                                "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + pitcherERA + "</b></span></td>" +
                                 "</tr>";
                         }
                     }
@@ -2015,7 +2012,7 @@ namespace scoreboard_2019
                                 if (megaguy != null)
                                 {
                                     float megaERA = ((float)TempTeams[1].PitchingList[i].EarnedRunsAllowed + ((float)megaguy.EarnedRunsAllowed)) * 9 / ((float)TempTeams[1].PitchingList[i].Innings + ((float)megaguy.IP));
-                                    buildscorehome = megaERA.ToString("0.00");
+                                    pitcherERA = megaERA.ToString("0.00");
                                 }
                                 else
                                 {
@@ -2032,7 +2029,7 @@ namespace scoreboard_2019
                                 "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].PitchingList[i].EarnedRunsAllowed + "</b></span></td>" +
                                 "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].PitchingList[i].WalksAllowed + "</b></span></td>" +
                                 "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].PitchingList[i].StrikeOutsAllowed + "</b></span></td>" +
-                                "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + buildscorehome + "</b></span></td>" +
+                                "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + pitcherERA + "</b></span></td>" +
                                 "</tr>";
                         }
                     }
@@ -2084,15 +2081,15 @@ namespace scoreboard_2019
                     // The recap splits on blank lines, and the page uses the paragraphs from index
                     // 2 onward. The text recap reads indexes 2 to 6, those that the split gives.
                     string[] RecapParagraphs = recapString.Split(new[] { "\n\n" }, StringSplitOptions.None);
-                    string mwap = "";
+                    string recapRows = "";
                     if (RecapParagraphs.Length > 3)
                     {
-                        mwap = mwap + "<td align=\"left\"><span style=\"color:#444444; " + style1 + ";\"><b>" + RecapParagraphs[2] + "<b></span></td>";
+                        recapRows = recapRows + "<td align=\"left\"><span style=\"color:#444444; " + style1 + ";\"><b>" + RecapParagraphs[2] + "<b></span></td>";
                         for (int i = 3; i < RecapParagraphs.Length; i++)
                         {
                             if (RecapParagraphs[i] != "")
                             {
-                                mwap = mwap + "<tr><td align=\"left\"><span style=\"color:#444444; " + style1 + ";\"><b>" + RecapParagraphs[i] + "<b></span></td></tr>";
+                                recapRows = recapRows + "<tr><td align=\"left\"><span style=\"color:#444444; " + style1 + ";\"><b>" + RecapParagraphs[i] + "<b></span></td></tr>";
                             }
                         }
                         // FirstRecapString and FirstBoxscoreRecapString are set only here. A later
@@ -2150,7 +2147,7 @@ namespace scoreboard_2019
                     }
 
                     // The attendance and time rows close out the recap table.
-                    mwap += HRSum;
+                    recapRows += AttendanceAndTimeRows;
 
                     // The page is a fixed template. The line score comes first, then both batting
                     // tables, the shared batting notes, both pitching tables and the recap.
@@ -2289,7 +2286,7 @@ namespace scoreboard_2019
                         "                                        <tr bgcolor=\"#444444\">\r\n" +
                         "                                            <td colspan=\"5\" style=\"padding:5px;\"><span style=\"color:#FFFFFF; " + style1 + ";\"><b>Game Recap</b></span></td>\r\n" +
                         "                                        </tr>\r\n" +
-                        "                                        " + mwap +
+                        "                                        " + recapRows +
                         "                                               \r\n" +
                         "                                    </body></html>";
                 }

@@ -65,13 +65,13 @@ namespace scoreboard_2019
             // The flag stays true only when no player in the season has a WalkFactor or a
             // StrikeOutFactor. In that case walks, strikeouts, runs, errors and runners left on
             // base are not assigned, and on-base percentage is set to 0 further down.
-            bool Is2018 = true;
+            bool NoWalkOrStrikeOutFactors = true;
 
             for (int i = 0; i < Statistics.Players.Count(); i++)
             {
                 if (Statistics.Players[i].WalkFactor.HasValue || Statistics.Players[i].StrikeOutFactor.HasValue)
                 {
-                    Is2018 = false;
+                    NoWalkOrStrikeOutFactors = false;
                     break;
                 }
             }
@@ -81,7 +81,7 @@ namespace scoreboard_2019
             Helper.RemoveBadBatterData(TempTeams[0]);
             Helper.RemoveBadBatterData(TempTeams[1]);
 
-            if (!Is2018)
+            if (!NoWalkOrStrikeOutFactors)
             {
                 for (int x = 0; x < 2; x++)
                 {
@@ -481,14 +481,13 @@ namespace scoreboard_2019
                 }
 
                 // Allocate Errors
-                List<SeasonClass.Player> LitersLeftNW = new List<SeasonClass.Player>();
-                List < int > WghtdRnLst = new List<int>();
-                List < SeasonClass.Player > Ersufff = new List<SeasonClass.Player>();
+                List<SeasonClass.Player> errorCandidates = new List<SeasonClass.Player>();
+                List < int > errorWeights = new List<int>();
  
                 for (int x = 0; x < 2; x++)
                 { // loop through batting order when there are errors
-                    LitersLeftNW.Clear();
-                    WghtdRnLst.Clear();
+                    errorCandidates.Clear();
+                    errorWeights.Clear();
 
 
                     // Errors are given only to players in the batting order whose ErrorsFromRetro
@@ -505,8 +504,8 @@ namespace scoreboard_2019
                             {
                                 if (Bill.ErrorsFromRetro > 0)
                                 {
-                                    LitersLeftNW.Add(Bill);
-                                    WghtdRnLst.Add(Bill.ErrorsFromRetro.Value);
+                                    errorCandidates.Add(Bill);
+                                    errorWeights.Add(Bill.ErrorsFromRetro.Value);
                                 }
                             }
                         }
@@ -516,14 +515,13 @@ namespace scoreboard_2019
                             // The pick is made before the candidate list is checked. When no
                             // batter qualifies, the errors for this team are not assigned to
                             // anyone.
-                            int playerListIndex = Statistics.ChooseFromWeightedPlayerList(WghtdRnLst);
+                            int playerListIndex = Statistics.ChooseFromWeightedPlayerList(errorWeights);
 
-                            if (LitersLeftNW.Count() > 0)
+                            if (errorCandidates.Count() > 0)
                             {
 
-                                Ersufff.Add(LitersLeftNW[playerListIndex]);
 
-                                SeasonClass.Player currentPlayer = LitersLeftNW[playerListIndex];
+                                SeasonClass.Player currentPlayer = errorCandidates[playerListIndex];
 
                                 if (currentPlayer != null)
                                 {
@@ -1296,12 +1294,10 @@ namespace scoreboard_2019
                         team.AtBats = 0;
                     }
 
-                    // Despite the variable name, this query selects every player whose Position is
-                    // not "P".
-                    IEnumerable<SeasonClass.Player> Pitchers = from player in Statistics.Players where player.Position != "P" select player;
+                    IEnumerable<SeasonClass.Player> NonPitchers = from player in Statistics.Players where player.Position != "P" select player;
 
 
-                    foreach (SeasonClass.Player player in Pitchers)
+                    foreach (SeasonClass.Player player in NonPitchers)
                     {
 
                         SeasonClass.Team playerTeam = Statistics.ReturnTeam(player.Team);
@@ -1325,7 +1321,7 @@ namespace scoreboard_2019
                                 player.AVG = 1;
                                 player.SLG = ((float)player.TotalBases / (float)player.ABs);
 
-                                if (!Is2018)
+                                if (!NoWalkOrStrikeOutFactors)
                                 {
                                     player.OBP = (float)(player.BattingHits + player.WalksAsAHitter) / ((float)(player.BattingHits + player.WalksAsAHitter));
                                 }
@@ -1342,7 +1338,7 @@ namespace scoreboard_2019
                                 player.SLG = ((float)player.TotalBases / (float)player.ABs);
 
 
-                                if (!Is2018)
+                                if (!NoWalkOrStrikeOutFactors)
                                 {
                                     // The denominator of OBP counts only at-bats and walks. For
                                     // example, 100 hits and 30 walks in 380 at-bats gives 130 /
@@ -1407,13 +1403,13 @@ namespace scoreboard_2019
 
                     // CurrentDate must be a string DateTime.Parse accepts under the current
                     // culture, or this throws.
-                    DateTime gd = DateTime.Parse(Statistics.CurrentDate);
+                    DateTime gameDate = DateTime.Parse(Statistics.CurrentDate);
 
                     // The mini box score is appended to one text file per month and day. For
                     // example, 04-15 gives FileName + "04-15.txt", so games on the same date share
                     // a file.
-                    string year = gd.ToString("MM-dd");
-                    File.AppendAllText(DataPath + "\\" + Statistics.FileName + year + ".txt", miniBoxscore);
+                    string monthDay = gameDate.ToString("MM-dd");
+                    File.AppendAllText(DataPath + "\\" + Statistics.FileName + monthDay + ".txt", miniBoxscore);
 
 
                     if (ConnectionString != "")

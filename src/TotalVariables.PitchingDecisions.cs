@@ -28,8 +28,8 @@ namespace scoreboard_2019
             for (Inning = 0; Inning < TempTeams[1].Pitchers.Count; Inning++)
             {
                 // The TempTeams[0] counter starts at 1 here, and its inning-0 row is skipped at
-                // line 69. The TempTeams[1] counter only counts named rows, so its inning-0 row
-                // needs a name before any lead change indexes it.
+                // the Inning != 0 check below. The TempTeams[1] counter only counts named rows, so
+                // its inning-0 row needs a name before any lead change indexes it.
                 if (Inning == 0)
                     HomeTeamPitcher += 1;
                 if (TempTeams[1].Pitchers[Inning].Name != "")

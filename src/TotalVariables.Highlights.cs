@@ -15,8 +15,7 @@ namespace scoreboard_2019
         /// </summary>
         public int DeterminePitcherEffectiveness(PitchingListItem PlayerToTest)
         {
-            int tempValue = (PlayerToTest.Innings * 4) - (PlayerToTest.RunsAllowed * 3);
-            return tempValue;
+            return (PlayerToTest.Innings * 4) - (PlayerToTest.RunsAllowed * 3);
         }
 
         /// <summary>
@@ -24,8 +23,7 @@ namespace scoreboard_2019
         /// </summary>
         public int DetermineBestHitter(BattingLineItem PlayerToTest)
         {
-            int tempValue = (PlayerToTest.Hits * 2) + (PlayerToTest.Doubles * 5) + (PlayerToTest.Triples * 5) + (PlayerToTest.HRs * 8) + (PlayerToTest.SBs * 2) + (PlayerToTest.RBIs * 5);
-            return tempValue;
+            return (PlayerToTest.Hits * 2) + (PlayerToTest.Doubles * 5) + (PlayerToTest.Triples * 5) + (PlayerToTest.HRs * 8) + (PlayerToTest.SBs * 2) + (PlayerToTest.RBIs * 5);
         }
 
         public string bigEvent()
@@ -33,8 +31,8 @@ namespace scoreboard_2019
             string tempString = "";
             TeamItem Winner = null;
             TeamItem Loser = null;
-            SeasonClass.Team tempteam1 = null;
-            SeasonClass.Team tempteam2 = null;
+            SeasonClass.Team WinnerStats = null;
+            SeasonClass.Team LoserStats = null;
             
             //Get stuff ready
             string EventDayNight = "";
@@ -90,11 +88,11 @@ namespace scoreboard_2019
 
             if (Winner != null)
             {
-                tempteam1 = Statistics.ReturnTeam(Winner.Abbr);
+                WinnerStats = Statistics.ReturnTeam(Winner.Abbr);
             }
             if (Loser != null)
             {
-                tempteam2 = Statistics.ReturnTeam(Loser.Abbr);
+                LoserStats = Statistics.ReturnTeam(Loser.Abbr);
             }
 
             string CycleString = "";
@@ -151,15 +149,15 @@ namespace scoreboard_2019
             }
             // Streak is read before this game counts, so the +1 includes the win just played; a
             // prior streak of 10 gives "11th in a row".
-            if (tempteam1.Streak + 1> 10)
+            if (WinnerStats.Streak + 1> 10)
             {
-                StreakGood = (Helper.ReturnRandomString("The " + tempteam1.NickName + " continue ", tempteam1.City + " continues ")) + Helper.ReturnRandomString("their victory march", "rolling", "firing on all cylinders", "rolling along", "their plundering of opponents") + Helper.ReturnRandomString(" winning their " + Helper.Ordinal(tempteam1.Streak + 1) + " in a row ", " scoring their " + Helper.Ordinal(tempteam1.Streak + 1) + " win in a row ");
+                StreakGood = (Helper.ReturnRandomString("The " + WinnerStats.NickName + " continue ", WinnerStats.City + " continues ")) + Helper.ReturnRandomString("their victory march", "rolling", "firing on all cylinders", "rolling along", "their plundering of opponents") + Helper.ReturnRandomString(" winning their " + Helper.Ordinal(WinnerStats.Streak + 1) + " in a row ", " scoring their " + Helper.Ordinal(WinnerStats.Streak + 1) + " win in a row ");
             }
             // A losing streak is kept as a negative count, so the loss just played makes it
             // Streak - 1; a prior streak of -10 gives "11th in a row".
-            if (tempteam2.Streak - 1 < -10)
+            if (LoserStats.Streak - 1 < -10)
             {
-                StreakBad = (Helper.ReturnRandomString("The "+ tempteam2.NickName, tempteam2.City)) + Helper.ReturnRandomString(Helper.ReturnRandomString(" extended", " continued") + Helper.ReturnRandomString(" their miserable streak", " their freefall", " their string of ineptitude", " their embarrassing string")) + Helper.ReturnRandomString(" losing their " + Helper.Ordinal(Math.Abs(tempteam2.Streak - 1)) + " in a row ", " scoring their " + Helper.Ordinal(Math.Abs(tempteam2.Streak - 1)) + " loss in a row ");
+                StreakBad = (Helper.ReturnRandomString("The "+ LoserStats.NickName, LoserStats.City)) + Helper.ReturnRandomString(Helper.ReturnRandomString(" extended", " continued") + Helper.ReturnRandomString(" their miserable streak", " their freefall", " their string of ineptitude", " their embarrassing string")) + Helper.ReturnRandomString(" losing their " + Helper.Ordinal(Math.Abs(LoserStats.Streak - 1)) + " in a row ", " scoring their " + Helper.Ordinal(Math.Abs(LoserStats.Streak - 1)) + " loss in a row ");
             }
 
             // Picks one headline by priority: cycle, winning streak, losing streak, three-homer

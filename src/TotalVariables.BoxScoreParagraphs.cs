@@ -55,7 +55,7 @@ namespace scoreboard_2019
             int? largestDeficit;
             int? largestLead;
             bool hasTopHitter;
-            bool checkAlreadyCalled2;
+            bool hasGoodHitter;
             int streakRunsFor, streakRunsAgainst;
             string j2a2, j2c2;
             SeasonClass.Player WinningPlayerSeason;
@@ -1011,7 +1011,7 @@ namespace scoreboard_2019
             // scored at least 15, only hitters at that level are listed. Otherwise the threshold
             // drops to 10, then to 7.
             hasTopHitter = false;
-            checkAlreadyCalled2 = false;
+            hasGoodHitter = false;
             if (TheWinningTeam.Hitters.Count() > 0 && g != 0)
             {
                 HitterEventList ThePivotHittingEvent = ReturnHittingEvent(TheWinningTeam, g);
@@ -1027,11 +1027,11 @@ namespace scoreboard_2019
                     }
                     else if (BestHitterStat >= 10 && PlayersAlreadyGivenPlaugue.Contains(TheWinningTeam.Hitters[i].Abbreviation) == false)
                     {
-                        checkAlreadyCalled2 = true;
+                        hasGoodHitter = true;
                     }
                 }
 
-                bool toc = false;
+                bool hitterListed = false;
                 int counter = 0;
 
                 for (int i = 0; i < TheWinningTeam.Hitters.Count(); i++)
@@ -1041,7 +1041,7 @@ namespace scoreboard_2019
                     {
                         effectiveThreshhold = 15;
                     }
-                    else if (checkAlreadyCalled2 == true)
+                    else if (hasGoodHitter == true)
                     {
                         effectiveThreshhold = 10;
                     }
@@ -1067,7 +1067,7 @@ namespace scoreboard_2019
 
                             if (j3Player != null && !PlayersAlreadyGivenPlaugue.Contains(TheBestHitter.Abbreviation))
                             {
-                                string septemberBestHitter = "";
+                                string hitterSentence = "";
                                 string j4PhraseStart = "";
                                 j4PhraseStart = "For " + Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),false,false) + ", ";
                                 string firstName = "";
@@ -1085,7 +1085,7 @@ namespace scoreboard_2019
                                 string winningTeamtitle = tempTeamNickname != "" ?
                                     " the " + tempTeamNickname :
                                     Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),false,false);
-                                septemberBestHitter = Helper.ReturnRandomString(new string[] {
+                                hitterSentence = Helper.ReturnRandomString(new string[] {
                                     Helper.ReturnRandomString(new string[]{
                                         j3Player.Position+" ",""
                                     })
@@ -1101,18 +1101,18 @@ namespace scoreboard_2019
 
                                 PlayersAlreadyGivenPlaugue.Add(j3Player.Abbreviation);
                                 counter = counter + 1;
-                                if (toc == true)
+                                if (hitterListed == true)
                                 {
-                                    topBatterStats = topBatterStats.TrimEnd(new char[] { '.' }) + Helper.ReturnRandomString(new string[] { " while "," and "})+septemberBestHitter;
+                                    topBatterStats = topBatterStats.TrimEnd(new char[] { '.' }) + Helper.ReturnRandomString(new string[] { " while "," and "})+hitterSentence;
                                 }
                                 else
                                 {
                                     // Only the first listed hitter may get the "For <team>,"
                                     // opening.
-                                    septemberBestHitter = Helper.ReturnRandomString(new string[] {j4PhraseStart+septemberBestHitter, septemberBestHitter});
-                                    topBatterStats += septemberBestHitter;
+                                    hitterSentence = Helper.ReturnRandomString(new string[] {j4PhraseStart+hitterSentence, hitterSentence});
+                                    topBatterStats += hitterSentence;
                                 }
-                                toc = true;
+                                hitterListed = true;
                             }
                         }
                     }
@@ -1190,7 +1190,7 @@ namespace scoreboard_2019
                 }
             }
 
-            int RunnersOnBases = 0;
+            int hittersWithRBI = 0;
             int HRs = 0;
             int doubles = 0;
             int steals = 0;
@@ -1202,7 +1202,7 @@ namespace scoreboard_2019
                     // Counts hitters with at least one RBI, not the total number of RBIs.
                     if (TheWinningTeam.Hitters[i].RBIs > 0)
                     {
-                        RunnersOnBases++;
+                        hittersWithRBI++;
                     }
 
                     if (TheWinningTeam.Hitters[i].HRs > 0)
@@ -1224,9 +1224,9 @@ namespace scoreboard_2019
 
             // Only the first matching stat is reported, checked in this order: RBI spread (6+
             // hitters), home runs (4+), doubles (4+), steals (3+).
-            if (RunnersOnBases > 5)
+            if (hittersWithRBI > 5)
             {
-                j6 = Helper.ReturnRandomString(new string[]{"Overall, ",""})+RunnersOnBases + " "+Helper.ReturnRandomString(new string[]{TheWinningTeam.NickName,TheWinningTeam.Name+" batters"
+                j6 = Helper.ReturnRandomString(new string[]{"Overall, ",""})+hittersWithRBI + " "+Helper.ReturnRandomString(new string[]{TheWinningTeam.NickName,TheWinningTeam.Name+" batters"
                     ,TheWinningTeam.Name+" hitters"})+" had at least 1 RBI "+Helper.ReturnRandomString(new string[]{"in the game","on the day","in today's contest"})+".";
             }
             else if (HRs > 3)
@@ -1584,22 +1584,22 @@ namespace scoreboard_2019
                         // replaces the line above.
                         if (TheWinningTeam.TotalRuns > 7)
                         {
-                            string j5Player = TheWinningTeam.PitchingList[i].StrikeOutsAllowed > 0 ? Helper.ReturnRandomString(new string[] { ", striking out "}) + TheWinningTeam.PitchingList[i].StrikeOutsAllowed : "";
-                            string walkText = j5Player == "" ? ", walking " + TheWinningTeam.PitchingList[i].WalksAllowed : " and walking " + TheWinningTeam.PitchingList[i].WalksAllowed;
+                            string strikeOutText = TheWinningTeam.PitchingList[i].StrikeOutsAllowed > 0 ? Helper.ReturnRandomString(new string[] { ", striking out "}) + TheWinningTeam.PitchingList[i].StrikeOutsAllowed : "";
+                            string walkText = strikeOutText == "" ? ", walking " + TheWinningTeam.PitchingList[i].WalksAllowed : " and walking " + TheWinningTeam.PitchingList[i].WalksAllowed;
 
-                            string d1Player = "The "+Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),true,true)+Helper.ReturnRandomString(new string[]{
+                            string offenseHelpedText = "The "+Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),true,true)+Helper.ReturnRandomString(new string[]{
                                 " offensive onslaught greatly benefited "," offensive uprising helped "," offensive display helped "," offensive outburst was enjoyed by "," offensive fireworks benefited "," cavalcade of runs benefited "," offensive largesse benefited "," scoring frenzy benefited "
                             }) + WinningPlayerSeason.FirstName + " " + WinningPlayerSeason.LastName + "(" + (WinningPlayerSeason.Wins + 1)
                             + "-" + WinningPlayerSeason.Losses + ")" + Helper.ReturnRandomString(new string[] { " who came away with the victory. ", " who earned the victory. ", " who earned the win. ", " who got the win. "})
                             + WinningPlayerSeason.LastName+ Helper.ReturnRandomString(new string[] { " threw ", " pitched ", " tossed "})+onlyText+allText+Helper.ReturnSingularOrPlural(TheWinningTeam.PitchingList[i].Innings, "inning")
                             + Helper.ReturnRandomString(new string[] { " allowing ", " giving up ", " surrendering ", " conceding "}) + Helper.ReturnSingularOrPlural(TheWinningTeam.PitchingList[i].RunsAllowed, "run");
 
-                            string d2Player = WinningPlayerSeason.FirstName + " " + WinningPlayerSeason.LastName + Helper.ReturnRandomString(new string[]{
+                            string runSupportText = WinningPlayerSeason.FirstName + " " + WinningPlayerSeason.LastName + Helper.ReturnRandomString(new string[]{
                                 " was the beneficary of the"," took advantage of the"," appreciated the "})+Helper.ReturnRandomString(new string[]{" "+TheWinningTeam.Name,""})+Helper.ReturnRandomString(new string[]{" offensive outburst"," offensive onslaught"," offensive show "})
-                                +". "+Helper.ReturnRandomString(new string[]{"He pitched ","He tossed "})+Helper.ReturnSingularOrPlural(TheWinningTeam.PitchingList[i].Innings,"inning")+j5Player+walkText
+                                +". "+Helper.ReturnRandomString(new string[]{"He pitched ","He tossed "})+Helper.ReturnSingularOrPlural(TheWinningTeam.PitchingList[i].Innings,"inning")+strikeOutText+walkText
                                 +Helper.ReturnRandomString(new string[]{" to earn his "," to pick up his "}) + Helper.Ordinal(WinningPlayerSeason.Wins+1)+Helper.ReturnRandomString(new string[]{" victory"," win"});
 
-                            winText = Helper.ReturnRandomString(new string[] { d1Player,d2Player});
+                            winText = Helper.ReturnRandomString(new string[] { offenseHelpedText,runSupportText});
                         }
 
                         if (TheWinningTeam.PitchingList[i].StrikeOutsAllowed > 5)

@@ -228,19 +228,19 @@ namespace scoreboard_2019
                 // Counts, for each team, the hitters that resolve to a season player. Only those
                 // hitters get a line in the next loop, so the counts written here tell a reader
                 // how many hitter lines follow for each team.
-                int[] fourthPlayerCountCheck = new int[2];
+                int[] hitterLineCounts = new int[2];
                 for (int i = 0; i < 2; i++) {
-                    fourthPlayerCountCheck[i] = 0;
+                    hitterLineCounts[i] = 0;
                     if (TempTeams[i].Hitters.Count > 0) {
                         for (int j = 0; j < TempTeams[i].Hitters.Count; j++) {
                             string HitterName = TempTeams[i].Hitters[j].Abbreviation;
                             SeasonClass.Player DP = Statistics.ReturnPlayer(HitterName, TempTeams[i].Abbr);
                             if (DP != null)
-                                fourthPlayerCountCheck[i]++;
+                                hitterLineCounts[i]++;
                         }
                     }
                 }
-                miniboxscore += string.Format("{0}\t{1}\n", fourthPlayerCountCheck[0], fourthPlayerCountCheck[1]);
+                miniboxscore += string.Format("{0}\t{1}\n", hitterLineCounts[0], hitterLineCounts[1]);
 
                 for (int d = 0; d < 2; d++) {
                     if (TempTeams[d].Hitters.Count > 0) {
@@ -341,7 +341,6 @@ namespace scoreboard_2019
                             string pitcherWinLoss = "";
                             if (CurrentSeason != "") {
                                 int pitcherLoop = TempTeams[k].PitchingList[i].StartInning;
-                                string pitchAbbr = TempTeams[k].Pitchers[pitcherLoop].Abbreviation;
                                 // IncludeToday is false here, so the records in the box score show
                                 // the stored season totals. When the season is empty, the name
                                 // column is left blank.

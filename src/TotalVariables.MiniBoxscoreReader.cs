@@ -649,8 +649,7 @@ namespace scoreboard_2019
                                 for (int ij = 0; ij < jjVisitStats; ij++)
                                 {
                                     // three rows of stuff we want if its a box score.
-                                    string youShallNotPass = lines[indexToRead];
-                                    string[] pitcherSubStatsPitcher = youShallNotPass.Split('\t');
+                                    string[] pitcherSubStatsPitcher = lines[indexToRead].Split('\t');
                                     if (HTML)
                                     {
                                         strToBeDisplayed[iGameIndex % 2] += "<tr bgcolor = \"#FFFFFF\">\r\n" +
@@ -681,8 +680,7 @@ namespace scoreboard_2019
                                 for (int ij = 0; ij < jjHomeStats; ij++)
                                 {
                                     // three rows of stuff we want if its a box score.
-                                    string youShallNotPassX = lines[indexToRead];
-                                    string[] pitcherSubStatsPitcherX = youShallNotPassX.Split('\t');
+                                    string[] pitcherSubStatsPitcherX = lines[indexToRead].Split('\t');
                                     if (HTML)
                                     {
                                         strToBeDisplayed[iGameIndex % 2] += "<tr bgcolor = \"#FFFFFF\">\r\n" +

@@ -341,26 +341,26 @@ namespace scoreboard_2019
         }
 
         /// <summary>
-        /// How many innings in a row, from the line score index arg3 on, Team's pitchers allowed
-        /// none of what is asked: hits when arg1, walks when arg2. The recap asks (true, false, 0):
-        /// the innings from the first with no hit allowed, so 6 means a no-hit bid broken up in
-        /// the 7th. Counting stops at the first inning not played (Runs null); an empty count of
-        /// hits or walks is 0.
+        /// How many innings in a row, from the line score index fromInning on, Team's pitchers
+        /// allowed none of what is asked: hits when countHits, walks when countWalks. The recap
+        /// asks (true, false, 0): the innings from the first with no hit allowed, so 6 means a
+        /// no-hit bid broken up in the 7th. Counting stops at the first inning not played (Runs
+        /// null); an empty count of hits or walks is 0.
         /// </summary>
-        public int NoneAllowed(bool arg1, bool arg2, int arg3, TeamItem Team)
+        public int NoneAllowed(bool countHits, bool countWalks, int fromInning, TeamItem Team)
         {
             int innings = 0;
-            for (int i = arg3; i < Team.Pitchers.Count(); i++)
+            for (int i = fromInning; i < Team.Pitchers.Count(); i++)
             {
                 if (Team.Pitchers[i].Runs == null)
                 {
                     break;
                 }
-                if (arg1 && (Team.Pitchers[i].Hits ?? 0) > 0)
+                if (countHits && (Team.Pitchers[i].Hits ?? 0) > 0)
                 {
                     break;
                 }
-                if (arg2 && (Team.Pitchers[i].Walks ?? 0) > 0)
+                if (countWalks && (Team.Pitchers[i].Walks ?? 0) > 0)
                 {
                     break;
                 }

@@ -1,10 +1,6 @@
-using Dapper;
 using System;
 using System.ComponentModel;
-using System.Data.SQLite;
-using System.Runtime.InteropServices.ComTypes;
 using System.Windows;
-using System.Windows.Controls;
 
 namespace scoreboard_2019
 {

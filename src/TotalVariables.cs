@@ -256,8 +256,7 @@ namespace scoreboard_2019
             }
             if (runsdiff != null)
             {
-                int tempargument = (int)runsdiff;
-                return Helper.WinState(halfvalue, inningvalue, tempargument);
+                return Helper.WinState(halfvalue, inningvalue, (int)runsdiff);
             }
             else
             {

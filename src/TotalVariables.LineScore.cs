@@ -8,8 +8,8 @@ namespace scoreboard_2019 {
 			int extraSpacing;
 			string visWindWL = "";
 			string homeWindWL = "";
-			string visExtraHits = "";
-			string visExtraSpacing = "";
+			string runsPadding = "";
+			string hitsPadding = "";
 			string headerLines = "";
 			if (CurrentSeason != "" && TempTeams[0].Name != "") {
 				SeasonClass.Team visitTeam = Statistics.ReturnTeam(TempTeams[0].Abbr);
@@ -62,18 +62,18 @@ namespace scoreboard_2019 {
 			// A single-digit total gets a leading space so it lines up with two-digit totals in
 			// the other row.
 			if (TempTeams[0].TotalRuns > 9) {
-				visExtraHits = "";
+				runsPadding = "";
 			} else {
-				visExtraHits = " ";
+				runsPadding = " ";
 			}
 			if (TempTeams[0].TotalHits > 9) {
-				visExtraSpacing = "";
+				hitsPadding = "";
 			} else {
-				visExtraSpacing = " ";
+				hitsPadding = " ";
 			}
 
 			output1 += visitPitcherStrings;
-			output1 += "- " + visExtraHits + TempTeams[0].TotalRuns + " " + visExtraSpacing + TempTeams[0].TotalHits + "  " + TempTeams[0].TotalErrors;
+			output1 += "- " + runsPadding + TempTeams[0].TotalRuns + " " + hitsPadding + TempTeams[0].TotalHits + "  " + TempTeams[0].TotalErrors;
 			output1 += "\n";
 			if (TempTeams[1].Name.Length > 25) {
 				extraSpacing = 0;
@@ -108,14 +108,14 @@ namespace scoreboard_2019 {
 			}
 
 			if (TempTeams[1].TotalRuns > 9) {
-				visExtraHits = "";
+				runsPadding = "";
 			} else {
-				visExtraHits = " ";
+				runsPadding = " ";
 			}
 			if (TempTeams[1].TotalHits > 9) {
-				visExtraSpacing = "";
+				hitsPadding = "";
 			} else {
-				visExtraSpacing = " ";
+				hitsPadding = " ";
 			}
 
 			// Pads the home innings to the visitor's width so both rows' totals start in the same
@@ -126,7 +126,7 @@ namespace scoreboard_2019 {
 				}
 			}
 			output1 += homePitcherStrings;
-			output1 += "- " + visExtraHits + TempTeams[1].TotalRuns + " " + visExtraSpacing + TempTeams[1].TotalHits + "  " + TempTeams[1].TotalErrors;
+			output1 += "- " + runsPadding + TempTeams[1].TotalRuns + " " + hitsPadding + TempTeams[1].TotalHits + "  " + TempTeams[1].TotalErrors;
 			output1 += "\n\n";
 
 			output1 = headerLines + output1;

@@ -1276,16 +1276,14 @@ namespace scoreboard_2019
                         firstRow1String = TempTeams[1].PitchingList[j - 1].Name + PitchingRecord1;
                         tempRow1TXT = TrimLength(TempTeams[1].PitchingList[j - 1].Name, PitchingRecord1, firstRow1String.Length, gap2);
                         PitchingroBoxScore = PitchingroBoxScore + tempRow1PAD + tempRow1TXT;
-                        // The literal 27 here matches gap2. Both must change together to keep the
-                        // home columns aligned.
-                        tempRow1PAD = new string(' ', 27 - tempRow1TXT.Length);
+                        tempRow1PAD = new string(' ', gap2 - tempRow1TXT.Length);
                     }
                     else   // No wins, losses, saves, tie
                     {
                         firstRow1String = TempTeams[1].PitchingList[j - 1].Name;
                         tempRow1TXT = TrimLength(TempTeams[1].PitchingList[j - 1].Name, "", firstRow1String.Length, gap2);
                         PitchingroBoxScore = PitchingroBoxScore + tempRow1PAD + tempRow1TXT;
-                        tempRow1PAD = new string(' ', 27 - tempRow1TXT.Length);
+                        tempRow1PAD = new string(' ', gap2 - tempRow1TXT.Length);
                     } // ok, wins were calculated - 
 
                     // now for innings

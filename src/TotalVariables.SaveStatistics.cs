@@ -112,13 +112,13 @@ namespace scoreboard_2019
                                         {
                                             bool walkedFound = false;
 
-                                            for (int hello = 0; hello < TempTeams[x].Hitters.Count(); hello++)
+                                            for (int h = 0; h < TempTeams[x].Hitters.Count(); h++)
                                             {
 
-                                                if (TempTeams[x].Hitters[hello].Abbreviation == WalkName)
+                                                if (TempTeams[x].Hitters[h].Abbreviation == WalkName)
                                                 {
                                                     walkedFound = true;
-                                                    TempTeams[x].Hitters[hello].batterWalks++;
+                                                    TempTeams[x].Hitters[h].batterWalks++;
                                                     break;
                                                 }
                                             }
@@ -163,13 +163,13 @@ namespace scoreboard_2019
 
                                             bool StrikeOutFound = false;
 
-                                            for (int hello = 0; hello < TempTeams[x].Hitters.Count(); hello++)
+                                            for (int h = 0; h < TempTeams[x].Hitters.Count(); h++)
                                             {
 
-                                                if (TempTeams[x].Hitters[hello].Abbreviation == StrikeOutName)
+                                                if (TempTeams[x].Hitters[h].Abbreviation == StrikeOutName)
                                                 {
                                                     StrikeOutFound = true;
-                                                    TempTeams[x].Hitters[hello].batterStrikeOuts++;
+                                                    TempTeams[x].Hitters[h].batterStrikeOuts++;
                                                     break;
                                                 }
 
@@ -498,14 +498,14 @@ namespace scoreboard_2019
                         for (int m = 0; m < TempTeams[x].BatterNamesList.Count(); m++)
                         {
 
-                            SeasonClass.Player Bill = Statistics.ReturnPlayer(TempTeams[x].BatterNamesList[m].Abbreviation, TempTeams[x].Abbr);
+                            SeasonClass.Player fielder = Statistics.ReturnPlayer(TempTeams[x].BatterNamesList[m].Abbreviation, TempTeams[x].Abbr);
 
-                            if (Bill != null)
+                            if (fielder != null)
                             {
-                                if (Bill.ErrorsFromRetro > 0)
+                                if (fielder.ErrorsFromRetro > 0)
                                 {
-                                    errorCandidates.Add(Bill);
-                                    errorWeights.Add(Bill.ErrorsFromRetro.Value);
+                                    errorCandidates.Add(fielder);
+                                    errorWeights.Add(fielder.ErrorsFromRetro.Value);
                                 }
                             }
                         }

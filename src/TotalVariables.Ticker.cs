@@ -442,18 +442,12 @@ namespace scoreboard_2019
                                 int Wins;
                                 int Losses;
                                 int PlayerPoints;
-                                List<SeasonClass.Game> tr13;
-                                List<SeasonClass.Game> tr14;
-                                List<SeasonClass.Game> tr15;
-                                List<SeasonClass.Game> tr16;
-                                List<SeasonClass.Game> tr17;
-                                List<SeasonClass.Game> tr18;
-                                List<SeasonClass.Game> tr19;
-                                List<SeasonClass.Game> tr20;
-                                List<SeasonClass.Game> tr21;
-                                List<SeasonClass.Game> tr22;
-                                int? tr23;
-                                int? tr24;
+                                List<SeasonClass.Game> RoadWins;
+                                List<SeasonClass.Game> HomeWins;
+                                List<SeasonClass.Game> RoadLosses;
+                                List<SeasonClass.Game> HomeLosses;
+                                int? LongestStreak;
+                                int? CurrentStreak;
 
                                 switch (rndnum)
                                 {                                    
@@ -1355,11 +1349,11 @@ namespace scoreboard_2019
                                             {
                                                 // Scoring more than 4 means at least 5 runs. These
                                                 // four lists give the W-L pair shown in the text.
-                                                tr13 = Statistics.Games.Where(g => g.Visitor == VisitorTeam.Abbreviation && g.VisitorScore > 4 && g.VisitorScore > g.HomeScore).ToList();
-                                                tr14 = Statistics.Games.Where(g => g.Home == VisitorTeam.Abbreviation && g.HomeScore > 4 && g.HomeScore > g.VisitorScore).ToList();
-                                                tr15 = Statistics.Games.Where(g => g.Visitor == VisitorTeam.Abbreviation && g.VisitorScore > 4 && g.VisitorScore < g.HomeScore).ToList();
-                                                tr16 = Statistics.Games.Where(g => g.Home == VisitorTeam.Abbreviation && g.HomeScore > 4 && g.HomeScore < g.VisitorScore).ToList();
-                                                UpdatedString = Helper.ReturnRandomString(new string[] { VisitorTeam.City + " is ", "The " + VisitorTeam.NickName + " are " }) + string.Format("{0}-{1} when scoring 5 runs or more", tr13.Count() + tr14.Count(), tr15.Count() + tr16.Count());
+                                                RoadWins = Statistics.Games.Where(g => g.Visitor == VisitorTeam.Abbreviation && g.VisitorScore > 4 && g.VisitorScore > g.HomeScore).ToList();
+                                                HomeWins = Statistics.Games.Where(g => g.Home == VisitorTeam.Abbreviation && g.HomeScore > 4 && g.HomeScore > g.VisitorScore).ToList();
+                                                RoadLosses = Statistics.Games.Where(g => g.Visitor == VisitorTeam.Abbreviation && g.VisitorScore > 4 && g.VisitorScore < g.HomeScore).ToList();
+                                                HomeLosses = Statistics.Games.Where(g => g.Home == VisitorTeam.Abbreviation && g.HomeScore > 4 && g.HomeScore < g.VisitorScore).ToList();
+                                                UpdatedString = Helper.ReturnRandomString(new string[] { VisitorTeam.City + " is ", "The " + VisitorTeam.NickName + " are " }) + string.Format("{0}-{1} when scoring 5 runs or more", RoadWins.Count() + HomeWins.Count(), RoadLosses.Count() + HomeLosses.Count());
                                             }
                                         }
                                         break;
@@ -1370,11 +1364,11 @@ namespace scoreboard_2019
                                         {
                                             if (HomeTeam.Wins + HomeTeam.Losses > 0)
                                             {
-                                                tr17 = Statistics.Games.Where(g => g.Visitor == HomeTeam.Abbreviation && g.VisitorScore > 4 && g.VisitorScore > g.HomeScore).ToList();
-                                                tr18 = Statistics.Games.Where(g => g.Home == HomeTeam.Abbreviation && g.HomeScore > 4 && g.HomeScore > g.VisitorScore).ToList();
-                                                tr19 = Statistics.Games.Where(g => g.Visitor == HomeTeam.Abbreviation && g.VisitorScore > 4 && g.VisitorScore < g.HomeScore).ToList();
-                                                tr20 = Statistics.Games.Where(g => g.Home == HomeTeam.Abbreviation && g.HomeScore > 4 && g.HomeScore < g.VisitorScore).ToList();
-                                                UpdatedString = Helper.ReturnRandomString(new string[] { HomeTeam.City + " is ", "The " + HomeTeam.NickName + " are " }) + string.Format("{0}-{1} when scoring 5 runs or more", tr17.Count() + tr18.Count(), tr19.Count() + tr20.Count());
+                                                RoadWins = Statistics.Games.Where(g => g.Visitor == HomeTeam.Abbreviation && g.VisitorScore > 4 && g.VisitorScore > g.HomeScore).ToList();
+                                                HomeWins = Statistics.Games.Where(g => g.Home == HomeTeam.Abbreviation && g.HomeScore > 4 && g.HomeScore > g.VisitorScore).ToList();
+                                                RoadLosses = Statistics.Games.Where(g => g.Visitor == HomeTeam.Abbreviation && g.VisitorScore > 4 && g.VisitorScore < g.HomeScore).ToList();
+                                                HomeLosses = Statistics.Games.Where(g => g.Home == HomeTeam.Abbreviation && g.HomeScore > 4 && g.HomeScore < g.VisitorScore).ToList();
+                                                UpdatedString = Helper.ReturnRandomString(new string[] { HomeTeam.City + " is ", "The " + HomeTeam.NickName + " are " }) + string.Format("{0}-{1} when scoring 5 runs or more", RoadWins.Count() + HomeWins.Count(), RoadLosses.Count() + HomeLosses.Count());
                                             }
                                         }
                                         break;
@@ -1385,11 +1379,11 @@ namespace scoreboard_2019
                                         {
                                             if (VisitorTeam.Wins + VisitorTeam.Losses > 0)
                                             {
-                                                tr21 = Statistics.Games.Where(g => g.Visitor == VisitorTeam.Abbreviation && g.VisitorScore < 5 && g.VisitorScore > g.HomeScore).ToList();
-                                                tr22 = Statistics.Games.Where(g => g.Home == VisitorTeam.Abbreviation && g.HomeScore < 5 && g.HomeScore > g.VisitorScore).ToList();
-                                                tr13 = Statistics.Games.Where(g => g.Visitor == VisitorTeam.Abbreviation && g.VisitorScore < 5 && g.VisitorScore < g.HomeScore).ToList();
-                                                tr14 = Statistics.Games.Where(g => g.Home == VisitorTeam.Abbreviation && g.HomeScore < 5 && g.HomeScore < g.VisitorScore).ToList();
-                                                UpdatedString = Helper.ReturnRandomString(new string[] { VisitorTeam.City + " is ", "The " + VisitorTeam.NickName + " are " }) + string.Format("{0}-{1} when scoring 4 runs or less", tr21.Count() + tr22.Count(), tr13.Count() + tr14.Count());
+                                                RoadWins = Statistics.Games.Where(g => g.Visitor == VisitorTeam.Abbreviation && g.VisitorScore < 5 && g.VisitorScore > g.HomeScore).ToList();
+                                                HomeWins = Statistics.Games.Where(g => g.Home == VisitorTeam.Abbreviation && g.HomeScore < 5 && g.HomeScore > g.VisitorScore).ToList();
+                                                RoadLosses = Statistics.Games.Where(g => g.Visitor == VisitorTeam.Abbreviation && g.VisitorScore < 5 && g.VisitorScore < g.HomeScore).ToList();
+                                                HomeLosses = Statistics.Games.Where(g => g.Home == VisitorTeam.Abbreviation && g.HomeScore < 5 && g.HomeScore < g.VisitorScore).ToList();
+                                                UpdatedString = Helper.ReturnRandomString(new string[] { VisitorTeam.City + " is ", "The " + VisitorTeam.NickName + " are " }) + string.Format("{0}-{1} when scoring 4 runs or less", RoadWins.Count() + HomeWins.Count(), RoadLosses.Count() + HomeLosses.Count());
                                             }
                                         }
                                         break;
@@ -1399,11 +1393,11 @@ namespace scoreboard_2019
                                         {
                                             if (HomeTeam.Wins + HomeTeam.Losses > 0)
                                             {
-                                                tr15 = Statistics.Games.Where(g => g.Visitor == HomeTeam.Abbreviation && g.VisitorScore < 5 && g.VisitorScore > g.HomeScore).ToList();
-                                                tr16 = Statistics.Games.Where(g => g.Home == HomeTeam.Abbreviation && g.HomeScore < 5 && g.HomeScore > g.VisitorScore).ToList();
-                                                tr17 = Statistics.Games.Where(g => g.Visitor == HomeTeam.Abbreviation && g.VisitorScore < 5 && g.VisitorScore < g.HomeScore).ToList();
-                                                tr18 = Statistics.Games.Where(g => g.Home == HomeTeam.Abbreviation && g.HomeScore < 5 && g.HomeScore < g.VisitorScore).ToList();
-                                                UpdatedString = Helper.ReturnRandomString(new string[] { HomeTeam.City + " is ", "The " + HomeTeam.NickName + " are " }) + string.Format("{0}-{1} when scoring 4 runs or less", tr15.Count() + tr16.Count(), tr17.Count() + tr18.Count());
+                                                RoadWins = Statistics.Games.Where(g => g.Visitor == HomeTeam.Abbreviation && g.VisitorScore < 5 && g.VisitorScore > g.HomeScore).ToList();
+                                                HomeWins = Statistics.Games.Where(g => g.Home == HomeTeam.Abbreviation && g.HomeScore < 5 && g.HomeScore > g.VisitorScore).ToList();
+                                                RoadLosses = Statistics.Games.Where(g => g.Visitor == HomeTeam.Abbreviation && g.VisitorScore < 5 && g.VisitorScore < g.HomeScore).ToList();
+                                                HomeLosses = Statistics.Games.Where(g => g.Home == HomeTeam.Abbreviation && g.HomeScore < 5 && g.HomeScore < g.VisitorScore).ToList();
+                                                UpdatedString = Helper.ReturnRandomString(new string[] { HomeTeam.City + " is ", "The " + HomeTeam.NickName + " are " }) + string.Format("{0}-{1} when scoring 4 runs or less", RoadWins.Count() + HomeWins.Count(), RoadLosses.Count() + HomeLosses.Count());
                                             }
                                         }
                                         break;
@@ -1656,9 +1650,9 @@ namespace scoreboard_2019
                                                 if (LeaderInfo.Count > 0)
                                                 {
                                                     UpdatedString = VisitorTeam.City + " Longest Hitting Streaks" + "\n";
-                                                    tr23 = LeaderInfo[0].longestHittingStreak;
-                                                    tr24 = LeaderInfo[0].currentHittingStreak;
-                                                    if (tr23 == tr24)
+                                                    LongestStreak = LeaderInfo[0].longestHittingStreak;
+                                                    CurrentStreak = LeaderInfo[0].currentHittingStreak;
+                                                    if (LongestStreak == CurrentStreak)
                                                     {
                                                         UpdatedString = UpdatedString + LeaderInfo[0].FirstName + " " + LeaderInfo[0].LastName + " " + LeaderInfo[0].longestHittingStreak.ToString() + "*" + "\n";
                                                     }
@@ -1668,12 +1662,9 @@ namespace scoreboard_2019
                                                     }
                                                     if (LeaderInfo.Count > 1)
                                                     {
-                                                        // The names are swapped compared with rows 0 and 2,
-                                                        // but equality is symmetric, so the test gives the
-                                                        // same result.
-                                                        tr24 = LeaderInfo[1].longestHittingStreak;
-                                                        tr23 = LeaderInfo[1].currentHittingStreak;
-                                                        if (tr24 == tr23)
+                                                        LongestStreak = LeaderInfo[1].longestHittingStreak;
+                                                        CurrentStreak = LeaderInfo[1].currentHittingStreak;
+                                                        if (LongestStreak == CurrentStreak)
                                                         {
                                                             UpdatedString = UpdatedString + LeaderInfo[1].FirstName + " " + LeaderInfo[1].LastName + " " + LeaderInfo[1].longestHittingStreak.ToString() + "*" + "\n";
                                                         }
@@ -1684,9 +1675,9 @@ namespace scoreboard_2019
                                                     }
                                                     if (LeaderInfo.Count > 2)
                                                     {
-                                                        tr23 = LeaderInfo[2].longestHittingStreak;
-                                                        tr24 = LeaderInfo[2].currentHittingStreak;
-                                                        if (tr23 == tr24)
+                                                        LongestStreak = LeaderInfo[2].longestHittingStreak;
+                                                        CurrentStreak = LeaderInfo[2].currentHittingStreak;
+                                                        if (LongestStreak == CurrentStreak)
                                                         {
                                                             UpdatedString = UpdatedString + LeaderInfo[2].FirstName + " " + LeaderInfo[2].LastName + " " + LeaderInfo[2].longestHittingStreak.ToString() + "*";
                                                         }
@@ -1709,9 +1700,9 @@ namespace scoreboard_2019
                                                 if (LeaderInfo.Count > 0)
                                                 {
                                                     UpdatedString = HomeTeam.City + " Longest Hitting Streaks" + "\n";
-                                                    tr23 = LeaderInfo[0].longestHittingStreak;
-                                                    tr24 = LeaderInfo[0].currentHittingStreak;
-                                                    if (tr23 == tr24)
+                                                    LongestStreak = LeaderInfo[0].longestHittingStreak;
+                                                    CurrentStreak = LeaderInfo[0].currentHittingStreak;
+                                                    if (LongestStreak == CurrentStreak)
                                                     {
                                                         UpdatedString = UpdatedString + LeaderInfo[0].FirstName + " " + LeaderInfo[0].LastName + " " + LeaderInfo[0].longestHittingStreak.ToString() + "*" + "\n";
                                                     }
@@ -1721,9 +1712,9 @@ namespace scoreboard_2019
                                                     }
                                                     if (LeaderInfo.Count > 1)
                                                     {
-                                                        tr24 = LeaderInfo[1].longestHittingStreak;
-                                                        tr23 = LeaderInfo[1].currentHittingStreak;
-                                                        if (tr24 == tr23)
+                                                        LongestStreak = LeaderInfo[1].longestHittingStreak;
+                                                        CurrentStreak = LeaderInfo[1].currentHittingStreak;
+                                                        if (LongestStreak == CurrentStreak)
                                                         {
                                                             UpdatedString = UpdatedString + LeaderInfo[1].FirstName + " " + LeaderInfo[1].LastName + " " + LeaderInfo[1].longestHittingStreak.ToString() + "*" + "\n";
                                                         }
@@ -1734,9 +1725,9 @@ namespace scoreboard_2019
                                                     }
                                                     if (LeaderInfo.Count > 2)
                                                     {
-                                                        tr23 = LeaderInfo[2].longestHittingStreak;
-                                                        tr24 = LeaderInfo[2].currentHittingStreak;
-                                                        if (tr23 == tr24)
+                                                        LongestStreak = LeaderInfo[2].longestHittingStreak;
+                                                        CurrentStreak = LeaderInfo[2].currentHittingStreak;
+                                                        if (LongestStreak == CurrentStreak)
                                                         {
                                                             UpdatedString = UpdatedString + LeaderInfo[2].FirstName + " " + LeaderInfo[2].LastName + " " + LeaderInfo[2].longestHittingStreak.ToString() + "*";
                                                         }

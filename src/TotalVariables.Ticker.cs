@@ -437,7 +437,7 @@ namespace scoreboard_2019
                                 // Holds (team, abbreviation, rank) tuples for the league-ranking
                                 // facts. Only the entry for the team being described is kept.
                                 List<(SeasonClass.Team team, string Abbr, int rank)> tr;
-                                string rankresult;
+                                string SeriesRecord;
                                 string[] resultarray;
                                 int Wins;
                                 int Losses;
@@ -933,12 +933,12 @@ namespace scoreboard_2019
                                     case 31: //season series
                                         if (currentseason != "" && Statistics.AsPlayed == true)
                                         {
-                                            rankresult = Statistics.FindGamesWL(VisitorTeam, HomeTeam, "0");
+                                            SeriesRecord = Statistics.FindGamesWL(VisitorTeam, HomeTeam, "0");
                                             // The result is expected as "W-L". A part that does
                                             // not parse leaves its count at 0 through TryParse,
                                             // and text without a hyphen makes resultarray[1]
                                             // throw.
-                                            resultarray = rankresult.Split('-');
+                                            resultarray = SeriesRecord.Split('-');
                                             Int32.TryParse(resultarray[0], out Wins);
                                             Int32.TryParse(resultarray[1], out Losses);
 

@@ -1,12 +1,7 @@
-using System.Data.SQLite;
-using Dapper;
 using System.Collections.ObjectModel;
 using System.Windows.Media;
 using System.Windows;
 using System.Windows.Controls;
-using System.Security;
-using Microsoft.Win32;
-using System.IO.Compression;
 using Syncfusion.UI.Xaml.Grid;
 
 namespace scoreboard_2019

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Windows;
-using scoreboard_2019;
 using static scoreboard_2019.Helper;
 using System.Windows.Media;
-using Buffer = System.Buffer;
 using Syncfusion.UI.Xaml.Grid;
 using System.Windows.Controls;
-using System.Windows.Media.Effects;
 using System.Collections.Generic;
-using static scoreboard_2019.TotalVariables.StandingsOverTimeEntry;
 
 namespace scoreboard_2019
 {

@@ -1,9 +1,5 @@
-using Dapper;
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
-using System.Data.SqlTypes;
-using System.Diagnostics;
 using System.Linq;
 using System.Windows;
 

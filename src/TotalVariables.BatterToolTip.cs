@@ -37,18 +37,18 @@ namespace scoreboard_2019
                     // Games played is wins plus losses, so a team with no decided games passes
                     // zero to the stats models.
                     int statsGames = battingTeam.Wins + battingTeam.Losses;
-                    // BS is built without the year argument and AS with the year and a true flag.
-                    // Which rows these become is set by the models, not here.
-                    BatterToolTipDataModel BS = new BatterToolTipDataModel(statsGames, batter);
-                    BatterToolTipDataModel AS = new BatterToolTipDataModel(statsGames, Statistics.Year, batter, true);
-                    Collection<BatterToolTipDataModel> bcd = new Collection<BatterToolTipDataModel>();
+                    // The replay row shows the season so far; the pro-rated row scales it to a
+                    // full season of the year's length.
+                    BatterToolTipDataModel replayRow = new BatterToolTipDataModel(statsGames, batter);
+                    BatterToolTipDataModel proRatedRow = new BatterToolTipDataModel(statsGames, Statistics.Year, batter, true);
+                    Collection<BatterToolTipDataModel> toolTipRows = new Collection<BatterToolTipDataModel>();
                     // Row order in the table is fixed by the Add order: the "Actual" row first,
-                    // then AS, then BS.
-                    bcd.Add(new BatterToolTipDataModel("Actual", Statistics.Year, batter));
-                    bcd.Add(AS);
-                    bcd.Add(BS);
+                    // then the pro-rated row, then the replay row.
+                    toolTipRows.Add(new BatterToolTipDataModel("Actual", Statistics.Year, batter));
+                    toolTipRows.Add(proRatedRow);
+                    toolTipRows.Add(replayRow);
 
-                    grid.ItemsSource = bcd;
+                    grid.ItemsSource = toolTipRows;
                     // Columns are declared by hand below. Each MappingName must match a property
                     // name on BatterToolTipDataModel, or that column shows blank.
                     grid.AutoGenerateColumns = false;

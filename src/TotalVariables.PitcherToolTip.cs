@@ -32,16 +32,16 @@ namespace scoreboard_2019
                     // Games played so far, passed to both projections. For example, 40 wins and 35
                     // losses gives 75.
                     int teamGames = team.Wins + team.Losses;
-                    PitcherToolTipDataModel leagueRankings = new PitcherToolTipDataModel(teamGames, player);
-                    PitcherToolTipDataModel nationalRankings = new PitcherToolTipDataModel(teamGames, Statistics.Year, player, true);
-                    Collection<PitcherToolTipDataModel> customerDetails = new Collection<PitcherToolTipDataModel>();
+                    PitcherToolTipDataModel replayRow = new PitcherToolTipDataModel(teamGames, player);
+                    PitcherToolTipDataModel proRatedRow = new PitcherToolTipDataModel(teamGames, Statistics.Year, player, true);
+                    Collection<PitcherToolTipDataModel> toolTipRows = new Collection<PitcherToolTipDataModel>();
                     // Row order is the display order: the actual line first, then the projection
                     // built with the year and the true flag, then the one built from games played
                     // alone.
-                    customerDetails.Add(new PitcherToolTipDataModel("Actual", Statistics.Year, player));
-                    customerDetails.Add(nationalRankings);
-                    customerDetails.Add(leagueRankings);
-                    boxstatDataGrid.ItemsSource = customerDetails;
+                    toolTipRows.Add(new PitcherToolTipDataModel("Actual", Statistics.Year, player));
+                    toolTipRows.Add(proRatedRow);
+                    toolTipRows.Add(replayRow);
+                    boxstatDataGrid.ItemsSource = toolTipRows;
                     // With auto generation off, only the columns added below appear, in the order
                     // they are added.
                     boxstatDataGrid.AutoGenerateColumns = false;

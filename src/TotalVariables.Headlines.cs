@@ -21,7 +21,7 @@ namespace scoreboard_2019
             Application.Current.Dispatcher.Invoke(new Action(() =>
             {
                 // The cursor is set through the dispatcher because only the UI thread may change
-                // it. Invoke blocks until it is done, and line 518 clears it again.
+                // it. Invoke blocks until it is done, and the end of this method clears it again.
                 Mouse.OverrideCursor = Cursors.Wait;
             }));
             if (Statistics.AsPlayed)
@@ -122,8 +122,8 @@ namespace scoreboard_2019
                             oppTeam = Statistics.ReturnTeam(specificEntry.oppAbbr);
                         }
                         // oppTeam is only set inside the null check on specificEntry. A non-null
-                        // oppTeam therefore means specificEntry is also non-null, which lets line
-                        // 97 read its scores.
+                        // oppTeam therefore means specificEntry is also non-null, so its scores
+                        // can be read below.
                         if (oppTeam != null)
                         {
                             if (specificEntry.score > specificEntry.oppScore)
@@ -555,8 +555,8 @@ namespace scoreboard_2019
                     headlines += Helper.ReturnRandomString(new string[] { team.City + " sees their loss streak extend to " + Math.Abs(team.Streak) + " games\n", team.City + "'s losing streak hits " + Math.Abs(team.Streak) + " games\n", team.City + " is mired in a " + Math.Abs(team.Streak) + " game losing streak\n", "The " + team.NickName + " are mired in a " + Math.Abs(team.Streak) + " game losing streak\n", "The " + team.NickName + " have lost " + Math.Abs(team.Streak) + " games in a row\n", "Slumping " + team.City + " suffers their " + Helper.Ordinal(Math.Abs(team.Streak)) + " loss in a row\n", "Doldrums: " + team.City + " suffers their " + Helper.Ordinal(Math.Abs(team.Streak)) + " loss in a row\n", "That's " + Math.Abs(team.Streak) + ": " + team.NickName + " losing streak continues\n", "The " + team.NickName + " drop their " + Helper.Ordinal(Math.Abs(team.Streak)) + " in a row\n", "Slump: " + team.City + " extend their losing streak to " + Math.Abs(team.Streak) + "\n" });
                 }
 
-                // Runs only when AsPlayed, the same flag that made line 26 rebuild
-                // StandingsOverTime. entryToday holds the standings for yesterday and
+                // Runs only when AsPlayed, the same flag under which UpdateHeadlines first
+                // updates StandingsOverTime. entryToday holds the standings for yesterday and
                 // entryYesterday those for two days before TodaysDate. A team gets no line if
                 // either lookup returns null.
                 if (Statistics.AsPlayed)

@@ -422,15 +422,15 @@ namespace scoreboard_2019
                     int consecutiveWins = 0;
                     int earnedRuns = 0;
                     int inningsPitched = 0;
-                    foreach (PitcherGameDataModel time in pitcherData)
+                    foreach (PitcherGameDataModel game in pitcherData)
                     {
-                        if (time.pitchingWins > 0)
+                        if (game.pitchingWins > 0)
                         {
                             consecutiveWins++;
-                            earnedRuns += time.pitchingEarnedRuns;
-                            inningsPitched += time.pitchingInnings;
+                            earnedRuns += game.pitchingEarnedRuns;
+                            inningsPitched += game.pitchingInnings;
                         }
-                        else if (time.pitchingLosses > 0)
+                        else if (game.pitchingLosses > 0)
                         {
                             break;
                         }
@@ -451,24 +451,24 @@ namespace scoreboard_2019
                             // Float division, so zero innings does not throw; it yields infinity
                             // or NaN in the text. Example: 4 earned runs in 27 innings gives
                             // 4*9/27 = 1.33.
-                            float era = (float)earnedRuns * 9 / (float)inningsPitched;
-                            string edit;
+                            float era = (float)earnedRuns * 9 / inningsPitched;
+                            string streakDetail;
                             // These branches differ only in "runs" versus "run" and in the wording
                             // for a scoreless streak.
                             if (earnedRuns > 1)
                             {
-                                edit = Helper.ReturnRandomString(new string[] { ". He has a " + era.ToString("0.00") + " ERA " + Helper.ReturnRandomString(new string[] { "in that span.\n", "during the streak.\n" }), ". He's given up " + earnedRuns + " earned runs in " + inningsPitched + " innings during his streak.\n" });
+                                streakDetail = Helper.ReturnRandomString(new string[] { ". He has a " + era.ToString("0.00") + " ERA " + Helper.ReturnRandomString(new string[] { "in that span.\n", "during the streak.\n" }), ". He's given up " + earnedRuns + " earned runs in " + inningsPitched + " innings during his streak.\n" });
                             }
                             else if (earnedRuns == 1)
                             {
-                                edit = Helper.ReturnRandomString(new string[] { ". He has a " + era.ToString("0.00") + " ERA " + Helper.ReturnRandomString(new string[] { "in that span.\n", "during the streak.\n" }), ". He's given up " + earnedRuns + " earned run in " + inningsPitched + " innings during his streak.\n" });
+                                streakDetail = Helper.ReturnRandomString(new string[] { ". He has a " + era.ToString("0.00") + " ERA " + Helper.ReturnRandomString(new string[] { "in that span.\n", "during the streak.\n" }), ". He's given up " + earnedRuns + " earned run in " + inningsPitched + " innings during his streak.\n" });
                             }
                             else
                             {
-                                edit = ". He hasn't allowed a run in " + inningsPitched + " innings.\n";
+                                streakDetail = ". He hasn't allowed a run in " + inningsPitched + " innings.\n";
                             }
                             headlines += Helper.ReturnRandomString(new string[] { "RED HOT: ", "Flying high: ", "On a roll: ", "Hot streak: ", "", "", "" });
-                            headlines += thisPlayer.FirstName + " " + thisPlayer.LastName + " " + Helper.ReturnRandomString(new string[] { "", "(" + thisPlayer.Wins + "-" + thisPlayer.Losses + ") " }) + Helper.ReturnRandomString(new string[] { "collected", "tallied", "picked up", "recorded", "registered", "notched" }) + " his " + Helper.Ordinal(consecutiveWins) + Helper.ReturnRandomString(new string[] { " consecutive victory ", " win in a row " }) + Helper.ReturnRandomString(new string[] { "for " + thisTeam.City, "for the " + thisTeam.NickName }) + Helper.ReturnRandomString(new string[] { ".\n", edit });
+                            headlines += thisPlayer.FirstName + " " + thisPlayer.LastName + " " + Helper.ReturnRandomString(new string[] { "", "(" + thisPlayer.Wins + "-" + thisPlayer.Losses + ") " }) + Helper.ReturnRandomString(new string[] { "collected", "tallied", "picked up", "recorded", "registered", "notched" }) + " his " + Helper.Ordinal(consecutiveWins) + Helper.ReturnRandomString(new string[] { " consecutive victory ", " win in a row " }) + Helper.ReturnRandomString(new string[] { "for " + thisTeam.City, "for the " + thisTeam.NickName }) + Helper.ReturnRandomString(new string[] { ".\n", streakDetail });
                         }
                         else if (thisPlayer.Wins > numberOfGames / 8 && thisPlayer.Wins > 5)
                         {
@@ -488,15 +488,15 @@ namespace scoreboard_2019
                     int consecutiveLosses = 0;
                     int earnedRuns = 0;
                     int inningsPitched = 0;
-                    foreach (PitcherGameDataModel time in pitcherData)
+                    foreach (PitcherGameDataModel game in pitcherData)
                     {
-                        if (time.pitchingLosses > 0)
+                        if (game.pitchingLosses > 0)
                         {
                             consecutiveLosses++;
-                            earnedRuns += time.pitchingEarnedRuns;
-                            inningsPitched += time.pitchingInnings;
+                            earnedRuns += game.pitchingEarnedRuns;
+                            inningsPitched += game.pitchingInnings;
                         }
-                        else if (time.pitchingWins > 0)
+                        else if (game.pitchingWins > 0)
                         {
                             break;
                         }
@@ -510,7 +510,7 @@ namespace scoreboard_2019
 
                         // Uses only games that were part of the losing streak. Skipped
                         // no-decisions add nothing.
-                        float era = (float)earnedRuns * 9 / (float)inningsPitched;
+                        float era = (float)earnedRuns * 9 / inningsPitched;
                         if (thisPlayer != null && thisTeam != null && oppTeam != null)
                         {
                             string slumpString;

@@ -169,8 +169,8 @@ namespace scoreboard_2019 {
            if (numberOfGames > 0) {
               // OFFSET is zero-based, so the Nth most recent game is at offset N-1. Example: 3
               // games back uses offset 2.
-              var result = (numberOfGames-1).ToString();
-              string sql = "SELECT gameDate from TeamGameData where teamAbbr= @teamAbbr ORDER BY gameDate DESC Limit 1 offset " + result;
+              var offset = (numberOfGames-1).ToString();
+              string sql = "SELECT gameDate from TeamGameData where teamAbbr= @teamAbbr ORDER BY gameDate DESC Limit 1 offset " + offset;
               List<BatterGameDataModel> GameLogWithDate = SqliteDataAccess.LoadData<BatterGameDataModel>(this, sql, new Dictionary<string, object> { { "@teamAbbr", teamAbbr } });
 
                 // Throws when the team has fewer games than requested, because the list is empty.
@@ -224,14 +224,14 @@ namespace scoreboard_2019 {
 
             List<TeamGameDataModel> GameLogWithDate = SqliteDataAccess.LoadData<TeamGameDataModel>(this, sqlTeamGames, new Dictionary<string, object> { { "@gameDate", numberOfDays == 0 ? "" : SQLDateStringInThePastByDay(numberOfDays) } }).ToList();
 
-            List<string> BatterDates = new List<string>();
+            List<string> TeamGameDates = new List<string>();
             foreach (TeamGameDataModel item in GameLogWithDate) {
-                BatterDates.Add(item.gameDate);
+                TeamGameDates.Add(item.gameDate);
             }
 
 
             List<BatterGameDataModel> MixedGameLog = new List<BatterGameDataModel>();
-            foreach (string date in BatterDates) {
+            foreach (string date in TeamGameDates) {
                 bool containsItem = false;
                 // Only the first batter row matching a date is kept, so a doubleheader on one date
                 // repeats that row.
@@ -312,17 +312,17 @@ namespace scoreboard_2019 {
 
                     // At-bats are estimated as team games times the summed ABFactor, rounded.
                     // Example: 9 games * 3.6 = 32.4 rounds to 32.
-                    double teamGameNumber = Math.Round(GameNumber[0].teamGameNumber * item.battingABFactor);
+                    double atBats = Math.Round(GameNumber[0].teamGameNumber * item.battingABFactor);
                     // Raising the estimate to at least the hit count keeps the printed average at
                     // or below 1.000.
-                    if (teamGameNumber < item.battingHits)
-                        teamGameNumber = item.battingHits;
+                    if (atBats < item.battingHits)
+                        atBats = item.battingHits;
 
 
                     // These are fixed-width columns: name 13, team 4, average 6, then at-bats,
                     // hits, HR, RBI and SB at 4 each.
-                    BestTeamBatters += "\n" + CurrentPlayer.ScreenName.PadRight(13) + item.teamAbbr.PadRight(4) + ((float)item.battingHits / teamGameNumber).ToString(".000").PadLeft(6) +
-                        teamGameNumber.ToString().PadLeft(4) + item.battingHits.ToString().PadLeft(4) + item.battingHomeRuns.ToString().PadLeft(4) + 
+                    BestTeamBatters += "\n" + CurrentPlayer.ScreenName.PadRight(13) + item.teamAbbr.PadRight(4) + (item.battingHits / atBats).ToString(".000").PadLeft(6) +
+                        atBats.ToString().PadLeft(4) + item.battingHits.ToString().PadLeft(4) + item.battingHomeRuns.ToString().PadLeft(4) + 
                         item.battingRBIs.ToString().PadLeft(4) + item.battingSBs.ToString().PadLeft(4);
 
 

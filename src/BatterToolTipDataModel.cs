@@ -232,7 +232,7 @@ namespace scoreboard_2019
                 AVG = (".000");
             }
             else
-                AVG = ((double)((player.BattingHits * proRateFactor) / (double)System.Math.Round(player.ABFactor * replaylen))).ToString(".000");
+                AVG = ((player.BattingHits * proRateFactor) / System.Math.Round(player.ABFactor * replaylen)).ToString(".000");
 
             if (player.OBP == null) { OBP = ".000"; }
             else

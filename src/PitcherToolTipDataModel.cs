@@ -141,7 +141,7 @@ namespace scoreboard_2019
             StrikeOuts = (player.RetroStrikeOutsAllowed == null) ? "-" : player.RetroStrikeOutsAllowed.Value.ToString();
             // ERA needs both innings and earned runs; missing either shows "---".
             if (ip > 0)
-                ERA = player.RetroEarnedRunsAllowed != null ? ((double)((player.RetroEarnedRunsAllowed.Value * 9d) / (ip))).ToString("0.00") : "---";
+                ERA = player.RetroEarnedRunsAllowed != null ? ((player.RetroEarnedRunsAllowed.Value * 9d) / ip).ToString("0.00") : "---";
             else
                 ERA = "---";
         }

@@ -1,10 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows;
-using System.Windows.Controls;
-using System.Data;
-using System.Data.SQLite;
-using Dapper;
 
 namespace scoreboard_2019
 {

@@ -1,17 +1,10 @@
-using Dapper;
 using System;
-using System.Collections.Generic;
-using System.Data.SQLite;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Input;
-using System.Windows.Threading;
-using static System.Environment;
-using static System.String;
 using static scoreboard_2019.BinarySerialization;
 using static System.Windows.Application;
 using static System.Windows.MessageBox;

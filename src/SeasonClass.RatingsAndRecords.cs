@@ -74,7 +74,7 @@ namespace scoreboard_2019
             {
                // The leader lookup only feeds the console line below, and leader[0] assumes the
                // list is not empty.
-               var leader = TeamLeader(12, team, 20); // find HR%, and if there are 20 hits
+               var leader = TeamLeader(12, team, 20); // the team's 20 players with the most at-bats
 
                 // Team walk and strikeout totals are summed over every player whose team resolves
                 // to this team, and they form the denominators below. They must be complete before

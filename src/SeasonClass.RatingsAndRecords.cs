@@ -18,25 +18,25 @@ namespace scoreboard_2019
 
             foreach (Team team in Teams)
             {
-                string filename = viewModel.DataPath + "/" + Year + team.Abbreviation + ".EVA";
+                string teamEvaFile = viewModel.DataPath + "/" + Year + team.Abbreviation + ".EVA";
 
-                string filename2 = viewModel.DataPath + "/" + Year + team.Abbreviation + ".EVN";
+                string teamEvnFile = viewModel.DataPath + "/" + Year + team.Abbreviation + ".EVN";
 
                 // A team's ".EVA" file is preferred, and ".EVN" is used only when ".EVA" is
                 // missing.
-                if (File.Exists(filename))
+                if (File.Exists(teamEvaFile))
                 {
-                    Console.WriteLine("Found and using " + filename);
-                    var data = File.ReadAllLines(filename);
+                    Console.WriteLine("Found and using " + teamEvaFile);
+                    var data = File.ReadAllLines(teamEvaFile);
                     if (!ReadRetroLine(data))
                     {
                         return false;
                     }
                 }
-                else if(File.Exists(filename2))
+                else if(File.Exists(teamEvnFile))
                 {
-                    Console.WriteLine("Found and using " + filename2);
-                    var data = File.ReadAllLines(filename2);
+                    Console.WriteLine("Found and using " + teamEvnFile);
+                    var data = File.ReadAllLines(teamEvnFile);
                     if (!ReadRetroLine(data))
                     {
                         return false;
@@ -49,24 +49,24 @@ namespace scoreboard_2019
             }
            
 
-            string filename3 = viewModel.DataPath + "/" + Year + ".EDA";
+            string leagueEdaFile = viewModel.DataPath + "/" + Year + ".EDA";
 
-            string filename4 = viewModel.DataPath + "/" + Year + ".EDN";
+            string leagueEdnFile = viewModel.DataPath + "/" + Year + ".EDN";
 
             // Both league-wide files are read when present, and their parse results are ignored,
             // unlike the per-team files.
-            if (File.Exists(filename3))
+            if (File.Exists(leagueEdaFile))
             {
-                Console.WriteLine("Found and using " + filename3);
+                Console.WriteLine("Found and using " + leagueEdaFile);
 
-                var data = File.ReadAllLines(filename3);
+                var data = File.ReadAllLines(leagueEdaFile);
                 ReadRetroLine(data);
             }
 
-            if (File.Exists(filename4))
+            if (File.Exists(leagueEdnFile))
             {
-                Console.WriteLine("Found and using " + filename4);
-                var data = File.ReadAllLines(filename4);
+                Console.WriteLine("Found and using " + leagueEdnFile);
+                var data = File.ReadAllLines(leagueEdnFile);
                 ReadRetroLine(data);
             }
             

@@ -553,14 +553,14 @@ namespace scoreboard_2019
         {
             foreach (var item in Teams)
             {
-                string filename1 = viewModel.DataPath + "/" + Year + item.Abbreviation + ".EVA";
-                string filename2 = viewModel.DataPath + "/" + Year + item.Abbreviation + ".EVN";
+                string teamEvaFile = viewModel.DataPath + "/" + Year + item.Abbreviation + ".EVA";
+                string teamEvnFile = viewModel.DataPath + "/" + Year + item.Abbreviation + ".EVN";
 
-                if(!File.Exists(filename1) && item.League == "AL")
+                if(!File.Exists(teamEvaFile) && item.League == "AL")
                 {
                     return viewModel.ImportFile(Year, "");
                 }
-                else if (!File.Exists(filename2) && item.League == "NL")
+                else if (!File.Exists(teamEvnFile) && item.League == "NL")
                 {
                     return viewModel.ImportFile(Year, "");
                 }

@@ -346,18 +346,18 @@ namespace scoreboard_2019
                                 if (System.Windows.MessageBox.Show("There is already a database file for this season.  Do you wish to overwrite the existing database?", "Already a database for this season!", System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.MessageBoxResult.Yes)
                                 {
                                     //remove the previous database before we add in this one
-                                    string path2 = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-                                    path2 = path2.Substring(6);
-                                    string SourcePath2 = path2 + "\\rawdb.db";
-                                    string DestinationPath2 = DataPath + "\\" + Statistics.FileName + ".db";
-                                    if (File.Exists(SourcePath2))
+                                    string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                                    path = path.Substring(6);
+                                    string SourcePath = path + "\\rawdb.db";
+                                    string DestinationPath = DataPath + "\\" + Statistics.FileName + ".db";
+                                    if (File.Exists(SourcePath))
                                     {
-                                        File.Copy(SourcePath2, DestinationPath2, true);
-                                        ConnectionString = "Data Source = " + DestinationPath2 + "; Version = 3;";
+                                        File.Copy(SourcePath, DestinationPath, true);
+                                        ConnectionString = "Data Source = " + DestinationPath + "; Version = 3;";
                                     }
                                     else
                                     {
-                                        Show("The database: " + SourcePath2 + " does not exist.", "Failed Database Creation",
+                                        Show("The database: " + SourcePath + " does not exist.", "Failed Database Creation",
                                               System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                                         return false;
                                     }
@@ -371,18 +371,18 @@ namespace scoreboard_2019
                             }
                             else
                             {
-                                string path2 = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-                                path2 = path2.Substring(6);
-                                string SourcePath2 = path2 + "\\rawdb.db";
-                                string DestinationPath2 = DataPath + "\\" + Statistics.FileName + ".db";
-                                if (File.Exists(SourcePath2))
+                                string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                                path = path.Substring(6);
+                                string SourcePath = path + "\\rawdb.db";
+                                string DestinationPath = DataPath + "\\" + Statistics.FileName + ".db";
+                                if (File.Exists(SourcePath))
                                 {
-                                    File.Copy(SourcePath2, DestinationPath2, true);
-                                    ConnectionString = "Data Source = " + DestinationPath2 + "; Version = 3;";
+                                    File.Copy(SourcePath, DestinationPath, true);
+                                    ConnectionString = "Data Source = " + DestinationPath + "; Version = 3;";
                                 }
                                 else
                                 {
-                                    Show("The database: " + SourcePath2 + " does not exist.", "Failed Database Creation",
+                                    Show("The database: " + SourcePath + " does not exist.", "Failed Database Creation",
                                           System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                                     return false;
                                 }

@@ -285,22 +285,22 @@ namespace scoreboard_2019
                 {
                     string[] items = value.Split(',');
 
-                    if (int.TryParse(year, out int year1))
+                    if (int.TryParse(year, out int seasonYear))
                     {
                         string[] start = items[7].Split('/');
 
-                        if (int.TryParse(start[2], out int start1))
+                        if (int.TryParse(start[2], out int startYear))
                         {
                             if (items[8] != "")
                             {
                                 string[] end = items[8].Split('/');
 
-                                if (int.TryParse(end[2], out int end1))
+                                if (int.TryParse(end[2], out int endYear))
                                 {
                                     // only checks for year
-                                    if (year1 >= start1 && year1 <= end1)
+                                    if (seasonYear >= startYear && seasonYear <= endYear)
                                     {
-                                        if (year1 == 1965 && items[4] == "Los Angeles" && items[5] == "Angels")
+                                        if (seasonYear == 1965 && items[4] == "Los Angeles" && items[5] == "Angels")
                                         {
                                             //Do not add the Los Angeles Angels for 1965
                                         }
@@ -330,7 +330,7 @@ namespace scoreboard_2019
                             }
                             else
                             {
-                                if (year1 >= start1 && year1 <= 3000)
+                                if (seasonYear >= startYear && seasonYear <= 3000)
                                 {
                                     Teams.Add(new Team(items[1], items[4], items[5], 0, 0, items[2], items[3]));
                                     string result = Helper.FindImageFile(viewModel.DataPath + "/Images/", items[1], year);

@@ -233,13 +233,13 @@ namespace scoreboard_2019
 
                 foreach (Game gam in games)
                 {
-                    DateTime temp = DateTime.ParseExact(gam.Date, "yyyyMMdd", null);
-                    string month = temp.ToString("MM");
+                    DateTime gameDate = DateTime.ParseExact(gam.Date, "yyyyMMdd", null);
+                    string month = gameDate.ToString("MM");
 
-                    DateTime temp2 = DateTime.ParseExact(Games[CurrentGame].Date, "yyyyMMdd", null);
-                    string month2 = temp2.ToString("MM");
+                    DateTime currentGameDate = DateTime.ParseExact(Games[CurrentGame].Date, "yyyyMMdd", null);
+                    string currentMonth = currentGameDate.ToString("MM");
 
-                    if (month == month2)
+                    if (month == currentMonth)
                     {
                         if (visitor != null && home == null && gam.VisitorScore > gam.HomeScore) { wins++; }
                         else if (visitor != null && home == null && gam.VisitorScore < gam.HomeScore) { losses++; }
@@ -492,10 +492,10 @@ namespace scoreboard_2019
 
                     // The win count is recovered from the rounded percentage. Example: 0.7 over 10
                     // games gives 7.
-                    int n = (int)Math.Round(winningRun.Percentage * winningRun.GameNumber);
+                    int gamesWon = (int)Math.Round(winningRun.Percentage * winningRun.GameNumber);
 
 
-                    overstatement = TeamToTrack.City + " has won " + n + " of their last " + winningRun.GameNumber;
+                    overstatement = TeamToTrack.City + " has won " + gamesWon + " of their last " + winningRun.GameNumber;
 
                 }
 
@@ -503,9 +503,9 @@ namespace scoreboard_2019
                 {
                     // Losses are games minus rounded wins. Example: 0.3 over 10 games gives 10 - 3
                     // = 7.
-                    int n2 = losingRun.GameNumber - (int)Math.Round(losingRun.Percentage * losingRun.GameNumber);
+                    int gamesLost = losingRun.GameNumber - (int)Math.Round(losingRun.Percentage * losingRun.GameNumber);
 
-                    overstatement = TeamToTrack.City + " has lost " + n2 + " of their last " + losingRun.GameNumber;
+                    overstatement = TeamToTrack.City + " has lost " + gamesLost + " of their last " + losingRun.GameNumber;
                 }
             }
             
@@ -577,9 +577,9 @@ namespace scoreboard_2019
                 {
                     if (losingRun.Percentage < .4)
                     {
-                        int n2 = losingRun.GameNumber - (int)Math.Round(losingRun.Percentage * losingRun.GameNumber);
+                        int gamesLost = losingRun.GameNumber - (int)Math.Round(losingRun.Percentage * losingRun.GameNumber);
 
-                        streakCount = n2 * -1;
+                        streakCount = gamesLost * -1;
                         streakGames = losingRun.GameNumber;
                     }
                 }

@@ -733,11 +733,11 @@ namespace scoreboard_2019
                                 && !values[6].Contains("SH") && !values[6].Contains("SF") && !values[6].Contains("W") && !values[6].Contains("SB") && !values[6].Contains("CS") && !values[6].Contains("I") && !values[6].Contains("NP") && !values[6].Contains("PB") && !values[6].Contains("HP")))
                         {
                             //counts as an at bat
-                            Player p = ReturnPlayer(values[3], HomeTeam);
+                            Player homeBatter = ReturnPlayer(values[3], HomeTeam);
 
-                            if (p != null)
+                            if (homeBatter != null)
                             {
-                                if (p.Position == "P")
+                                if (homeBatter.Position == "P")
                                 {
                                     Player pitcher = ReturnPlayer("PITCHER", HomeTeam);
                                     if (pitcher != null)
@@ -751,19 +751,19 @@ namespace scoreboard_2019
                                 }
                                 else
                                 {
-                                    p.ABs += 1;
+                                    homeBatter.ABs += 1;
                                     if (!values[6].Contains("BK") && values[6].Contains("K"))
                                     {
-                                        p.StrikeOutFactor = p.StrikeOutFactor + 1;
+                                        homeBatter.StrikeOutFactor = homeBatter.StrikeOutFactor + 1;
                                     }
                                 }
                             }
                             else
                             {
-                                Player p1 = ReturnPlayer(values[3], VisitingTeam);
-                                if (p1 != null)
+                                Player visitingBatter = ReturnPlayer(values[3], VisitingTeam);
+                                if (visitingBatter != null)
                                 {
-                                    if (p1.Position == "P")
+                                    if (visitingBatter.Position == "P")
                                     {
                                         Player pitcher = ReturnPlayer("PITCHER", VisitingTeam);
                                         if (pitcher != null)
@@ -777,10 +777,10 @@ namespace scoreboard_2019
                                     }
                                     else
                                     {
-                                        p1.ABs += 1;
+                                        visitingBatter.ABs += 1;
                                         if (!values[6].Contains("BK") && values[6].Contains("K"))
                                         {
-                                            p1.StrikeOutFactor = p1.StrikeOutFactor + 1;
+                                            visitingBatter.StrikeOutFactor = visitingBatter.StrikeOutFactor + 1;
                                         }
                                     }
                                 }
@@ -791,11 +791,11 @@ namespace scoreboard_2019
                         {
                             //sports data sometimes adds the +1 base to walks
                             //WP = wild pitch does not count as a walk
-                            Player p = ReturnPlayer(values[3], HomeTeam);
+                            Player homeBatter = ReturnPlayer(values[3], HomeTeam);
 
-                            if (p != null)
+                            if (homeBatter != null)
                             {
-                                if (p.Position == "P")
+                                if (homeBatter.Position == "P")
                                 {
                                     Player pitcher = ReturnPlayer("PITCHER", HomeTeam);
                                     if (pitcher != null)
@@ -805,15 +805,15 @@ namespace scoreboard_2019
                                 }
                                 else
                                 {
-                                    p.WalkFactor = p.WalkFactor + 1;
+                                    homeBatter.WalkFactor = homeBatter.WalkFactor + 1;
                                 }
                             }
                             else
                             {
-                                Player p1 = ReturnPlayer(values[3], VisitingTeam);
-                                if (p1 != null)
+                                Player visitingBatter = ReturnPlayer(values[3], VisitingTeam);
+                                if (visitingBatter != null)
                                 {
-                                    if (p1.Position == "P")
+                                    if (visitingBatter.Position == "P")
                                     {
                                         Player pitcher = ReturnPlayer("PITCHER", VisitingTeam);
                                         if (pitcher != null)
@@ -823,7 +823,7 @@ namespace scoreboard_2019
                                     }
                                     else
                                     {
-                                        p1.WalkFactor += 1;
+                                        visitingBatter.WalkFactor += 1;
                                     }
                                 }
                             }

@@ -386,7 +386,7 @@ namespace scoreboard_2019
         public bool CreatePlayers(string year, TotalVariables viewModel)
         {
             string RosterFile = "";
-            string Display = "";
+            string rosterTeam = "";
 
             //downloads roster
             try
@@ -429,12 +429,12 @@ namespace scoreboard_2019
                                     Players.Add(new Player(values[0], values[5], tfirst, tlast, values[6], tlast));
                                 }
 
-                                Display = values[5];
+                                rosterTeam = values[5];
                             }
                         }
 
-                        Players.Add(new Player("OTHERS", Display, "", "OTHERS", "DH", "OTHERS " + Display));
-                        Players.Add(new Player("PITCHER", Display, "", "PITCHER", "DH", "PITCHER " + Display));
+                        Players.Add(new Player("OTHERS", rosterTeam, "", "OTHERS", "DH", "OTHERS " + rosterTeam));
+                        Players.Add(new Player("PITCHER", rosterTeam, "", "PITCHER", "DH", "PITCHER " + rosterTeam));
                 }
                 else
                 {

@@ -101,8 +101,8 @@ namespace scoreboard_2019 {
                         // Plate appearances here are at-bats plus walks. The bar is 3.1 per team
                         // game, so 40 games need 124.
                         double? OPAB = item.ABs + item.WalksAsAHitter;
-                        double Temp = (Convert.ToSingle(ReturnTeam(item.Team).TeamGames) * 3.1);
-                        if (OPAB >= Temp) {
+                        double minimumPlateAppearances = (Convert.ToSingle(ReturnTeam(item.Team).TeamGames) * 3.1);
+                        if (OPAB >= minimumPlateAppearances) {
                             WorkingList2.Add(item);
                         }
                     }
@@ -238,8 +238,8 @@ namespace scoreboard_2019 {
                 case 14: // "OBP"
                     foreach (Player item in WorkingList) {
                         double? OPAB = item.ABs + item.WalksAsAHitter;
-                        double Temp = (Convert.ToSingle(ReturnTeam(item.Team).TeamGames) * 3.1);
-                        if (OPAB >= Temp) {
+                        double minimumPlateAppearances = (Convert.ToSingle(ReturnTeam(item.Team).TeamGames) * 3.1);
+                        if (OPAB >= minimumPlateAppearances) {
                             WorkingList2.Add(item);
                         }
                     }
@@ -253,8 +253,8 @@ namespace scoreboard_2019 {
                 case 34: // "OPS"
                     foreach (Player item in WorkingList) {
                         double? OPAB = item.ABs + item.WalksAsAHitter;
-                        double Temp = (Convert.ToSingle(ReturnTeam(item.Team).TeamGames) * 3.1);
-                        if (OPAB >= Temp) {
+                        double minimumPlateAppearances = (Convert.ToSingle(ReturnTeam(item.Team).TeamGames) * 3.1);
+                        if (OPAB >= minimumPlateAppearances) {
                             WorkingList2.Add(item);
                         }
                     }

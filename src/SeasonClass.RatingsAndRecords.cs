@@ -18,25 +18,25 @@ namespace scoreboard_2019
 
             foreach (Team team in Teams)
             {
-                string filename = viewModel.DataPath + "/" + Year + team.Abbreviation + ".EVA";
+                string teamEvaFile = viewModel.DataPath + "/" + Year + team.Abbreviation + ".EVA";
 
-                string filename2 = viewModel.DataPath + "/" + Year + team.Abbreviation + ".EVN";
+                string teamEvnFile = viewModel.DataPath + "/" + Year + team.Abbreviation + ".EVN";
 
                 // A team's ".EVA" file is preferred, and ".EVN" is used only when ".EVA" is
                 // missing.
-                if (File.Exists(filename))
+                if (File.Exists(teamEvaFile))
                 {
-                    Console.WriteLine("Found and using " + filename);
-                    var data = File.ReadAllLines(filename);
+                    Console.WriteLine("Found and using " + teamEvaFile);
+                    var data = File.ReadAllLines(teamEvaFile);
                     if (!ReadRetroLine(data))
                     {
                         return false;
                     }
                 }
-                else if(File.Exists(filename2))
+                else if(File.Exists(teamEvnFile))
                 {
-                    Console.WriteLine("Found and using " + filename2);
-                    var data = File.ReadAllLines(filename2);
+                    Console.WriteLine("Found and using " + teamEvnFile);
+                    var data = File.ReadAllLines(teamEvnFile);
                     if (!ReadRetroLine(data))
                     {
                         return false;
@@ -49,24 +49,24 @@ namespace scoreboard_2019
             }
            
 
-            string filename3 = viewModel.DataPath + "/" + Year + ".EDA";
+            string leagueEdaFile = viewModel.DataPath + "/" + Year + ".EDA";
 
-            string filename4 = viewModel.DataPath + "/" + Year + ".EDN";
+            string leagueEdnFile = viewModel.DataPath + "/" + Year + ".EDN";
 
             // Both league-wide files are read when present, and their parse results are ignored,
             // unlike the per-team files.
-            if (File.Exists(filename3))
+            if (File.Exists(leagueEdaFile))
             {
-                Console.WriteLine("Found and using " + filename3);
+                Console.WriteLine("Found and using " + leagueEdaFile);
 
-                var data = File.ReadAllLines(filename3);
+                var data = File.ReadAllLines(leagueEdaFile);
                 ReadRetroLine(data);
             }
 
-            if (File.Exists(filename4))
+            if (File.Exists(leagueEdnFile))
             {
-                Console.WriteLine("Found and using " + filename4);
-                var data = File.ReadAllLines(filename4);
+                Console.WriteLine("Found and using " + leagueEdnFile);
+                var data = File.ReadAllLines(leagueEdnFile);
                 ReadRetroLine(data);
             }
             
@@ -74,7 +74,7 @@ namespace scoreboard_2019
             {
                // The leader lookup only feeds the console line below, and leader[0] assumes the
                // list is not empty.
-               var leader = TeamLeader(12, team, 20); // find HR%, and if there are 20 hits
+               var leader = TeamLeader(12, team, 20); // the team's 20 players with the most at-bats
 
                 // Team walk and strikeout totals are summed over every player whose team resolves
                 // to this team, and they form the denominators below. They must be complete before
@@ -233,13 +233,13 @@ namespace scoreboard_2019
 
                 foreach (Game gam in games)
                 {
-                    DateTime temp = DateTime.ParseExact(gam.Date, "yyyyMMdd", null);
-                    string month = temp.ToString("MM");
+                    DateTime gameDate = DateTime.ParseExact(gam.Date, "yyyyMMdd", null);
+                    string month = gameDate.ToString("MM");
 
-                    DateTime temp2 = DateTime.ParseExact(Games[CurrentGame].Date, "yyyyMMdd", null);
-                    string month2 = temp2.ToString("MM");
+                    DateTime currentGameDate = DateTime.ParseExact(Games[CurrentGame].Date, "yyyyMMdd", null);
+                    string currentMonth = currentGameDate.ToString("MM");
 
-                    if (month == month2)
+                    if (month == currentMonth)
                     {
                         if (visitor != null && home == null && gam.VisitorScore > gam.HomeScore) { wins++; }
                         else if (visitor != null && home == null && gam.VisitorScore < gam.HomeScore) { losses++; }
@@ -492,10 +492,10 @@ namespace scoreboard_2019
 
                     // The win count is recovered from the rounded percentage. Example: 0.7 over 10
                     // games gives 7.
-                    int n = (int)Math.Round(winningRun.Percentage * winningRun.GameNumber);
+                    int gamesWon = (int)Math.Round(winningRun.Percentage * winningRun.GameNumber);
 
 
-                    overstatement = TeamToTrack.City + " has won " + n + " of their last " + winningRun.GameNumber;
+                    overstatement = TeamToTrack.City + " has won " + gamesWon + " of their last " + winningRun.GameNumber;
 
                 }
 
@@ -503,9 +503,9 @@ namespace scoreboard_2019
                 {
                     // Losses are games minus rounded wins. Example: 0.3 over 10 games gives 10 - 3
                     // = 7.
-                    int n2 = losingRun.GameNumber - (int)Math.Round(losingRun.Percentage * losingRun.GameNumber);
+                    int gamesLost = losingRun.GameNumber - (int)Math.Round(losingRun.Percentage * losingRun.GameNumber);
 
-                    overstatement = TeamToTrack.City + " has lost " + n2 + " of their last " + losingRun.GameNumber;
+                    overstatement = TeamToTrack.City + " has lost " + gamesLost + " of their last " + losingRun.GameNumber;
                 }
             }
             
@@ -577,9 +577,9 @@ namespace scoreboard_2019
                 {
                     if (losingRun.Percentage < .4)
                     {
-                        int n2 = losingRun.GameNumber - (int)Math.Round(losingRun.Percentage * losingRun.GameNumber);
+                        int gamesLost = losingRun.GameNumber - (int)Math.Round(losingRun.Percentage * losingRun.GameNumber);
 
-                        streakCount = n2 * -1;
+                        streakCount = gamesLost * -1;
                         streakGames = losingRun.GameNumber;
                     }
                 }

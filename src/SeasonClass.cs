@@ -285,22 +285,22 @@ namespace scoreboard_2019
                 {
                     string[] items = value.Split(',');
 
-                    if (int.TryParse(year, out int year1))
+                    if (int.TryParse(year, out int seasonYear))
                     {
                         string[] start = items[7].Split('/');
 
-                        if (int.TryParse(start[2], out int start1))
+                        if (int.TryParse(start[2], out int startYear))
                         {
                             if (items[8] != "")
                             {
                                 string[] end = items[8].Split('/');
 
-                                if (int.TryParse(end[2], out int end1))
+                                if (int.TryParse(end[2], out int endYear))
                                 {
                                     // only checks for year
-                                    if (year1 >= start1 && year1 <= end1)
+                                    if (seasonYear >= startYear && seasonYear <= endYear)
                                     {
-                                        if (year1 == 1965 && items[4] == "Los Angeles" && items[5] == "Angels")
+                                        if (seasonYear == 1965 && items[4] == "Los Angeles" && items[5] == "Angels")
                                         {
                                             //Do not add the Los Angeles Angels for 1965
                                         }
@@ -330,7 +330,7 @@ namespace scoreboard_2019
                             }
                             else
                             {
-                                if (year1 >= start1 && year1 <= 3000)
+                                if (seasonYear >= startYear && seasonYear <= 3000)
                                 {
                                     Teams.Add(new Team(items[1], items[4], items[5], 0, 0, items[2], items[3]));
                                     string result = Helper.FindImageFile(viewModel.DataPath + "/Images/", items[1], year);
@@ -386,7 +386,7 @@ namespace scoreboard_2019
         public bool CreatePlayers(string year, TotalVariables viewModel)
         {
             string RosterFile = "";
-            string Display = "";
+            string rosterTeam = "";
 
             //downloads roster
             try
@@ -429,12 +429,12 @@ namespace scoreboard_2019
                                     Players.Add(new Player(values[0], values[5], tfirst, tlast, values[6], tlast));
                                 }
 
-                                Display = values[5];
+                                rosterTeam = values[5];
                             }
                         }
 
-                        Players.Add(new Player("OTHERS", Display, "", "OTHERS", "DH", "OTHERS " + Display));
-                        Players.Add(new Player("PITCHER", Display, "", "PITCHER", "DH", "PITCHER " + Display));
+                        Players.Add(new Player("OTHERS", rosterTeam, "", "OTHERS", "DH", "OTHERS " + rosterTeam));
+                        Players.Add(new Player("PITCHER", rosterTeam, "", "PITCHER", "DH", "PITCHER " + rosterTeam));
                 }
                 else
                 {
@@ -553,14 +553,14 @@ namespace scoreboard_2019
         {
             foreach (var item in Teams)
             {
-                string filename1 = viewModel.DataPath + "/" + Year + item.Abbreviation + ".EVA";
-                string filename2 = viewModel.DataPath + "/" + Year + item.Abbreviation + ".EVN";
+                string teamEvaFile = viewModel.DataPath + "/" + Year + item.Abbreviation + ".EVA";
+                string teamEvnFile = viewModel.DataPath + "/" + Year + item.Abbreviation + ".EVN";
 
-                if(!File.Exists(filename1) && item.League == "AL")
+                if(!File.Exists(teamEvaFile) && item.League == "AL")
                 {
                     return viewModel.ImportFile(Year, "");
                 }
-                else if (!File.Exists(filename2) && item.League == "NL")
+                else if (!File.Exists(teamEvnFile) && item.League == "NL")
                 {
                     return viewModel.ImportFile(Year, "");
                 }
@@ -733,11 +733,11 @@ namespace scoreboard_2019
                                 && !values[6].Contains("SH") && !values[6].Contains("SF") && !values[6].Contains("W") && !values[6].Contains("SB") && !values[6].Contains("CS") && !values[6].Contains("I") && !values[6].Contains("NP") && !values[6].Contains("PB") && !values[6].Contains("HP")))
                         {
                             //counts as an at bat
-                            Player p = ReturnPlayer(values[3], HomeTeam);
+                            Player homeBatter = ReturnPlayer(values[3], HomeTeam);
 
-                            if (p != null)
+                            if (homeBatter != null)
                             {
-                                if (p.Position == "P")
+                                if (homeBatter.Position == "P")
                                 {
                                     Player pitcher = ReturnPlayer("PITCHER", HomeTeam);
                                     if (pitcher != null)
@@ -751,19 +751,19 @@ namespace scoreboard_2019
                                 }
                                 else
                                 {
-                                    p.ABs += 1;
+                                    homeBatter.ABs += 1;
                                     if (!values[6].Contains("BK") && values[6].Contains("K"))
                                     {
-                                        p.StrikeOutFactor = p.StrikeOutFactor + 1;
+                                        homeBatter.StrikeOutFactor = homeBatter.StrikeOutFactor + 1;
                                     }
                                 }
                             }
                             else
                             {
-                                Player p1 = ReturnPlayer(values[3], VisitingTeam);
-                                if (p1 != null)
+                                Player visitingBatter = ReturnPlayer(values[3], VisitingTeam);
+                                if (visitingBatter != null)
                                 {
-                                    if (p1.Position == "P")
+                                    if (visitingBatter.Position == "P")
                                     {
                                         Player pitcher = ReturnPlayer("PITCHER", VisitingTeam);
                                         if (pitcher != null)
@@ -777,10 +777,10 @@ namespace scoreboard_2019
                                     }
                                     else
                                     {
-                                        p1.ABs += 1;
+                                        visitingBatter.ABs += 1;
                                         if (!values[6].Contains("BK") && values[6].Contains("K"))
                                         {
-                                            p1.StrikeOutFactor = p1.StrikeOutFactor + 1;
+                                            visitingBatter.StrikeOutFactor = visitingBatter.StrikeOutFactor + 1;
                                         }
                                     }
                                 }
@@ -791,11 +791,11 @@ namespace scoreboard_2019
                         {
                             //sports data sometimes adds the +1 base to walks
                             //WP = wild pitch does not count as a walk
-                            Player p = ReturnPlayer(values[3], HomeTeam);
+                            Player homeBatter = ReturnPlayer(values[3], HomeTeam);
 
-                            if (p != null)
+                            if (homeBatter != null)
                             {
-                                if (p.Position == "P")
+                                if (homeBatter.Position == "P")
                                 {
                                     Player pitcher = ReturnPlayer("PITCHER", HomeTeam);
                                     if (pitcher != null)
@@ -805,15 +805,15 @@ namespace scoreboard_2019
                                 }
                                 else
                                 {
-                                    p.WalkFactor = p.WalkFactor + 1;
+                                    homeBatter.WalkFactor = homeBatter.WalkFactor + 1;
                                 }
                             }
                             else
                             {
-                                Player p1 = ReturnPlayer(values[3], VisitingTeam);
-                                if (p1 != null)
+                                Player visitingBatter = ReturnPlayer(values[3], VisitingTeam);
+                                if (visitingBatter != null)
                                 {
-                                    if (p1.Position == "P")
+                                    if (visitingBatter.Position == "P")
                                     {
                                         Player pitcher = ReturnPlayer("PITCHER", VisitingTeam);
                                         if (pitcher != null)
@@ -823,7 +823,7 @@ namespace scoreboard_2019
                                     }
                                     else
                                     {
-                                        p1.WalkFactor += 1;
+                                        visitingBatter.WalkFactor += 1;
                                     }
                                 }
                             }

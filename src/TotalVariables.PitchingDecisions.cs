@@ -13,15 +13,15 @@ namespace scoreboard_2019
             int Inning;
             int AwayTeamRuns;
             int HomeTeamRuns;
-            int AwayTeamPitcher;
-            int HomeTeamPitcher;
+            int HomePitchersUsed;
+            int AwayPitchersUsed;
             int Decision;
             int IntRecords;
             Inning = 0;
             AwayTeamRuns = 0;
             HomeTeamRuns = 0;
-            AwayTeamPitcher = 0;
-            HomeTeamPitcher = 0;
+            HomePitchersUsed = 0;
+            AwayPitchersUsed = 0;
             Decision = 2;
             // Pitchers is read by inning for both teams, so TempTeams[0].Pitchers must have at
             // least as many rows as TempTeams[1].Pitchers.
@@ -31,14 +31,14 @@ namespace scoreboard_2019
                 // the Inning != 0 check below. The TempTeams[1] counter only counts named rows, so
                 // its inning-0 row needs a name before any lead change indexes it.
                 if (Inning == 0)
-                    HomeTeamPitcher += 1;
+                    AwayPitchersUsed += 1;
                 if (TempTeams[1].Pitchers[Inning].Name != "")
                 {
-                    AwayTeamPitcher += 1;
+                    HomePitchersUsed += 1;
                     // A reliever (counter above 1) who enters with a lead of 1 to 3 runs is in a
                     // save situation. For example, 5-3 qualifies and 6-2 does not.
-                    if (HomeTeamRuns > AwayTeamRuns && HomeTeamRuns - AwayTeamRuns <= 3 && AwayTeamPitcher > 1)
-                        TempTeams[1].PitchingList[AwayTeamPitcher - 1].SaveSituation = true;
+                    if (HomeTeamRuns > AwayTeamRuns && HomeTeamRuns - AwayTeamRuns <= 3 && HomePitchersUsed > 1)
+                        TempTeams[1].PitchingList[HomePitchersUsed - 1].SaveSituation = true;
                 }
                 if (TempTeams[1].Pitchers[Inning].Runs != null)
                     AwayTeamRuns += (int)TempTeams[1].Pitchers[Inning].Runs;
@@ -46,8 +46,8 @@ namespace scoreboard_2019
                 // current pitchers carry the decision.
                 if ((Decision == 2 || Decision == 1) && AwayTeamRuns > HomeTeamRuns)
                 {
-                    TempTeams[0].PitchingList[HomeTeamPitcher - 1].Win = true;
-                    TempTeams[1].PitchingList[AwayTeamPitcher - 1].Loss = true;
+                    TempTeams[0].PitchingList[AwayPitchersUsed - 1].Win = true;
+                    TempTeams[1].PitchingList[HomePitchersUsed - 1].Loss = true;
                     for (int i = 1; i <= TempTeams[1].PitchingList.Count; i++)
                         TempTeams[1].PitchingList[i - 1].Win = false;
                     for (int f = 1; f <= TempTeams[0].PitchingList.Count; f++)
@@ -56,8 +56,8 @@ namespace scoreboard_2019
                     // also charged a blown save if he was in a save situation.
                     if (Decision == 1)
                     {
-                        if (TempTeams[1].PitchingList[AwayTeamPitcher - 1].SaveSituation == true)
-                            TempTeams[1].PitchingList[AwayTeamPitcher - 1].BlownSave = true;
+                        if (TempTeams[1].PitchingList[HomePitchersUsed - 1].SaveSituation == true)
+                            TempTeams[1].PitchingList[HomePitchersUsed - 1].BlownSave = true;
                     }
                     Decision = 0;
                 }
@@ -70,39 +70,39 @@ namespace scoreboard_2019
                     for (int t = 1; t <= TempTeams[1].PitchingList.Count; t++)
                         TempTeams[1].PitchingList[t - 1].Win = false;
                     // A blown save on a tie is charged only to a reliever, never to the starter.
-                    if (AwayTeamPitcher > 1)
+                    if (HomePitchersUsed > 1)
                     {
-                        if (TempTeams[1].PitchingList[AwayTeamPitcher - 1].SaveSituation == true)
-                            TempTeams[1].PitchingList[AwayTeamPitcher - 1].BlownSave = true;
+                        if (TempTeams[1].PitchingList[HomePitchersUsed - 1].SaveSituation == true)
+                            TempTeams[1].PitchingList[HomePitchersUsed - 1].BlownSave = true;
                     }
                     Decision = 2;
                 }
                 if (TempTeams[0].Pitchers[Inning].Name != "")
                 {
-                    // Home relievers are counted here, after the away half has been scored, so the
+                    // Away relievers are counted here, after the away half has been scored, so the
                     // save check uses the score after the inning's first half.
-                    if (HomeTeamPitcher >= 1)
+                    if (AwayPitchersUsed >= 1)
                     {
                         if (Inning != 0)
-                            HomeTeamPitcher += 1;
-                        if (AwayTeamRuns > HomeTeamRuns && AwayTeamRuns - HomeTeamRuns <= 3 && HomeTeamPitcher > 1)
-                            TempTeams[0].PitchingList[HomeTeamPitcher - 1].SaveSituation = true;
+                            AwayPitchersUsed += 1;
+                        if (AwayTeamRuns > HomeTeamRuns && AwayTeamRuns - HomeTeamRuns <= 3 && AwayPitchersUsed > 1)
+                            TempTeams[0].PitchingList[AwayPitchersUsed - 1].SaveSituation = true;
                     }
                 }
                 if (TempTeams[0].Pitchers[Inning].Runs != null)
                     HomeTeamRuns += (int)TempTeams[0].Pitchers[Inning].Runs;
                 if ((Decision == 2 || Decision == 0) && AwayTeamRuns < HomeTeamRuns)
                 {
-                    TempTeams[0].PitchingList[HomeTeamPitcher - 1].Loss = true;
-                    TempTeams[1].PitchingList[AwayTeamPitcher - 1].Win = true;
+                    TempTeams[0].PitchingList[AwayPitchersUsed - 1].Loss = true;
+                    TempTeams[1].PitchingList[HomePitchersUsed - 1].Win = true;
                     for (int N = 1; N <= TempTeams[0].PitchingList.Count; N++)
                         TempTeams[0].PitchingList[N - 1].Win = false;
                     for (int h = 1; h <= TempTeams[1].PitchingList.Count; h++)
                         TempTeams[1].PitchingList[h - 1].Loss = false;
                     if (Decision == 0)
                     {
-                        if (TempTeams[0].PitchingList[HomeTeamPitcher - 1].SaveSituation == true)
-                            TempTeams[0].PitchingList[HomeTeamPitcher - 1].BlownSave = true;
+                        if (TempTeams[0].PitchingList[AwayPitchersUsed - 1].SaveSituation == true)
+                            TempTeams[0].PitchingList[AwayPitchersUsed - 1].BlownSave = true;
                     }
                     Decision = 1;
                 }
@@ -112,10 +112,10 @@ namespace scoreboard_2019
                         TempTeams[0].PitchingList[j - 1].Win = false;
                     for (int Q = 1; Q <= TempTeams[1].PitchingList.Count; Q++)
                         TempTeams[1].PitchingList[Q - 1].Loss = false;
-                    if (HomeTeamPitcher > 1)
+                    if (AwayPitchersUsed > 1)
                     {
-                        if (TempTeams[0].PitchingList[HomeTeamPitcher - 1].SaveSituation == true)
-                            TempTeams[0].PitchingList[HomeTeamPitcher - 1].BlownSave = true;
+                        if (TempTeams[0].PitchingList[AwayPitchersUsed - 1].SaveSituation == true)
+                            TempTeams[0].PitchingList[AwayPitchersUsed - 1].BlownSave = true;
                     }
                     Decision = 2;
                 }

@@ -334,10 +334,10 @@ namespace scoreboard_2019
 
             int? currentbatters = 0;
 
-            bool noHits = true;
-            int? visitingruns = 0;
-            int? visitinghits = 0;
-            int? visitingerrors = 0;
+            bool noStatEntered = true;
+            int? opponentRuns = 0;
+            int? opponentHits = 0;
+            int? teamErrors = 0;
           
           
             double tempWinExp = 0.0;
@@ -353,12 +353,12 @@ namespace scoreboard_2019
                     if(Team.Pitchers[x].Hits != null)
                     {
                         currentbatters = Team.Pitchers[x].Hits;
-                        visitinghits = visitinghits + Team.Pitchers[x].Hits;
+                        opponentHits = opponentHits + Team.Pitchers[x].Hits;
                     }
                     if (Team.Pitchers[x].Runs != null)
                     {
                         currentbatters = currentbatters + Team.Pitchers[x].Runs;
-                        visitingruns = visitingruns + Team.Pitchers[x].Runs;
+                        opponentRuns = opponentRuns + Team.Pitchers[x].Runs;
 
                         // check for unearned run
 
@@ -370,7 +370,7 @@ namespace scoreboard_2019
                             // UnearnedRunsValue is 1.
                             if(UnearnedRunsValue != 1)
                             {
-                                visitingerrors = visitingerrors + 1;
+                                teamErrors = teamErrors + 1;
                             }
                         }
                     }
@@ -389,19 +389,19 @@ namespace scoreboard_2019
                 else
                 {
                    
-                    noHits = true;
+                    noStatEntered = true;
                     if (Team.Pitchers[x].Hits != null)
                     {
                         currentbatters = currentbatters + Team.Pitchers[x].Hits;
-                        visitinghits = visitinghits + Team.Pitchers[x].Hits;
-                        noHits = false;
+                        opponentHits = opponentHits + Team.Pitchers[x].Hits;
+                        noStatEntered = false;
                     }
                      
                     if (Team.Pitchers[x].Runs != null)
                     {
                         currentbatters = currentbatters + Team.Pitchers[x].Runs;
-                        visitingruns = visitingruns + Team.Pitchers[x].Runs;
-                        noHits = false;
+                        opponentRuns = opponentRuns + Team.Pitchers[x].Runs;
+                        noStatEntered = false;
 
 
                         // check for unearned runs
@@ -411,7 +411,7 @@ namespace scoreboard_2019
                         {
                             if (UnearnedRunsValue != 1)
                             {
-                                visitingerrors = visitingerrors + 1;
+                                teamErrors = teamErrors + 1;
                             }
                         }
 
@@ -419,17 +419,17 @@ namespace scoreboard_2019
                     if (Team.Pitchers[x].Walks != null)
                     {
                         currentbatters = currentbatters + Team.Pitchers[x].Walks;
-                        noHits = false;
+                        noStatEntered = false;
                     }
 
                     if(Team.Pitchers[x].StrikeOuts != null || Team.Pitchers[x].EarnedRuns != null)
                     {
                        
-                        noHits = false;
+                        noStatEntered = false;
 
                     }
 
-                    if(noHits != true)
+                    if(noStatEntered != true)
                     { 
                     currentbatters = currentbatters + 1;
 
@@ -446,12 +446,12 @@ namespace scoreboard_2019
             }
 
 
-            Opponent.TotalRuns = visitingruns;
-            Opponent.TotalHits = visitinghits;
+            Opponent.TotalRuns = opponentRuns;
+            Opponent.TotalHits = opponentHits;
             // FakeErrors are added on top of the errors counted from unearned-run innings.
-            if (visitingerrors != null || Team.FakeErrors != 0)
+            if (teamErrors != null || Team.FakeErrors != 0)
             {
-                Team.TotalErrors = visitingerrors.Value + Team.FakeErrors;
+                Team.TotalErrors = teamErrors.Value + Team.FakeErrors;
             }
             
             //check for game completion

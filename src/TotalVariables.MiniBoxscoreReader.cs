@@ -32,15 +32,15 @@ namespace scoreboard_2019
             bool FirstGame = false;
             // set up some variables
 
-            int iVisitorRunSum = 0;
             int iVisitorHitSum = 0;
-            int iVisitorAtBatSum = 0;
+            int iVisitorRunSum = 0;
             int iVisitorRBISum = 0;
+            int iVisitorAtBatSum = 0;
 
-            int iHomeRunSum = 0;
             int iHomeHitSum = 0;
-            int iHomeAtBatSum = 0;
+            int iHomeRunSum = 0;
             int iHomeRBISum = 0;
+            int iHomeAtBatSum = 0;
 
 
             // Text width for wrapped lines (date and line score). It matches the 52-character
@@ -142,15 +142,15 @@ namespace scoreboard_2019
                                 leagueMatches = true;
                                 iGameIndex += 1; // add a game index when we read a new game.
 
-                                iVisitorRunSum = 0;
                                 iVisitorHitSum = 0;
-                                iVisitorAtBatSum = 0;
+                                iVisitorRunSum = 0;
                                 iVisitorRBISum = 0;
+                                iVisitorAtBatSum = 0;
 
-                                iHomeRunSum = 0;
                                 iHomeHitSum = 0;
-                                iHomeAtBatSum = 0;
+                                iHomeRunSum = 0;
                                 iHomeRBISum = 0;
+                                iHomeAtBatSum = 0;
                                 xVisitorList.Clear();
                             }
                             else
@@ -342,14 +342,14 @@ namespace scoreboard_2019
                                             xVisitorList.Add(string.Format(("{0,-" + 13 + "}" + "{1," + 3 + "}{2," + 3 + "}{3," + 3 + "}{4," + 3 + "}"), batterSubStatsVisit[0], batterSubStatsVisit[1], batterSubStatsVisit[2], batterSubStatsVisit[3], batterSubStatsVisit[4]));
                                         }
                                         // adding in all the stuff prints it out on the second line.
-                                        Int32.TryParse(batterSubStatsVisit[3], out int thingOne);
-                                        iVisitorRunSum += thingOne;
-                                        Int32.TryParse(batterSubStatsVisit[2], out int thingTwo);
-                                        iVisitorHitSum += thingTwo;
-                                        Int32.TryParse(batterSubStatsVisit[4], out int thingThree);
-                                        iVisitorAtBatSum += thingThree;
-                                        Int32.TryParse(batterSubStatsVisit[1], out int thingFour);
-                                        iVisitorRBISum += thingFour;
+                                        Int32.TryParse(batterSubStatsVisit[3], out int visitorBatterHits);
+                                        iVisitorHitSum += visitorBatterHits;
+                                        Int32.TryParse(batterSubStatsVisit[2], out int visitorBatterRuns);
+                                        iVisitorRunSum += visitorBatterRuns;
+                                        Int32.TryParse(batterSubStatsVisit[4], out int visitorBatterRBIs);
+                                        iVisitorRBISum += visitorBatterRBIs;
+                                        Int32.TryParse(batterSubStatsVisit[1], out int visitorBatterAtBats);
+                                        iVisitorAtBatSum += visitorBatterAtBats;
 
                                     }
                                     else
@@ -401,14 +401,14 @@ namespace scoreboard_2019
                                             xVisitorList[iSplitTwoLinerX] += (string.Format("  {0,-" + 13 + "}" + "{1," + 3 + "}{2," + 3 + "}{3," + 3 + "}{4," + 3 + "}\n", batterSubStatsHome[0], batterSubStatsHome[1], batterSubStatsHome[2], batterSubStatsHome[3], batterSubStatsHome[4]));
                                             iSplitTwoLinerX += 1;
                                         }
-                                        Int32.TryParse(batterSubStatsHome[3], out int otherOne);
-                                        iHomeRunSum += otherOne;
-                                        Int32.TryParse(batterSubStatsHome[2], out int otherTwo);
-                                        iHomeHitSum += otherTwo;
-                                        Int32.TryParse(batterSubStatsHome[4], out int otherThree);
-                                        iHomeAtBatSum += otherThree;
-                                        Int32.TryParse(batterSubStatsHome[1], out int otherFour);
-                                        iHomeRBISum += otherFour;
+                                        Int32.TryParse(batterSubStatsHome[3], out int homeBatterHits);
+                                        iHomeHitSum += homeBatterHits;
+                                        Int32.TryParse(batterSubStatsHome[2], out int homeBatterRuns);
+                                        iHomeRunSum += homeBatterRuns;
+                                        Int32.TryParse(batterSubStatsHome[4], out int homeBatterRBIs);
+                                        iHomeRBISum += homeBatterRBIs;
+                                        Int32.TryParse(batterSubStatsHome[1], out int homeBatterAtBats);
+                                        iHomeAtBatSum += homeBatterAtBats;
 
                                     }
                                     else
@@ -440,19 +440,19 @@ namespace scoreboard_2019
                                                                         "                                                        <td colspan=\"1\"; align=\"center\"><span style =\"color:#000000; {1};\"><b>{2}</b></span></td>\r\n" +
                                                                         "                                                        <td colspan=\"1\"; align=\"center\"><span style =\"color:#000000; {3};\"><b>{4}</b></span></td>\r\n" +
                                                                         "                                                        <td colspan=\"1\"; align=\"center\"><span style =\"color:#000000; {5};\"><b>{6}</b></span></td>\r\n" +
-                                                                        "                                                        <td colspan=\"1\"; align=\"center\"><span style =\"color:#000000; {7};\"><b>{8}</b></span></td>", strFontForReallySmall, strFontForReallySmall, iVisitorRBISum, strFontForReallySmall, iVisitorHitSum, strFontForReallySmall, iVisitorRunSum, strFontForReallySmall, iVisitorAtBatSum);
+                                                                        "                                                        <td colspan=\"1\"; align=\"center\"><span style =\"color:#000000; {7};\"><b>{8}</b></span></td>", strFontForReallySmall, strFontForReallySmall, iVisitorAtBatSum, strFontForReallySmall, iVisitorRunSum, strFontForReallySmall, iVisitorHitSum, strFontForReallySmall, iVisitorRBISum);
 
                                     strToBeDisplayed[iGameIndex % 2] += string.Format("<td colspan=\"2\"; align=\"left\"><span style =\"color:#000000; {0};\"><b>Totals</b></span></td>\r\n" +
                                                                         "                                                        <td colspan=\"1\"; align=\"center\"><span style =\"color:#000000; {1};\"><b>{2}</b></span></td>\r\n" +
                                                                         "                                                        <td colspan=\"1\"; align=\"center\"><span style =\"color:#000000; {3};\"><b>{4}</b></span></td>\r\n" +
                                                                         "                                                        <td colspan=\"1\"; align=\"center\"><span style =\"color:#000000; {5};\"><b>{6}</b></span></td>\r\n" +
-                                                                        "                                                        <td colspan=\"1\"; align=\"center\"><span style =\"color:#000000; {7};\"><b>{8}</b></span></td></tr>", strFontForReallySmall, strFontForReallySmall, iHomeRBISum, strFontForReallySmall, iHomeHitSum, strFontForReallySmall, iHomeRunSum, strFontForReallySmall, iHomeAtBatSum);
+                                                                        "                                                        <td colspan=\"1\"; align=\"center\"><span style =\"color:#000000; {7};\"><b>{8}</b></span></td></tr>", strFontForReallySmall, strFontForReallySmall, iHomeAtBatSum, strFontForReallySmall, iHomeRunSum, strFontForReallySmall, iHomeHitSum, strFontForReallySmall, iHomeRBISum);
 
                                     strToBeDisplayed[iGameIndex % 2] += "</table>";
                                 }
                                 else
                                 {
-                                    xVisitorList.Add(string.Format("{0,-" + 13 + "}" + "{1," + 3 + "}{2," + 3 + "}{3," + 3 + "}{4," + 3 + "}  {5,-" + 13 + "}{6," + 3 + "}{7," + 3 + "}{8," + 3 + "}{9," + 3 + "}\n", "Totals", iVisitorRBISum, iVisitorHitSum, iVisitorRunSum, iVisitorAtBatSum, "Totals", iHomeRBISum, iHomeHitSum, iHomeRunSum, iHomeAtBatSum));
+                                    xVisitorList.Add(string.Format("{0,-" + 13 + "}" + "{1," + 3 + "}{2," + 3 + "}{3," + 3 + "}{4," + 3 + "}  {5,-" + 13 + "}{6," + 3 + "}{7," + 3 + "}{8," + 3 + "}{9," + 3 + "}\n", "Totals", iVisitorAtBatSum, iVisitorRunSum, iVisitorHitSum, iVisitorRBISum, "Totals", iHomeAtBatSum, iHomeRunSum, iHomeHitSum, iHomeRBISum));
                                     int i = 0;
                                     // Text batting rows are held in xVisitorList until both teams
                                     // are read, then flushed in order.
@@ -535,14 +535,14 @@ namespace scoreboard_2019
                                 if (HTML)
                                 {
                                     strToBeDisplayed[iGameIndex % 2] += "<td align=\"center\"; colspan=\"1\"><span style =\"color:#000000; " + strFontForReallySmall + ";\"><b>-</b></span></td>";
-                                    strToBeDisplayed[iGameIndex % 2] += string.Format("<td align=\"center\"; colspan=\"1\"><span style =\"color:#000000; {0};\"><b>{1}</b></span></td></tr>", strFontForReallySmall, iVisitorHitSum);
+                                    strToBeDisplayed[iGameIndex % 2] += string.Format("<td align=\"center\"; colspan=\"1\"><span style =\"color:#000000; {0};\"><b>{1}</b></span></td></tr>", strFontForReallySmall, iVisitorRunSum);
                                     strToBeDisplayed[iGameIndex % 2] += "<tr><td align=\"left\"; colspan=\"2\"><span style=\"color:#000000; " + strFontForReallySmall + "\"><b>" + home + "</b></span></td>";
                                 }
                                 else
                                 {
-                                    // The line score ends with the hit total computed from the
+                                    // The line score ends with the run total computed from the
                                     // batting rows, not from the file.
-                                    strToBeDisplayed[iGameIndex % 2] += "- " + iVisitorHitSum.ToString() + "\n";
+                                    strToBeDisplayed[iGameIndex % 2] += "- " + iVisitorRunSum.ToString() + "\n";
                                     strToBeDisplayed[iGameIndex % 2] += string.Format("{0,-" + iSpaceAL.ToString() + "}", home);
                                 }
                                 for (int jj = 0; jj < stringPitcherNamesH.Count(); jj++)
@@ -589,7 +589,7 @@ namespace scoreboard_2019
                                 if (HTML)
                                 {
                                     strToBeDisplayed[iGameIndex % 2] += "<td align=\"center\"; colspan=\"1\"><span style =\"color:#000000; " + strFontForReallySmall + ";\"><b>-</b></span></td>";
-                                    strToBeDisplayed[iGameIndex % 2] += string.Format("<td align=\"center\"; colspan=\"1\"><span style =\"color:#000000; {0};\"><b>{1}</b></span></td>", strFontForReallySmall, iHomeHitSum);
+                                    strToBeDisplayed[iGameIndex % 2] += string.Format("<td align=\"center\"; colspan=\"1\"><span style =\"color:#000000; {0};\"><b>{1}</b></span></td>", strFontForReallySmall, iHomeRunSum);
 
                                     strToBeDisplayed[iGameIndex % 2] += "</tr></table>";
                                     strToBeDisplayed[iGameIndex % 2] += "<table\r\n" +
@@ -601,7 +601,7 @@ namespace scoreboard_2019
                                 }
                                 else
                                 {
-                                    strToBeDisplayed[iGameIndex % 2] += "- " + iHomeHitSum.ToString() + "\n";
+                                    strToBeDisplayed[iGameIndex % 2] += "- " + iHomeRunSum.ToString() + "\n";
                                     // again, this is just a 25 char value + the same tab-base (6 chars)
                                     strToBeDisplayed[iGameIndex % 2] += "\n" + Helper.Wrap(sectiondatathree, iBlankLineSize) + "\n";
 

@@ -653,7 +653,7 @@ namespace scoreboard_2019
 
                     // Collects every batter who appeared in the box score, so that the hitting
                     // streak can be reset for those who did not.
-                    List<string> hearAbbr = new List<string>();
+                    List<string> appearedAbbrs = new List<string>();
 
                     if (TempTeams[k].Hitters.Count > 0)
                     {
@@ -666,7 +666,7 @@ namespace scoreboard_2019
                             if (currentPlayer != null)
                             {
 
-                                hearAbbr.Add(TempTeams[k].Hitters[d].Abbreviation);
+                                appearedAbbrs.Add(TempTeams[k].Hitters[d].Abbreviation);
 
                                 currentPlayer.Doubles = currentPlayer.Doubles + TempTeams[k].Hitters[d].Doubles;
                                 currentPlayer.Triples = currentPlayer.Triples + TempTeams[k].Hitters[d].Triples;
@@ -775,13 +775,13 @@ namespace scoreboard_2019
                         }
 
                         // Set current hit streak to zero for players on the bench
-                        foreach (BatterNameList jim in TempTeams[k].BatterNamesList)
+                        foreach (BatterNameList batter in TempTeams[k].BatterNamesList)
                         {
                             // Anyone in the batting order who did not appear in Hitters had no
                             // game to extend the streak, so his current streak goes back to 0.
-                            if (!hearAbbr.Contains(jim.Abbreviation))
+                            if (!appearedAbbrs.Contains(batter.Abbreviation))
                             {
-                                SeasonClass.Player bench = Statistics.ReturnPlayer(jim.Abbreviation, TempTeams[k].Abbr);
+                                SeasonClass.Player bench = Statistics.ReturnPlayer(batter.Abbreviation, TempTeams[k].Abbr);
 
                                 if (bench != null)
                                 {
@@ -799,11 +799,11 @@ namespace scoreboard_2019
                     else
                     {
                         // Set current hit streak to zero for players on the bench
-                        foreach (BatterNameList jim in TempTeams[k].BatterNamesList)
+                        foreach (BatterNameList batter in TempTeams[k].BatterNamesList)
                         {
-                            if (!hearAbbr.Contains(jim.Abbreviation))
+                            if (!appearedAbbrs.Contains(batter.Abbreviation))
                             {
-                                SeasonClass.Player bench = Statistics.ReturnPlayer(jim.Abbreviation, TempTeams[k].Abbr);
+                                SeasonClass.Player bench = Statistics.ReturnPlayer(batter.Abbreviation, TempTeams[k].Abbr);
 
                                 if (bench != null)
                                 {
@@ -824,24 +824,24 @@ namespace scoreboard_2019
                         {
                             // StartInning is used as an index into Pitchers. It must fall within
                             // that list's range, or the lookup throws.
-                            string myGuyAbbr = TempTeams[k].Pitchers[TempTeams[k].PitchingList[d].StartInning].Abbreviation;
+                            string pitcherAbbr = TempTeams[k].Pitchers[TempTeams[k].PitchingList[d].StartInning].Abbreviation;
 
-                            SeasonClass.Player myGuy = Statistics.ReturnPlayer(myGuyAbbr, TempTeams[k].Abbr);
+                            SeasonClass.Player pitcher = Statistics.ReturnPlayer(pitcherAbbr, TempTeams[k].Abbr);
 
-                            if (myGuy != null)
+                            if (pitcher != null)
                             {
                                 // Every pitching entry counts as a game, so a pitcher listed twice
                                 // for one side would be counted twice.
-                                myGuy.Games = myGuy.Games + 1;
-                                myGuy.IP = myGuy.IP + TempTeams[k].PitchingList[d].Innings;
-                                myGuy.PitchingHits = myGuy.PitchingHits + TempTeams[k].PitchingList[d].HitsAllowed;
-                                myGuy.RunsAllowed = myGuy.RunsAllowed + TempTeams[k].PitchingList[d].RunsAllowed;
-                                myGuy.Walks = myGuy.Walks + TempTeams[k].PitchingList[d].WalksAllowed;
-                                myGuy.Strikeouts = myGuy.Strikeouts + TempTeams[k].PitchingList[d].StrikeOutsAllowed;
+                                pitcher.Games = pitcher.Games + 1;
+                                pitcher.IP = pitcher.IP + TempTeams[k].PitchingList[d].Innings;
+                                pitcher.PitchingHits = pitcher.PitchingHits + TempTeams[k].PitchingList[d].HitsAllowed;
+                                pitcher.RunsAllowed = pitcher.RunsAllowed + TempTeams[k].PitchingList[d].RunsAllowed;
+                                pitcher.Walks = pitcher.Walks + TempTeams[k].PitchingList[d].WalksAllowed;
+                                pitcher.Strikeouts = pitcher.Strikeouts + TempTeams[k].PitchingList[d].StrikeOutsAllowed;
 
-                                if (myGuy.HomeRunsAllowed.HasValue)
+                                if (pitcher.HomeRunsAllowed.HasValue)
                                 {
-                                    myGuy.HomeRunsAllowed = myGuy.HomeRunsAllowed + TempTeams[k].PitchingList[d].HomeRunsAllowed;
+                                    pitcher.HomeRunsAllowed = pitcher.HomeRunsAllowed + TempTeams[k].PitchingList[d].HomeRunsAllowed;
                                 }
 
                                 // A single pitching entry means one pitcher went the whole game.
@@ -849,19 +849,19 @@ namespace scoreboard_2019
                                 // runs.
                                 if (TempTeams[k].PitchingList.Count == 1)
                                 {
-                                    myGuy.CompleteGames++;
+                                    pitcher.CompleteGames++;
                                     if (TempTeams[k].PitchingList[d].RunsAllowed == 0)
                                     {
-                                        myGuy.ShutOuts++;
+                                        pitcher.ShutOuts++;
                                     }
                                 }
                                 // These rates are recomputed from season totals after each game.
                                 // For example, 50 strikeouts in 45 innings gives 50 * 9 / 45 = 10.
                                 // The division is done in float, so an IP of 0 gives Infinity or
                                 // NaN rather than an exception.
-                                myGuy.KDiv9 = myGuy.Strikeouts * 9f / myGuy.IP;
-                                myGuy.WDiv9 = myGuy.Walks * 9f / myGuy.IP;
-                                myGuy.WHIP = (float)(myGuy.Walks + myGuy.PitchingHits) / (float)myGuy.IP;
+                                pitcher.KDiv9 = pitcher.Strikeouts * 9f / pitcher.IP;
+                                pitcher.WDiv9 = pitcher.Walks * 9f / pitcher.IP;
+                                pitcher.WHIP = (float)(pitcher.Walks + pitcher.PitchingHits) / (float)pitcher.IP;
 
                                 IP[k] = IP[k] + TempTeams[k].PitchingList[d].Innings;
                                 Hits[k] = Hits[k] + TempTeams[k].PitchingList[d].HitsAllowed;
@@ -873,16 +873,16 @@ namespace scoreboard_2019
                                 // later entry counts as relief.
                                 if (d == 0) // Then the starter gets a game started.
                                 {
-                                    myGuy.GamesStarted++;
+                                    pitcher.GamesStarted++;
                                     if (k == 0)
                                     {
                                         // Run support is the starter's own team's runs in this
                                         // game, for either side.
-                                        myGuy.RunSupport = myGuy.RunSupport + TempTeams[0].TotalRuns.Value;
+                                        pitcher.RunSupport = pitcher.RunSupport + TempTeams[0].TotalRuns.Value;
                                     }
                                     else
                                     {
-                                        myGuy.RunSupport = myGuy.RunSupport + TempTeams[1].TotalRuns.Value;
+                                        pitcher.RunSupport = pitcher.RunSupport + TempTeams[1].TotalRuns.Value;
                                     }
 
                                     StartInnings[k] = StartInnings[k] + TempTeams[k].PitchingList[d].Innings;
@@ -904,10 +904,10 @@ namespace scoreboard_2019
                                     ReliefHomeRunsAllowed[k] = ReliefHomeRunsAllowed[k] + TempTeams[k].PitchingList[d].HomeRunsAllowed;
                                 }
 
-                                myGuy.EarnedRunsAllowed = myGuy.EarnedRunsAllowed + TempTeams[k].PitchingList[d].EarnedRunsAllowed;
+                                pitcher.EarnedRunsAllowed = pitcher.EarnedRunsAllowed + TempTeams[k].PitchingList[d].EarnedRunsAllowed;
                                 // The ERA is recomputed from season totals. For example, 20 earned
                                 // runs in 60 innings gives 9 * 20 / 60 = 3.0.
-                                myGuy.ERA = 9 * (float)myGuy.EarnedRunsAllowed / (float)myGuy.IP;
+                                pitcher.ERA = 9 * (float)pitcher.EarnedRunsAllowed / (float)pitcher.IP;
 
                                 // The decisions are checked in order: win, loss, hold, save, then
                                 // blown save. Only the first flag that is set counts as the
@@ -916,7 +916,7 @@ namespace scoreboard_2019
                                 // counted.
                                 if (TempTeams[k].PitchingList[d].Win)
                                 {
-                                    myGuy.Wins++;
+                                    pitcher.Wins++;
                                     if (TempTeams[k].PitchingList[d].BlownSave)
                                     {
                                         if (k == 0)
@@ -927,7 +927,7 @@ namespace scoreboard_2019
                                         {
                                             TeamB.BlownSaves = TeamB.BlownSaves + 1;
                                         }
-                                        myGuy.BlownSaves = myGuy.BlownSaves + 1;
+                                        pitcher.BlownSaves = pitcher.BlownSaves + 1;
                                     }
                                     if (d == 0)
                                     {
@@ -940,7 +940,7 @@ namespace scoreboard_2019
                                 }
                                 else if (TempTeams[k].PitchingList[d].Loss)
                                 {
-                                    myGuy.Losses++;
+                                    pitcher.Losses++;
                                     if (TempTeams[k].PitchingList[d].BlownSave)
                                     {
                                         if (k == 0)
@@ -951,7 +951,7 @@ namespace scoreboard_2019
                                         {
                                             TeamB.BlownSaves = TeamB.BlownSaves + 1;
                                         }
-                                        myGuy.BlownSaves = myGuy.BlownSaves + 1;
+                                        pitcher.BlownSaves = pitcher.BlownSaves + 1;
                                     }
                                     if (d == 0)
                                     {
@@ -964,12 +964,12 @@ namespace scoreboard_2019
                                 }
                                 else if (TempTeams[k].PitchingList[d].Hold)
                                 {
-                                    myGuy.Holds++;
+                                    pitcher.Holds++;
                                 }
 
                                 else if (TempTeams[k].PitchingList[d].Save)
                                 {
-                                    myGuy.Saves++;
+                                    pitcher.Saves++;
                                     if (k == 0)
                                     {
                                         TeamA.Saves++;
@@ -989,7 +989,7 @@ namespace scoreboard_2019
                                     {
                                         TeamB.BlownSaves = TeamB.BlownSaves + 1;
                                     }
-                                    myGuy.BlownSaves = myGuy.BlownSaves + 1;
+                                    pitcher.BlownSaves = pitcher.BlownSaves + 1;
                                 }
 
                                 if (Statistics.AsPlayed)
@@ -1021,7 +1021,7 @@ namespace scoreboard_2019
 
                                         Dictionary<string, object> values = new Dictionary<string, object>
                                         {
-                                            {"@playerAbbr", myGuy.Abbreviation },
+                                            {"@playerAbbr", pitcher.Abbreviation },
                                             {"@teamAbbr", TempTeams[k].Abbr },
                                             {"@oppAbbr", TempTeams[1 - k].Abbr },
                                             {"@league", league },

@@ -459,8 +459,8 @@ namespace scoreboard_2019
                             var guy = Statistics.ReturnPlayer(TempTeams[0].Hitters[i].Abbreviation, TempTeams[0].Abbr);
                             if (guy != null)
                             {
-                                string thing1 = "";
-                                string thing2 = "";
+                                string abText = "";
+                                string avgText = "";
 
                                 // The AB column shows the player's rounded ABFactor, which appears
                                 // to be an at-bats-per-game figure. It is raised to the hit count
@@ -469,12 +469,12 @@ namespace scoreboard_2019
                                 // 5.
                                 if (TempTeams[0].Hitters[i].Hits > guy.ABFactor) // Make an AB calc if they don't have enough
                                 {
-                                    thing1 = TempTeams[0].Hitters[i].Hits.ToString();
+                                    abText = TempTeams[0].Hitters[i].Hits.ToString();
                                     TeamAAtBats += TempTeams[0].Hitters[i].Hits;
                                 }
                                 else
                                 {
-                                    thing1 = Math.Round(guy.ABFactor).ToString();
+                                    abText = Math.Round(guy.ABFactor).ToString();
                                     TeamAAtBats += (int)System.Math.Round(guy.ABFactor);
                                 }
 
@@ -483,17 +483,17 @@ namespace scoreboard_2019
                                 // Produce the avg string
                                 if (guy.BattingHits + TempTeams[0].Hitters[i].Hits > (int)(System.Math.Round(awayGames * guy.ABFactor)))
                                 {
-                                    thing2 = "1.000";
+                                    avgText = "1.000";
                                 }
                                 else
                                 {
                                     if ((int)(System.Math.Round(awayGames * guy.ABFactor)) > 0)
                                     {
-                                        thing2 = ((guy.BattingHits + TempTeams[0].Hitters[i].Hits) / (double)(System.Math.Round(awayGames * guy.ABFactor))).ToString(".000");
+                                        avgText = ((guy.BattingHits + TempTeams[0].Hitters[i].Hits) / (double)(System.Math.Round(awayGames * guy.ABFactor))).ToString(".000");
                                     }
                                     else
                                     {
-                                        thing2 = ".000";
+                                        avgText = ".000";
                                     }
                                 }
 
@@ -501,31 +501,31 @@ namespace scoreboard_2019
                                 // than 27 characters makes PadLeft receive a negative width, which
                                 // throws ArgumentOutOfRangeException.
                                 BoxScore = BoxScore + TempTeams[0].Hitters[i].Name
-                                    + thing1.PadLeft(27 - TempTeams[0].Hitters[i].Name.Length)
+                                    + abText.PadLeft(27 - TempTeams[0].Hitters[i].Name.Length)
                                     + TempTeams[0].Hitters[i].batterRuns.ToString().PadLeft(3)
                                     + TempTeams[0].Hitters[i].Hits.ToString().PadLeft(3)
                                     + TempTeams[0].Hitters[i].RBIs.ToString().PadLeft(4)
                                     + TempTeams[0].Hitters[i].batterWalks.ToString().PadLeft(4)
                                     + TempTeams[0].Hitters[i].batterStrikeOuts.ToString().PadLeft(3)
-                                    + thing2.PadLeft(6);
+                                    + avgText.PadLeft(6);
 
                                 /* IF THE NEXT JOCKEY EXISTS, DO THE SAME STUFF*/
                                 if (TempTeams[1].Hitters.Count > i)
                                 {
-                                    thing1 = "";
-                                    thing2 = "";
+                                    abText = "";
+                                    avgText = "";
                                     guy = Statistics.ReturnPlayer(TempTeams[1].Hitters[i].Abbreviation, TempTeams[1].Abbr);
 
                                     if (guy != null)
                                     {
                                         if (TempTeams[1].Hitters[i].Hits > guy.ABFactor) // Make an AB calc if they don't have enough
                                         {
-                                            thing1 = TempTeams[1].Hitters[i].Hits.ToString();
+                                            abText = TempTeams[1].Hitters[i].Hits.ToString();
                                             TeamBAtBats += TempTeams[1].Hitters[i].Hits;
                                         }
                                         else
                                         {
-                                            thing1 = Math.Round(guy.ABFactor).ToString();
+                                            abText = Math.Round(guy.ABFactor).ToString();
                                             TeamBAtBats += (int)System.Math.Round(guy.ABFactor);
                                         }
 
@@ -534,17 +534,17 @@ namespace scoreboard_2019
                                         // Produce the avg string
                                         if (guy.BattingHits + TempTeams[1].Hitters[i].Hits > (int)(System.Math.Round(homeGames * guy.ABFactor)))
                                         {
-                                            thing2 = "1.000";
+                                            avgText = "1.000";
                                         }
                                         else
                                         {
                                             if ((int)(System.Math.Round(homeGames * guy.ABFactor)) > 0)
                                             {
-                                                thing2 = ((guy.BattingHits + TempTeams[1].Hitters[i].Hits) / (double)(System.Math.Round(homeGames * guy.ABFactor))).ToString(".000");
+                                                avgText = ((guy.BattingHits + TempTeams[1].Hitters[i].Hits) / (double)(System.Math.Round(homeGames * guy.ABFactor))).ToString(".000");
                                             }
                                             else
                                             {
-                                                thing2 = ".000";
+                                                avgText = ".000";
                                             }
 
                                         }
@@ -553,13 +553,13 @@ namespace scoreboard_2019
                                         // line, and its name and AB again fill 27 columns.
                                         BoxScore = BoxScore + TempTeams[1].Hitters[i].Name
                                             .PadLeft(TempTeams[1].Hitters[i].Name.Length + 2)
-                                            + thing1.PadLeft(27 - TempTeams[1].Hitters[i].Name.Length)
+                                            + abText.PadLeft(27 - TempTeams[1].Hitters[i].Name.Length)
                                             + TempTeams[1].Hitters[i].batterRuns.ToString().PadLeft(3)
                                             + TempTeams[1].Hitters[i].Hits.ToString().PadLeft(3)
                                             + TempTeams[1].Hitters[i].RBIs.ToString().PadLeft(4)
                                             + TempTeams[1].Hitters[i].batterWalks.ToString().PadLeft(4)
                                             + TempTeams[1].Hitters[i].batterStrikeOuts.ToString().PadLeft(3)
-                                            + thing2.PadLeft(6) + "\n";
+                                            + avgText.PadLeft(6) + "\n";
                                     }
                                     else
                                     {
@@ -582,19 +582,19 @@ namespace scoreboard_2019
                         {
                             if (TempTeams[1].Hitters.Count > i)
                             {
-                                string thing1 = "";
-                                string thing2 = "";
+                                string abText = "";
+                                string avgText = "";
                                 var guy = Statistics.ReturnPlayer(TempTeams[1].Hitters[i].Abbreviation, TempTeams[1].Abbr);
                                 if (guy != null)
                                 {
                                     if (TempTeams[1].Hitters[i].Hits > guy.ABFactor) // Make an AB calc if they don't have enough
                                     {
-                                        thing1 = TempTeams[1].Hitters[i].Hits.ToString();
+                                        abText = TempTeams[1].Hitters[i].Hits.ToString();
                                         TeamBAtBats += TempTeams[1].Hitters[i].Hits;
                                     }
                                     else
                                     {
-                                        thing1 = Math.Round(guy.ABFactor).ToString();
+                                        abText = Math.Round(guy.ABFactor).ToString();
                                         TeamBAtBats += (int)System.Math.Round(guy.ABFactor);
                                     }
 
@@ -603,30 +603,30 @@ namespace scoreboard_2019
                                     // Produce the avg string
                                     if (guy.BattingHits + TempTeams[1].Hitters[i].Hits > (int)(System.Math.Round(homeGames * guy.ABFactor)))
                                     {
-                                        thing2 = "1.000";
+                                        avgText = "1.000";
                                     }
                                     else
                                     {
                                         if ((int)(System.Math.Round(homeGames * guy.ABFactor)) > 0)
                                         {
-                                            thing2 = ((guy.BattingHits + TempTeams[1].Hitters[i].Hits) / (double)(System.Math.Round(homeGames * guy.ABFactor))).ToString(".000");
+                                            avgText = ((guy.BattingHits + TempTeams[1].Hitters[i].Hits) / (double)(System.Math.Round(homeGames * guy.ABFactor))).ToString(".000");
                                         }
                                         else
                                         {
-                                            thing2 = ".000";
+                                            avgText = ".000";
                                         }
                                     }
 
                                     // With no visitor in this slot, the home name is pushed right
                                     // by 52 columns so it lines up under the home header.
                                     BoxScore = BoxScore + TempTeams[1].Hitters[i].Name.PadLeft(52 + TempTeams[1].Hitters[i].Name.Length)
-                                        + thing1.PadLeft(27 - TempTeams[1].Hitters[i].Name.Length)
+                                        + abText.PadLeft(27 - TempTeams[1].Hitters[i].Name.Length)
                                         + TempTeams[1].Hitters[i].batterRuns.ToString().PadLeft(3)
                                         + TempTeams[1].Hitters[i].Hits.ToString().PadLeft(3)
                                         + TempTeams[1].Hitters[i].RBIs.ToString().PadLeft(4)
                                         + TempTeams[1].Hitters[i].batterWalks.ToString().PadLeft(4)
                                         + TempTeams[1].Hitters[i].batterStrikeOuts.ToString().PadLeft(3)
-                                        + thing2.PadLeft(6) + "\n";
+                                        + avgText.PadLeft(6) + "\n";
                                 }
                             }
                             else
@@ -1849,8 +1849,8 @@ namespace scoreboard_2019
                             }
                             string mega4 = TempTeams[0].Hitters[i].Abbreviation;
                             var mega3 = Statistics.ReturnPlayer(mega4, TempTeams[0].Abbr);
-                            string mega1 = "";
-                            string mega2 = "";
+                            string abText = "";
+                            string avgText = "";
 
                             // A hitter whose season lookup fails is left out of the HTML table
                             // without a message.
@@ -1861,38 +1861,38 @@ namespace scoreboard_2019
                                 // estimate shows .000.
                                 if (TempTeams[0].Hitters[i].Hits > mega3.ABFactor) // Make an AB calc if they don't have enough
                                 {
-                                    mega1 = TempTeams[0].Hitters[i].Hits.ToString();
+                                    abText = TempTeams[0].Hitters[i].Hits.ToString();
                                 }
                                 else
                                 {
-                                    mega1 = Math.Round(mega3.ABFactor).ToString();
+                                    abText = Math.Round(mega3.ABFactor).ToString();
                                 }
                                 // Produce the avg string
                                 if (mega3.BattingHits + TempTeams[0].Hitters[i].Hits > (int)(System.Math.Round(totalgames * mega3.ABFactor)))
                                 {
-                                    mega2 = "1.000";
+                                    avgText = "1.000";
                                 }
                                 else
                                 {
                                     if ((int)(System.Math.Round(totalgames * mega3.ABFactor)) > 0)
                                     {
-                                        mega2 = ((mega3.BattingHits + TempTeams[0].Hitters[i].Hits) / (double)(System.Math.Round(totalgames * mega3.ABFactor))).ToString(".000");
+                                        avgText = ((mega3.BattingHits + TempTeams[0].Hitters[i].Hits) / (double)(System.Math.Round(totalgames * mega3.ABFactor))).ToString(".000");
                                     }
                                     else
                                     {
-                                        mega2 = ".000";
+                                        avgText = ".000";
                                     }
                                 }
 
                                 mega_buildscore_vis_batters = mega_buildscore_vis_batters + "<tr>" +
                                     "<td width=\"41%\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].Hitters[i].Name + "</b></span></td>" +
-                                    "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + mega1 + "</b></span></td>" +
+                                    "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + abText + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].Hitters[i].batterRuns + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].Hitters[i].Hits + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].Hitters[i].RBIs + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].Hitters[i].batterWalks + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].Hitters[i].batterStrikeOuts + "</b></span></td>" +
-                                    "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + mega2 + "</b></span></td>" +
+                                    "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + avgText + "</b></span></td>" +
                                     "</tr>";
                             }
                         }
@@ -1915,44 +1915,44 @@ namespace scoreboard_2019
                             {
                                 totalgames = HomeTeamClass.Wins + HomeTeamClass.Losses + 1;
                             }
-                            string mega1 = "";
-                            string mega2 = "";
+                            string abText = "";
+                            string avgText = "";
                             if (mega3 != null)
                             {
                                 if (TempTeams[1].Hitters[i].Hits > mega3.ABFactor) // Make an AB calc if they don't have enough
                                 {
-                                    mega1 = TempTeams[1].Hitters[i].Hits.ToString();
+                                    abText = TempTeams[1].Hitters[i].Hits.ToString();
                                 }
                                 else
                                 {
-                                    mega1 = Math.Round(mega3.ABFactor).ToString();
+                                    abText = Math.Round(mega3.ABFactor).ToString();
                                 }
                                 // Produce the avg string
                                 if (mega3.BattingHits + TempTeams[1].Hitters[i].Hits > (int)(System.Math.Round(totalgames * mega3.ABFactor)))
                                 {
-                                    mega2 = "1.000";
+                                    avgText = "1.000";
                                 }
                                 else
                                 {
                                     if ((int)(System.Math.Round(totalgames * mega3.ABFactor)) > 0)
                                     {
-                                        mega2 = ((mega3.BattingHits + TempTeams[1].Hitters[i].Hits) / (double)(System.Math.Round(totalgames * mega3.ABFactor))).ToString(".000");
+                                        avgText = ((mega3.BattingHits + TempTeams[1].Hitters[i].Hits) / (double)(System.Math.Round(totalgames * mega3.ABFactor))).ToString(".000");
                                     }
                                     else
                                     {
-                                        mega2 = ".000";
+                                        avgText = ".000";
                                     }
 
                                 }
                                 mega_buildscore_home_batters = mega_buildscore_home_batters + "<tr>" +
                                     "<td width=\"41%\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].Hitters[i].Name + "</b></span></td>" +
-                                    "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + mega1 + "</b></span></td>" +
+                                    "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + abText + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].Hitters[i].batterRuns + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].Hitters[i].Hits + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].Hitters[i].RBIs + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].Hitters[i].batterWalks + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].Hitters[i].batterStrikeOuts + "</b></span></td>" +
-                                    "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + mega2 + "</b></span></td>" +
+                                    "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + avgText + "</b></span></td>" +
                                     "</tr>";
                             }
                         }

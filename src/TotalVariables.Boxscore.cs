@@ -1718,36 +1718,36 @@ namespace scoreboard_2019
                 {
                     // These default stadium names stay in place unless the game is replayed as
                     // played.
-                    string megabuildscoretemp0 = "The Stadium"; // Stadium names
-                    string megabuildscoretemp1 = "The Ballpark";
+                    string parkName = "The Stadium"; // Stadium names
+                    string parkNickname = "The Ballpark";
                     if (Statistics.AsPlayed == true)
                     {
                         // CurrentSeason must parse as an integer. An empty season makes int.Parse
                         // throw FormatException here and at the team colour lookups.
                         BallparkStuff = Helper.ReturnPark(Statistics.Games[Statistics.CurrentGame].parkID, int.Parse(CurrentSeason));
-                        megabuildscoretemp0 = BallparkStuff.Item1;
-                        megabuildscoretemp1 = BallparkStuff.Item2;
+                        parkName = BallparkStuff.Item1;
+                        parkNickname = BallparkStuff.Item2;
                     }
                     BallparkStuff = Helper.ReturnTeamColor(TempTeams[0].Abbr, int.Parse(CurrentSeason));
-                    string megabuildscoretemp2 = BallparkStuff.Item1;
-                    string megabuildscoretemp3 = BallparkStuff.Item2;
+                    string visitorTextColor = BallparkStuff.Item1;
+                    string visitorBackColor = BallparkStuff.Item2;
                     BallparkStuff = Helper.ReturnTeamColor(TempTeams[1].Abbr, int.Parse(CurrentSeason));
-                    string megabuildscoretemp4 = BallparkStuff.Item1;
-                    string megabuildscoretemp5 = BallparkStuff.Item2;
+                    string homeTextColor = BallparkStuff.Item1;
+                    string homeBackColor = BallparkStuff.Item2;
 
                     /* THIS IS THE LINE SCORE AT THE TOP  
                      *                        */
-                    string megabuildscoretemp6 = "";
-                    int megatempvar = 0;
-                    // megatempvar holds the number of inning columns, at least 9. A value above 9
+                    string visitorLineScoreCells = "";
+                    int inningCount = 0;
+                    // inningCount holds the number of inning columns, at least 9. A value above 9
                     // means extra innings, and the last entry is shown as its own column.
                     if (TempTeams[1].Pitchers.Count > 9)
                     {
-                        megatempvar = TempTeams[1].Pitchers.Count;
+                        inningCount = TempTeams[1].Pitchers.Count;
                     }
                     else
                     {
-                        megatempvar = 9;
+                        inningCount = 9;
                     }
                     // The visitor's inning runs come from team 1's inning entries. The loop reads
                     // nine entries, so both Pitchers lists need at least nine.
@@ -1755,72 +1755,72 @@ namespace scoreboard_2019
                     {
                         if (TempTeams[1].Pitchers[j].Runs != null)
                         {
-                            megabuildscoretemp6 = megabuildscoretemp6 + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b>" + TempTeams[1].Pitchers[j].Runs + "</b></span></td>";
+                            visitorLineScoreCells = visitorLineScoreCells + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b>" + TempTeams[1].Pitchers[j].Runs + "</b></span></td>";
                         }
                         else
                         {
-                            megabuildscoretemp6 = megabuildscoretemp6 + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b></b></span></td>";
+                            visitorLineScoreCells = visitorLineScoreCells + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b></b></span></td>";
                         }
                     }
                     // Of the extra innings, only the last is shown, in a tenth cell. Without extra
                     // innings that cell is left empty, so both rows always have ten inning cells.
-                    if (megatempvar > 9)
+                    if (inningCount > 9)
                     {
-                        if (TempTeams[1].Pitchers[megatempvar - 1].Runs != null)
+                        if (TempTeams[1].Pitchers[inningCount - 1].Runs != null)
                         {
-                            megabuildscoretemp6 = megabuildscoretemp6 + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b>" + TempTeams[1].Pitchers[megatempvar - 1].Runs + "</b></span></td>";
+                            visitorLineScoreCells = visitorLineScoreCells + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b>" + TempTeams[1].Pitchers[inningCount - 1].Runs + "</b></span></td>";
                         }
                         else
                         {
-                            megabuildscoretemp6 = megabuildscoretemp6 + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b></b></span></td>";
+                            visitorLineScoreCells = visitorLineScoreCells + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b></b></span></td>";
                         }
                     }
                     else
                     {
-                        megabuildscoretemp6 = megabuildscoretemp6 + "<td align=\"center\"><span style=\"color:#444444;font:" + style1 + "\";<b></b></span></td>";
+                        visitorLineScoreCells = visitorLineScoreCells + "<td align=\"center\"><span style=\"color:#444444;font:" + style1 + "\";<b></b></span></td>";
                     }
 
-                    megabuildscoretemp6 = megabuildscoretemp6 + "<td align=\"center\" bgcolor = \"#DDDDDD\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].TotalRuns + "</b></span></td>";
-                    megabuildscoretemp6 = megabuildscoretemp6 + "<td align=\"center\" bgcolor = \"#DDDDDD\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].TotalHits + "</b></span></td>";
-                    megabuildscoretemp6 = megabuildscoretemp6 + "<td align=\"center\" bgcolor = \"#DDDDDD\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].TotalErrors + "</b></span></td>";
-                    string megabuildscoretemp7 = "";
+                    visitorLineScoreCells = visitorLineScoreCells + "<td align=\"center\" bgcolor = \"#DDDDDD\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].TotalRuns + "</b></span></td>";
+                    visitorLineScoreCells = visitorLineScoreCells + "<td align=\"center\" bgcolor = \"#DDDDDD\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].TotalHits + "</b></span></td>";
+                    visitorLineScoreCells = visitorLineScoreCells + "<td align=\"center\" bgcolor = \"#DDDDDD\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].TotalErrors + "</b></span></td>";
+                    string homeLineScoreCells = "";
                     // The home row reads team 0's inning entries, mirroring the visitor row above.
                     for (j = 0; j < 9; j++)   // HOME PITCHERS
                     {
                         if (TempTeams[0].Pitchers[j].Runs != null)
                         {
-                            megabuildscoretemp7 = megabuildscoretemp7 + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b>" + TempTeams[0].Pitchers[j].Runs + "</b></span></td>";
+                            homeLineScoreCells = homeLineScoreCells + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b>" + TempTeams[0].Pitchers[j].Runs + "</b></span></td>";
                         }
                         else
                         {
-                            megabuildscoretemp7 = megabuildscoretemp7 + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b></b></span></td>";
+                            homeLineScoreCells = homeLineScoreCells + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b></b></span></td>";
                         }
                     }
-                    if (megatempvar > 9)
+                    if (inningCount > 9)
                     {
-                        if (TempTeams[0].Pitchers[megatempvar - 1].Runs != null)
+                        if (TempTeams[0].Pitchers[inningCount - 1].Runs != null)
                         {
-                            megabuildscoretemp7 = megabuildscoretemp7 + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b>" + TempTeams[0].Pitchers[megatempvar - 1].Runs + "</b></span></td>";
+                            homeLineScoreCells = homeLineScoreCells + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b>" + TempTeams[0].Pitchers[inningCount - 1].Runs + "</b></span></td>";
                         }
                         else
                         {
-                            megabuildscoretemp7 = megabuildscoretemp7 + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b></b></span></td>";
+                            homeLineScoreCells = homeLineScoreCells + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b></b></span></td>";
                         }
                     }
                     else
                     {
-                        megabuildscoretemp7 = megabuildscoretemp7 + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b></b></span></td>";
+                        homeLineScoreCells = homeLineScoreCells + "<td align=\"center\"><span style=\"color:#444444;" + style1 + "\";<b></b></span></td>";
                     }
 
-                    megabuildscoretemp7 = megabuildscoretemp7 + "<td align=\"center\" bgcolor = \"#DDDDDD\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].TotalRuns + "</b></span></td>";
-                    megabuildscoretemp7 = megabuildscoretemp7 + "<td align=\"center\" bgcolor = \"#DDDDDD\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].TotalHits + "</b></span></td>";
-                    megabuildscoretemp7 = megabuildscoretemp7 + "<td align=\"center\" bgcolor = \"#DDDDDD\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].TotalErrors + "</b></span></td>";
+                    homeLineScoreCells = homeLineScoreCells + "<td align=\"center\" bgcolor = \"#DDDDDD\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].TotalRuns + "</b></span></td>";
+                    homeLineScoreCells = homeLineScoreCells + "<td align=\"center\" bgcolor = \"#DDDDDD\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].TotalHits + "</b></span></td>";
+                    homeLineScoreCells = homeLineScoreCells + "<td align=\"center\" bgcolor = \"#DDDDDD\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].TotalErrors + "</b></span></td>";
 
 
 
                     /* THIS IS THE BATTERS SECTION OF THE BOXSCORE
                      */
-                    string mega_buildscore_vis_batters = "";
+                    string visitorBatterRows = "";
                     int numberToInclude = 0;
                     // The table height follows the longer lineup. Each team loop skips the slots
                     // it does not have.
@@ -1847,36 +1847,36 @@ namespace scoreboard_2019
                             {
                                 totalgames = AwayTeamClass.Wins + AwayTeamClass.Losses + 1;
                             }
-                            string mega4 = TempTeams[0].Hitters[i].Abbreviation;
-                            var mega3 = Statistics.ReturnPlayer(mega4, TempTeams[0].Abbr);
+                            string hitterAbbr = TempTeams[0].Hitters[i].Abbreviation;
+                            var seasonHitter = Statistics.ReturnPlayer(hitterAbbr, TempTeams[0].Abbr);
                             string abText = "";
                             string avgText = "";
 
                             // A hitter whose season lookup fails is left out of the HTML table
                             // without a message.
-                            if (mega3 != null)
+                            if (seasonHitter != null)
                             {
                                 // The same AB and average rules as the text table apply. AB is
                                 // never below hits, the average is capped at 1.000, and a zero
                                 // estimate shows .000.
-                                if (TempTeams[0].Hitters[i].Hits > mega3.ABFactor) // Make an AB calc if they don't have enough
+                                if (TempTeams[0].Hitters[i].Hits > seasonHitter.ABFactor) // Make an AB calc if they don't have enough
                                 {
                                     abText = TempTeams[0].Hitters[i].Hits.ToString();
                                 }
                                 else
                                 {
-                                    abText = Math.Round(mega3.ABFactor).ToString();
+                                    abText = Math.Round(seasonHitter.ABFactor).ToString();
                                 }
                                 // Produce the avg string
-                                if (mega3.BattingHits + TempTeams[0].Hitters[i].Hits > (int)(System.Math.Round(totalgames * mega3.ABFactor)))
+                                if (seasonHitter.BattingHits + TempTeams[0].Hitters[i].Hits > (int)(System.Math.Round(totalgames * seasonHitter.ABFactor)))
                                 {
                                     avgText = "1.000";
                                 }
                                 else
                                 {
-                                    if ((int)(System.Math.Round(totalgames * mega3.ABFactor)) > 0)
+                                    if ((int)(System.Math.Round(totalgames * seasonHitter.ABFactor)) > 0)
                                     {
-                                        avgText = ((mega3.BattingHits + TempTeams[0].Hitters[i].Hits) / (double)(System.Math.Round(totalgames * mega3.ABFactor))).ToString(".000");
+                                        avgText = ((seasonHitter.BattingHits + TempTeams[0].Hitters[i].Hits) / (double)(System.Math.Round(totalgames * seasonHitter.ABFactor))).ToString(".000");
                                     }
                                     else
                                     {
@@ -1884,7 +1884,7 @@ namespace scoreboard_2019
                                     }
                                 }
 
-                                mega_buildscore_vis_batters = mega_buildscore_vis_batters + "<tr>" +
+                                visitorBatterRows = visitorBatterRows + "<tr>" +
                                     "<td width=\"41%\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].Hitters[i].Name + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + abText + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].Hitters[i].batterRuns + "</b></span></td>" +
@@ -1898,14 +1898,14 @@ namespace scoreboard_2019
                         }
                     }
 
-                    string mega_buildscore_home_batters = "";
+                    string homeBatterRows = "";
 
                     for (int i = 0; i < numberToInclude; i++)
                     {
                         if (i < TempTeams[1].Hitters.Count)
                         {
-                            string mega4 = TempTeams[1].Hitters[i].Abbreviation;
-                            var mega3 = Statistics.ReturnPlayer(mega4, TempTeams[1].Abbr);
+                            string hitterAbbr = TempTeams[1].Hitters[i].Abbreviation;
+                            var seasonHitter = Statistics.ReturnPlayer(hitterAbbr, TempTeams[1].Abbr);
                             int totalgames;
                             if (final == true)
                             {
@@ -1917,26 +1917,26 @@ namespace scoreboard_2019
                             }
                             string abText = "";
                             string avgText = "";
-                            if (mega3 != null)
+                            if (seasonHitter != null)
                             {
-                                if (TempTeams[1].Hitters[i].Hits > mega3.ABFactor) // Make an AB calc if they don't have enough
+                                if (TempTeams[1].Hitters[i].Hits > seasonHitter.ABFactor) // Make an AB calc if they don't have enough
                                 {
                                     abText = TempTeams[1].Hitters[i].Hits.ToString();
                                 }
                                 else
                                 {
-                                    abText = Math.Round(mega3.ABFactor).ToString();
+                                    abText = Math.Round(seasonHitter.ABFactor).ToString();
                                 }
                                 // Produce the avg string
-                                if (mega3.BattingHits + TempTeams[1].Hitters[i].Hits > (int)(System.Math.Round(totalgames * mega3.ABFactor)))
+                                if (seasonHitter.BattingHits + TempTeams[1].Hitters[i].Hits > (int)(System.Math.Round(totalgames * seasonHitter.ABFactor)))
                                 {
                                     avgText = "1.000";
                                 }
                                 else
                                 {
-                                    if ((int)(System.Math.Round(totalgames * mega3.ABFactor)) > 0)
+                                    if ((int)(System.Math.Round(totalgames * seasonHitter.ABFactor)) > 0)
                                     {
-                                        avgText = ((mega3.BattingHits + TempTeams[1].Hitters[i].Hits) / (double)(System.Math.Round(totalgames * mega3.ABFactor))).ToString(".000");
+                                        avgText = ((seasonHitter.BattingHits + TempTeams[1].Hitters[i].Hits) / (double)(System.Math.Round(totalgames * seasonHitter.ABFactor))).ToString(".000");
                                     }
                                     else
                                     {
@@ -1944,7 +1944,7 @@ namespace scoreboard_2019
                                     }
 
                                 }
-                                mega_buildscore_home_batters = mega_buildscore_home_batters + "<tr>" +
+                                homeBatterRows = homeBatterRows + "<tr>" +
                                     "<td width=\"41%\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].Hitters[i].Name + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + abText + "</b></span></td>" +
                                     "<td width=\"8%\" align=\"center\" <span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].Hitters[i].batterRuns + "</b></span></td>" +
@@ -1958,7 +1958,7 @@ namespace scoreboard_2019
                         }
                     }
 
-                    string buildscorevis = "";
+                    string visitorPitcherRows = "";
                     string pitcherERA = "";
 
                     // /VISITING PITCHER
@@ -1968,15 +1968,15 @@ namespace scoreboard_2019
                         {
                             if (CurrentSeason != "")
                             {
-                                string mega = TempTeams[0].Pitchers[TempTeams[0].PitchingList[i].StartInning].Abbreviation;
-                                var megaguy = Statistics.ReturnPlayer(mega, TempTeams[0].Abbr);
-                                if (megaguy != null)
+                                string pitcherAbbr = TempTeams[0].Pitchers[TempTeams[0].PitchingList[i].StartInning].Abbreviation;
+                                var seasonPitcher = Statistics.ReturnPlayer(pitcherAbbr, TempTeams[0].Abbr);
+                                if (seasonPitcher != null)
                                 {
-                                    float megaERA = ((float)TempTeams[0].PitchingList[i].EarnedRunsAllowed + ((float)megaguy.EarnedRunsAllowed)) * 9 / ((float)TempTeams[0].PitchingList[i].Innings + ((float)megaguy.IP));
+                                    float seasonERA = ((float)TempTeams[0].PitchingList[i].EarnedRunsAllowed + ((float)seasonPitcher.EarnedRunsAllowed)) * 9 / ((float)TempTeams[0].PitchingList[i].Innings + ((float)seasonPitcher.IP));
                                     // pitcherERA is shared by both pitcher tables. When no
                                     // lookup happens, the ERA cell repeats the previous value,
                                     // which may come from the other team.
-                                    pitcherERA = megaERA.ToString("0.00");
+                                    pitcherERA = seasonERA.ToString("0.00");
                                 }
                                 else
                                 {
@@ -1985,7 +1985,7 @@ namespace scoreboard_2019
                             }
                             string buildscore_winlosspart1 = ReturnPitcherWinLossString(0, TempTeams[0].Pitchers[TempTeams[0].PitchingList[i].StartInning].Abbreviation, true);
 
-                            buildscorevis = buildscorevis + "<tr>" +
+                            visitorPitcherRows = visitorPitcherRows + "<tr>" +
                                 "<td align=\"left\" width=\"8%\"><span style=\"color:#444444; " + style1 + ";\"><b>" + buildscore_winlosspart1 + "</b></span></td>" +
                                 "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].PitchingList[i].Innings + "</b></span></td>" +
                                 "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[0].PitchingList[i].HitsAllowed + "</b></span></td>" +
@@ -1998,19 +1998,19 @@ namespace scoreboard_2019
                         }
                     }
 
-                    string mega_buildscore_home_pitchers = "";
+                    string homePitcherRows = "";
                     if (TempTeams[1].PitchingList.Count > 0)
                     {
                         for (int i = 0; i < TempTeams[1].PitchingList.Count; i++)
                         {
                             if (CurrentSeason != "")
                             {
-                                string mega = TempTeams[1].Pitchers[TempTeams[1].PitchingList[i].StartInning].Abbreviation;
-                                var megaguy = Statistics.ReturnPlayer(mega, TempTeams[1].Abbr);
-                                if (megaguy != null)
+                                string pitcherAbbr = TempTeams[1].Pitchers[TempTeams[1].PitchingList[i].StartInning].Abbreviation;
+                                var seasonPitcher = Statistics.ReturnPlayer(pitcherAbbr, TempTeams[1].Abbr);
+                                if (seasonPitcher != null)
                                 {
-                                    float megaERA = ((float)TempTeams[1].PitchingList[i].EarnedRunsAllowed + ((float)megaguy.EarnedRunsAllowed)) * 9 / ((float)TempTeams[1].PitchingList[i].Innings + ((float)megaguy.IP));
-                                    pitcherERA = megaERA.ToString("0.00");
+                                    float seasonERA = ((float)TempTeams[1].PitchingList[i].EarnedRunsAllowed + ((float)seasonPitcher.EarnedRunsAllowed)) * 9 / ((float)TempTeams[1].PitchingList[i].Innings + ((float)seasonPitcher.IP));
+                                    pitcherERA = seasonERA.ToString("0.00");
                                 }
                                 else
                                 {
@@ -2019,7 +2019,7 @@ namespace scoreboard_2019
                             }
                             string buildscore_winlosspart1 = ReturnPitcherWinLossString(1, TempTeams[1].Pitchers[TempTeams[1].PitchingList[i].StartInning].Abbreviation, true);
 
-                            mega_buildscore_home_pitchers = mega_buildscore_home_pitchers + "<tr>" +
+                            homePitcherRows = homePitcherRows + "<tr>" +
                                 "<td align=\"left\" width=\"8%\"><span style=\"color:#444444; " + style1 + ";\"><b>" + buildscore_winlosspart1 + "</b></span></td>" +
                                 "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].PitchingList[i].Innings + "</b></span></td>" +
                                 "<td align=\"center\"><span style=\"color:#444444; " + style1 + ";\"><b>" + TempTeams[1].PitchingList[i].HitsAllowed + "</b></span></td>" +
@@ -2110,38 +2110,38 @@ namespace scoreboard_2019
 
 
 
-                    int megatemp2;
-                    string megatemp3 = "";
+                    int headerInningCount;
+                    string inningHeaderCells = "";
                     // The inning header numbers 1 to 9. In extra innings it adds only the final
                     // inning's number, matching the single extra cell in the team rows.
-                    if (megatempvar < 10)
+                    if (inningCount < 10)
                     {
-                        megatemp2 = 9;
+                        headerInningCount = 9;
                     }
                     else
                     {
-                        megatemp2 = megatempvar;
+                        headerInningCount = inningCount;
                     }
-                    for (int i = 0; i < megatemp2; i++)
+                    for (int i = 0; i < headerInningCount; i++)
                     {
                         if (i > 8)
                         {
-                            if (i + 1 == megatemp2)
+                            if (i + 1 == headerInningCount)
                             {
-                                megatemp3 += "<td align=\"center\" width=\"5%\"><span style=\"color:#444444; " + style1 + ";\"><b>" + (i + 1) + "</b></span></td>";
+                                inningHeaderCells += "<td align=\"center\" width=\"5%\"><span style=\"color:#444444; " + style1 + ";\"><b>" + (i + 1) + "</b></span></td>";
                             }
                         }
                         else
                         {
-                            megatemp3 += "<td align=\"center\" width=\"5%\"><span style=\"color:#444444; " + style1 + ";\"><b>" + (i + 1) + "</b></span></td>";
+                            inningHeaderCells += "<td align=\"center\" width=\"5%\"><span style=\"color:#444444; " + style1 + ";\"><b>" + (i + 1) + "</b></span></td>";
                         }
                     }
 
                     // Without extra innings, an "x" header cell stands over the always-present
                     // tenth inning cell.
-                    if (megatemp2 <= 9)
+                    if (headerInningCount <= 9)
                     {
-                        megatemp3 = megatemp3 + "<td align=\"center\" width=\"5%\"><span style=\"color:#444444; " + style1 + ";\"><b>" + "x" + "</b></span></td>";
+                        inningHeaderCells = inningHeaderCells + "<td align=\"center\" width=\"5%\"><span style=\"color:#444444; " + style1 + ";\"><b>" + "x" + "</b></span></td>";
                     }
 
                     // The attendance and time rows close out the recap table.
@@ -2160,21 +2160,21 @@ namespace scoreboard_2019
                         "                                                <td align=\"center\" colspan=\"14\" style=\"padding:5px;\"><span style=\"color:#FFFFFF; " + style3 + ";\"><b>" + TeamANickname + " at " + TeamBNickname + " - " + Statistics.CurrentDate + "</b></span></td>\r\n" +
                         "                                            </tr>\r\n" +
                         "                                            <tr bgcolor=\"#DDDDDD\">\r\n" +
-                        "                                                <td width=\"35%\"><span style=\"color:#444444; " + style1 + ";\"><b>" + megabuildscoretemp0 + "</b></span></td>\r\n" +
+                        "                                                <td width=\"35%\"><span style=\"color:#444444; " + style1 + ";\"><b>" + parkName + "</b></span></td>\r\n" +
                         "                                                \r\n" +
-                        "                                                " + megatemp3 + "\r\n" +
+                        "                                                " + inningHeaderCells + "\r\n" +
                         "                                                \r\n" +
                         "                                                <td align=\"center\" width=\"5%\"><span style=\"color:#444444; " + style1 + ";\"><b>R</b></span></td>\r\n" +
                         "                                                <td align=\"center\" width=\"5%\"><span style=\"color:#444444; " + style1 + ";\"><b>H</b></span></td>\r\n" +
                         "                                                <td align=\"center\" width=\"5%\"><span style=\"color:#444444; " + style1 + ";\"><b>E</b></span></td></tr>\r\n" +
                         "                                            <tr bgcolor=\"#FFFFFF\">\r\n" +
                         "                                                <td><span style=\"color:#444444; " + style1 + ";\"><b>" + TeamARecord + "</b></span></td>\r\n" +
-                        "                                                " + megabuildscoretemp6 + "\r\n" +
+                        "                                                " + visitorLineScoreCells + "\r\n" +
                         "                                            </tr>\r\n" +
                         "\r\n" +
                         "                                            <tr bgcolor=\"#FFFFFF\">\r\n" +
                         "                                                <td><span style=\"color:#444444; " + style1 + ";\"><b>" + TeamBRecord + "</b></span></td>                                  \r\n" +
-                        "                                                " + megabuildscoretemp7 + "\r\n" +
+                        "                                                " + homeLineScoreCells + "\r\n" +
                         "                                            </tr>\r\n" +
                         "                                        </table>\r\n" +
                         "                                    </div>\r\n" +
@@ -2188,8 +2188,8 @@ namespace scoreboard_2019
                         "                                    <div style=\"float:left; margin-top:3px; width=50%;\">\r\n" +
                         "\r\n" +
                         "                                        <table bgcolor=\"#FFFFFF\" cellpadding=\"3\" cellspacing=\"1\" style=\"border:1px solid #C2C2C2; width=100%;\">\r\n" +
-                        "                                                <tr bgcolor=\"" + megabuildscoretemp3 + "\">\r\n" +
-                        "                                                <td colspan=\"8\" style=\"padding:5px;\"><span style=\"color:" + megabuildscoretemp2 + "; " + style2 + ";\"><b>" + TeamANickname + "</b></span></td>\r\n" +
+                        "                                                <tr bgcolor=\"" + visitorBackColor + "\">\r\n" +
+                        "                                                <td colspan=\"8\" style=\"padding:5px;\"><span style=\"color:" + visitorTextColor + "; " + style2 + ";\"><b>" + TeamANickname + "</b></span></td>\r\n" +
                         "                                            </tr>\r\n" +
                         "                                            <tr bgcolor=\"#DDDDDD\" style=\"text-transform:uppercase;\">\r\n" +
                         "                                                <td width=\"41%\"><span style=\"color:#444444; " + style1 + ";\"><b>HITTERS</b></span></td>\r\n" +
@@ -2201,13 +2201,13 @@ namespace scoreboard_2019
                         "                                                <td align=\"center\" width=\"9%\"><span style=\"color:#444444; " + style1 + ";\"><b>K</b></span></td>\r\n" +
                         "                                                <td align=\"center\" width=\"12%\"><span style=\"color:#444444; " + style1 + ";\"><b>AVG</b></span></td>\r\n" +
                         "                                            </tr>\r\n" +
-                        "                                                " + mega_buildscore_vis_batters + "\r\n" +
+                        "                                                " + visitorBatterRows + "\r\n" +
                         "                                        </table>\r\n" +
                         "                                    </div>\r\n" +
                         "                                    <div style=\"float:left; margin-top:3px; width=50%;\">\r\n" +
                         "                                        <table bgcolor=\"#FFFFFF\" cellpadding=\"3\" cellspacing=\"1\" style=\"border:1px solid #C2C2C2; width=100%;\">\r\n" +
-                        "                                            <tr bgcolor=\"" + megabuildscoretemp5 + "\">\r\n" +
-                        "                                                <td colspan=\"8\" style=\"padding:5px;\"><span style=\"color:" + megabuildscoretemp4 + "; " + style2 + ";\"><b>" + TeamBNickname + "</b></span></td>\r\n" +
+                        "                                            <tr bgcolor=\"" + homeBackColor + "\">\r\n" +
+                        "                                                <td colspan=\"8\" style=\"padding:5px;\"><span style=\"color:" + homeTextColor + "; " + style2 + ";\"><b>" + TeamBNickname + "</b></span></td>\r\n" +
                         "                                            </tr>\r\n" +
                         "\r\n" +
                         "                                            <tr bgcolor=\"#DDDDDD\" style=\"text-transform:uppercase;\"><td width=\"41%\"><span style=\"color:#444444; font:11px arial;\"><b>HITTERS</b></span></td>\r\n" +
@@ -2219,7 +2219,7 @@ namespace scoreboard_2019
                         "                                                <td align=\"center\" width=\"9%\"><span style=\"color:#444444; " + style1 + ";\"><b>K</b></span></td>\r\n" +
                         "                                                <td align=\"center\" width=\"12%\"><span style=\"color:#444444; " + style1 + ";\"><b>AVG</b></span></td>\r\n" +
                         "                                            </tr>\r\n" +
-                        "                                            " + mega_buildscore_home_batters + "\r\n" +
+                        "                                            " + homeBatterRows + "\r\n" +
                         "                                        </table>    \r\n" +
                         "                                    </div>\r\n" +
                         "                                        <!-- Used to be batting stats for the visitors, now it's for everyone. -->\r\n" +
@@ -2237,8 +2237,8 @@ namespace scoreboard_2019
                         "                                        <!-- VISITOR PITCHERS -->\r\n" +
                         "                                    \r\n" +
                         "                                        <table bgcolor=\"#FFFFFF\" cellpadding=\"3\" cellspacing=\"1\" style=\"border:1px solid #C2C2C2; width=100%;\">\r\n" +
-                        "                                            <tr bgcolor=\"" + megabuildscoretemp3 + "\">\r\n" +
-                        "                                                <td colspan=\"8\" style=\"padding:5px;\"><span style=\"color:" + megabuildscoretemp2 + "; " + style2 + ";\"><b>" + TeamANickname + "</b></span></td>\r\n" +
+                        "                                            <tr bgcolor=\"" + visitorBackColor + "\">\r\n" +
+                        "                                                <td colspan=\"8\" style=\"padding:5px;\"><span style=\"color:" + visitorTextColor + "; " + style2 + ";\"><b>" + TeamANickname + "</b></span></td>\r\n" +
                         "                                            </tr>\r\n" +
                         "                                            <tr bgcolor=\"#DDDDDD\" style=\"text-transform:uppercase;\">\r\n" +
                         "                                                <td width=\"41%\"><span style=\"color:#444444; " + style1 + ";\"><b>PITCHERS</b></span></td>\r\n" +
@@ -2250,7 +2250,7 @@ namespace scoreboard_2019
                         "                                                <td align=\"center\" width=\"9%\"><span style=\"color:#444444; " + style1 + ";\"><b>K</b></span></td>\r\n" +
                         "                                                <td align=\"center\" width=\"12%\"><span style=\"color:#444444; " + style1 + ";\"><b>ERA</b></span></td>\r\n" +
                         "                                            </tr>\r\n" +
-                        "                                            " + buildscorevis + "\r\n" +
+                        "                                            " + visitorPitcherRows + "\r\n" +
                         "                                        </table>\r\n" +
                         "                                   </div>\r\n" +
                         "\r\n" +
@@ -2260,8 +2260,8 @@ namespace scoreboard_2019
                         "                                    <!-- HOME PITCHERS -->\r\n" +
                         "                                     <div style=\"float:left; margin-top:3px; width=50%;\">\r\n" +
                         "                                        <table bgcolor=\"#FFFFFF\" cellpadding=\"3\" cellspacing=\"1\" style=\"border:1px solid #C2C2C2; width=100%;\">\r\n" +
-                        "                                            <tr bgcolor=\"" + megabuildscoretemp5 + "\">\r\n" +
-                        "                                                <td colspan=\"8\" style=\"padding:5px;\"><span style=\"color:" + megabuildscoretemp4 + "; " + style2 + ";\"><b>" + TeamBNickname + "</b></span></td>\r\n" +
+                        "                                            <tr bgcolor=\"" + homeBackColor + "\">\r\n" +
+                        "                                                <td colspan=\"8\" style=\"padding:5px;\"><span style=\"color:" + homeTextColor + "; " + style2 + ";\"><b>" + TeamBNickname + "</b></span></td>\r\n" +
                         "                                            </tr>\r\n" +
                         "                                            <tr bgcolor=\"#DDDDDD\" style=\"text-transform:uppercase;\">\r\n" +
                         "                                                <td width=\"41%\"><span style=\"color:#444444; " + style1 + ";\"><b>PITCHERS</b></span></td>\r\n" +
@@ -2272,7 +2272,7 @@ namespace scoreboard_2019
                         "                                                <td align=\"center\" width=\"9%\"><span style=\"color:#444444; " + style1 + ";\"><b>W</b></span></td>\r\n" +
                         "                                                <td align=\"center\" width=\"9%\"><span style=\"color:#444444; " + style1 + ";\"><b>K</b></span></td>\r\n" +
                         "                                                <td align=\"center\" width=\"12%\"><span style=\"color:#444444; " + style1 + ";\"><b>ERA</b></span></td></tr>\r\n" +
-                        "                                                " + mega_buildscore_home_pitchers + "\r\n" +
+                        "                                                " + homePitcherRows + "\r\n" +
                         "                                        </table>\r\n" +
                         "                                    </div>\r\n" +
                         "                                    <!-- <br clear=\"all\"/> -->\r\n" +

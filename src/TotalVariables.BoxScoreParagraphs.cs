@@ -41,10 +41,10 @@ namespace scoreboard_2019
             TeamItem TheLosingTeam;
             SeasonClass.Team WinningTeamSeasonStats;
             SeasonClass.Team LosingTeamSeasonStats;
-            string j2, j3, j4, j5;
+            string j2, j3, j4, newsAndNotes;
             // Holds the abbreviation of every player already named in the recap. The later hitter
             // paragraphs check it so the same batter is not praised twice.
-            List<string> PlayersAlreadyGivenPlaugue = new List<string>();
+            List<string> PlayersAlreadyPraised = new List<string>();
             int g;
             int? winnerRuns;
             int? loserRuns;
@@ -57,14 +57,14 @@ namespace scoreboard_2019
             bool hasTopHitter;
             bool hasGoodHitter;
             int streakRunsFor, streakRunsAgainst;
-            string j2a2, j2c2;
+            string winnerPitchingText, loserPitchingText;
             SeasonClass.Player WinningPlayerSeason;
             SeasonClass.Player SavingPlayer;
             string WinningPlayerName;
             int firstPitcherIO;
             string Abbreviation52;
             SeasonClass.Player LosingPlayer;
-            string j7;
+            string pitchingParagraph;
 
             // In as-played mode the game facts come from the schedule record for the current game.
             // Otherwise fixed generic values are used so the text still reads naturally.
@@ -200,7 +200,7 @@ namespace scoreboard_2019
             // Calls ReturnTeamStringState with an empty string and ignores the result. It is run
             // only for whatever it does to StringHelper's state before the team phrases are built.
             StringHelper.ReturnTeamStringState("");
-            j5 = "";
+            newsAndNotes = "";
 
             // A tie goes to the else branch and makes the home team the winner.
             if (TempTeams[0].TotalRuns > TempTeams[1].TotalRuns)
@@ -374,7 +374,7 @@ namespace scoreboard_2019
                     j4 += Helper.ReturnRandomString(new string[]{jxx,cameUpPhrase});
                     // Marks this hitter as already named so the hitter paragraph further down does
                     // not repeat him.
-                    PlayersAlreadyGivenPlaugue.Add(BestHittingPlayer.Abbreviation);
+                    PlayersAlreadyPraised.Add(BestHittingPlayer.Abbreviation);
                 }
                 else if (TheBestHittingEvent.ExpectancyChange >= 23 && TheBestHittingEvent.ExpectancyChange + 7 > TheBestHitterStat && StatLineTeam == TheWinningTeam.Abbr)
                 {
@@ -481,7 +481,7 @@ namespace scoreboard_2019
                         // jxx appears twice in the list, so it is twice as likely as each of the
                         // two other forms.
                         j4 += Helper.ReturnRandomString(new string[]{jxx,jxx,topHitState2,topHitState3});
-                        PlayersAlreadyGivenPlaugue.Add(BestHittingPlayer.Abbreviation);
+                        PlayersAlreadyPraised.Add(BestHittingPlayer.Abbreviation);
                     }
                 }
                 else if (TheBestHitterStat >= 20)
@@ -499,7 +499,7 @@ namespace scoreboard_2019
 
                             j4 = j4 + j + j2;
 
-                            PlayersAlreadyGivenPlaugue.Add(BestHitterPlayer.Abbreviation);
+                            PlayersAlreadyPraised.Add(BestHitterPlayer.Abbreviation);
                         }
                         else if (HomeStarteriEffective >= 20 && TheWinningTeam == TempTeams[1])
                         {
@@ -509,7 +509,7 @@ namespace scoreboard_2019
                                     " had"," belted"," contributed"," starred at the plate for "+Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),false,false)+" with"," led the way with"," whacked"," smacked"," provided the offense with"})
                                 + " " + ReturnBestHitterPhrase(TheBestHitter, 1);
                             j4 = j4 + j + j2;
-                            PlayersAlreadyGivenPlaugue.Add(BestHitterPlayer.Abbreviation);
+                            PlayersAlreadyPraised.Add(BestHitterPlayer.Abbreviation);
                         }
                         else
                         {
@@ -519,7 +519,7 @@ namespace scoreboard_2019
                                     " chipped in"," had"," belted"," contributed"," led the way with"}) +" "+ ReturnBestHitterPhrase(TheBestHitter, 1);
 
                             j4 += j2;
-                            PlayersAlreadyGivenPlaugue.Add(BestHitterPlayer.Abbreviation);
+                            PlayersAlreadyPraised.Add(BestHitterPlayer.Abbreviation);
                         }
                     }
                 }
@@ -908,7 +908,7 @@ namespace scoreboard_2019
 
                         // The pivot hitter is marked as named even when PivotPlayer2 is missing
                         // and no sentence was written.
-                        PlayersAlreadyGivenPlaugue.Add(PivotPlayer.Abbreviation);
+                        PlayersAlreadyPraised.Add(PivotPlayer.Abbreviation);
                     }
                 }
             }
@@ -938,7 +938,7 @@ namespace scoreboard_2019
                             })
                     }) + ".";
 
-                    PlayersAlreadyGivenPlaugue.Add(PivotPlayer.Abbreviation);
+                    PlayersAlreadyPraised.Add(PivotPlayer.Abbreviation);
                     gameStory += Helper.ReturnRandomString(new string[] { j });
                 }
                 else if (PivotPlayer != null)
@@ -973,7 +973,7 @@ namespace scoreboard_2019
                         j2b += ".";
                     }
 
-                    PlayersAlreadyGivenPlaugue.Add(PivotPlayer.Abbreviation);
+                    PlayersAlreadyPraised.Add(PivotPlayer.Abbreviation);
                     gameStory += Helper.ReturnRandomString(new string[]{j,j2a,j2b});
                 }
             }
@@ -1002,7 +1002,7 @@ namespace scoreboard_2019
                     j = comebackPhrase + Helper.ReturnRandomString(new string[]{"The go-ahead run scored on "})+PivotPlayer.FirstName + " " + Helper.Apos(PivotPlayer.LastName)
                         + " " + Helper.ReturnHitType(ThePivotHittingEvent.HitType)
                         + " in the " + Helper.ReturnRandomString(new string[]{Helper.Ordinal(g), Helper.Ordinal(g) + " inning", Helper.Ordinal(g) + " stanza"}) + ".";
-                    PlayersAlreadyGivenPlaugue.Add(PivotPlayer.Abbreviation);
+                    PlayersAlreadyPraised.Add(PivotPlayer.Abbreviation);
                     gameStory += Helper.ReturnRandomString(new string[]{j});
                 }
             }
@@ -1021,11 +1021,11 @@ namespace scoreboard_2019
                 for (int i = 0; i < TheWinningTeam.Hitters.Count(); i++)
                 {
                     int BestHitterStat = DetermineBestHitter(TheWinningTeam.Hitters[i]);
-                    if (BestHitterStat >= 15 && !PlayersAlreadyGivenPlaugue.Contains(TheWinningTeam.Hitters[i].Abbreviation))
+                    if (BestHitterStat >= 15 && !PlayersAlreadyPraised.Contains(TheWinningTeam.Hitters[i].Abbreviation))
                     {
                         hasTopHitter = true;
                     }
-                    else if (BestHitterStat >= 10 && PlayersAlreadyGivenPlaugue.Contains(TheWinningTeam.Hitters[i].Abbreviation) == false)
+                    else if (BestHitterStat >= 10 && PlayersAlreadyPraised.Contains(TheWinningTeam.Hitters[i].Abbreviation) == false)
                     {
                         hasGoodHitter = true;
                     }
@@ -1059,27 +1059,27 @@ namespace scoreboard_2019
                         // This overwrites TheBestHitter, which holds the overall best hitter found
                         // earlier. No code after this loop reads the earlier value.
                         TheBestHitter = TheWinningTeam.Hitters[i];
-                        if (!PlayersAlreadyGivenPlaugue.Contains(TheBestHitter.Abbreviation))
+                        if (!PlayersAlreadyPraised.Contains(TheBestHitter.Abbreviation))
                         {
-                            string j2Abbreviation = TheBestHitter.Abbreviation;
+                            string bestHitterAbbr = TheBestHitter.Abbreviation;
 
-                            SeasonClass.Player j3Player = Statistics.ReturnPlayer(j2Abbreviation, TheWinningTeam.Abbr);
+                            SeasonClass.Player bestHitterSeason = Statistics.ReturnPlayer(bestHitterAbbr, TheWinningTeam.Abbr);
 
-                            if (j3Player != null && !PlayersAlreadyGivenPlaugue.Contains(TheBestHitter.Abbreviation))
+                            if (bestHitterSeason != null && !PlayersAlreadyPraised.Contains(TheBestHitter.Abbreviation))
                             {
                                 string hitterSentence = "";
-                                string j4PhraseStart = "";
-                                j4PhraseStart = "For " + Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),false,false) + ", ";
+                                string forTeamPrefix = "";
+                                forTeamPrefix = "For " + Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),false,false) + ", ";
                                 string firstName = "";
                                 // The "PITCHER" last-name placeholder gets the team abbreviation
                                 // as its first name.
-                                if (j3Player.LastName == "PITCHER")
+                                if (bestHitterSeason.LastName == "PITCHER")
                                 {
                                     firstName = TheWinningTeam.Abbr;
                                 }
                                 else
                                 {
-                                    firstName = j3Player.FirstName;
+                                    firstName = bestHitterSeason.FirstName;
                                 }
                                 string tempTeamNickname = Helper.ReturnTeamNickname(TheWinningTeam.Abbr, Statistics.Year);
                                 string winningTeamtitle = tempTeamNickname != "" ?
@@ -1087,9 +1087,9 @@ namespace scoreboard_2019
                                     Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),false,false);
                                 hitterSentence = Helper.ReturnRandomString(new string[] {
                                     Helper.ReturnRandomString(new string[]{
-                                        j3Player.Position+" ",""
+                                        bestHitterSeason.Position+" ",""
                                     })
-                                    + firstName + " " + j3Player.LastName
+                                    + firstName + " " + bestHitterSeason.LastName
                                     + Helper.ReturnRandomString(new string[] {
                                         " helped the "+Helper.ReturnTeamString(TheWinningTeam,StringHelper.ReturnTeamStringState(TheWinningTeam.Abbr),true,false)+" offense by contributing ",
                                         Helper.ReturnRandomString(new string[]{" powered "," lifted "," ignited "})+winningTeamtitle+Helper.ReturnRandomString(new string[]{" by adding "," contributing "}),
@@ -1099,7 +1099,7 @@ namespace scoreboard_2019
                                     + ReturnBestHitterPhrase(TheBestHitter, 1)
                                 }) + ".";
 
-                                PlayersAlreadyGivenPlaugue.Add(j3Player.Abbreviation);
+                                PlayersAlreadyPraised.Add(bestHitterSeason.Abbreviation);
                                 counter = counter + 1;
                                 if (hitterListed == true)
                                 {
@@ -1109,7 +1109,7 @@ namespace scoreboard_2019
                                 {
                                     // Only the first listed hitter may get the "For <team>,"
                                     // opening.
-                                    hitterSentence = Helper.ReturnRandomString(new string[] {j4PhraseStart+hitterSentence, hitterSentence});
+                                    hitterSentence = Helper.ReturnRandomString(new string[] {forTeamPrefix+hitterSentence, hitterSentence});
                                     topBatterStats += hitterSentence;
                                 }
                                 hitterListed = true;
@@ -1497,8 +1497,8 @@ namespace scoreboard_2019
                 }
             }
 
-            j2a2 = "";
-            j2c2 = "";
+            winnerPitchingText = "";
+            loserPitchingText = "";
             WinningPlayerSeason = null;
             SavingPlayer = null;
             WinningPlayerName = "";
@@ -1639,7 +1639,7 @@ namespace scoreboard_2019
                             winText = winText + WinningPlayerName;
                         }
 
-                        j2a2 = Helper.ReturnRandomString(new string[] { j, winText });
+                        winnerPitchingText = Helper.ReturnRandomString(new string[] { j, winText });
                     }
                 }
 
@@ -1715,7 +1715,7 @@ namespace scoreboard_2019
                                 + Helper.ReturnRandomString(new string[]{" and collected "," and recorded "," and earned "," to earn "," to record "," to notch "}) + "his " + Helper.Ordinal(SavingPlayer.Saves + 1) + " save.";
                         }
 
-                        j2a2 += Helper.ReturnRandomString(new string[] { j, savePhrase, helpPhrase });
+                        winnerPitchingText += Helper.ReturnRandomString(new string[] { j, savePhrase, helpPhrase });
                     }
                 }
             }
@@ -1734,10 +1734,10 @@ namespace scoreboard_2019
                         // example, 2 runs over 6 innings qualifies.
                         if (TheLosingTeam.PitchingList[i].RunsAllowed * 3 <= TheLosingTeam.PitchingList[i].Innings)
                         {
-                            string j2SO = "";
+                            string strikeoutPhrase = "";
                             if (TheLosingTeam.PitchingList[i].StrikeOutsAllowed > 1)
                             {
-                                j2SO = Helper.ReturnRandomString(new string[]{
+                                strikeoutPhrase = Helper.ReturnRandomString(new string[]{
                                     Helper.ReturnRandomString(new string[]{" striking out "," fanning "}) + TheLosingTeam.PitchingList[i].StrikeOutsAllowed,
                                     Helper.ReturnRandomString(new string[]{" with "}) + TheLosingTeam.PitchingList[i].StrikeOutsAllowed + Helper.ReturnRandomString(new string[]{" strikeouts"," Ks"})
                                 });
@@ -1776,7 +1776,7 @@ namespace scoreboard_2019
                                 + Helper.ReturnSingularOrPlural(TheLosingTeam.PitchingList[i].RunsAllowed, "run") + " in "
                                 + Helper.ReturnSingularOrPlural(TheLosingTeam.PitchingList[i].Innings, "inning");
 
-                            j2c2 = Helper.ReturnRandomString(new string[]{jval30,jval31,jval32}) + j2SO + ".";
+                            loserPitchingText = Helper.ReturnRandomString(new string[]{jval30,jval31,jval32}) + strikeoutPhrase + ".";
                         }
                         else if (TheLosingTeam.PitchingList[i].WalksAllowed * 3 > TheLosingTeam.PitchingList[i].Innings * 2 && TheLosingTeam.PitchingList[i].Innings > 1)
                         {
@@ -1784,7 +1784,7 @@ namespace scoreboard_2019
                                 + Helper.ReturnRandomString(new string[]{"struggled with his control ","had trouble finding the plate ","couldn't find his groove ","suffered with his control ","was ineffective ","languished ","had trouble with his command ","had trouble with his mechanics ","looked lost on the mound ","lost his command ","struggled ","never looked comfortable ","looked out of synch ","was ineffective ","shot himself in the foot, ","would rather forget this game, ","laid an egg ","caused consternation for "+ReturnManagerName(TheLosingTeam)+" "})
                                 + Helper.ReturnRandomString(new string[]{"walking " + TheLosingTeam.PitchingList[i].WalksAllowed + " and giving up "  + Helper.ReturnSingularOrPlural(TheLosingTeam.PitchingList[i].RunsAllowed, "run")+" over "+ Helper.ReturnSingularOrPlural(TheLosingTeam.PitchingList[i].Innings, "inning")})
                                 + Helper.ReturnRandomString(new string[]{" to take the loss."," and took the loss.", " in defeat.", " to get tagged with the loss.", " to 'earn' the defeat."});
-                            j2c2 = Helper.ReturnRandomString(new string[]{j});
+                            loserPitchingText = Helper.ReturnRandomString(new string[]{j});
                         }
                         else if (TheLosingTeam.PitchingList[i].RunsAllowed * 3 > TheLosingTeam.PitchingList[i].Innings * 2)
                         {
@@ -1798,7 +1798,7 @@ namespace scoreboard_2019
                                         "pitched well until it all came apart in the ","was doing fine until it all unraveled in the ","was cruising until faltering in the ","was cruising until getting derailed in the ","was on cruise control but fell apart in the ","was in a groove until faltering in the ","was rolling until the ","was in control until the ","looked good, but ran out of gas in the "
                                     })
                                     + Helper.Ordinal(TheLosingTeam.PitchingList[i].Innings) + Helper.ReturnRandomString(new string[] { " inning", ""}) + ".";
-                                j2c2 = j;
+                                loserPitchingText = j;
                             }
                             else
                             {
@@ -1885,17 +1885,17 @@ namespace scoreboard_2019
                                         + Helper.ReturnRandomString(new string[]{"giving up ","allowing ","surrendering "})
                                         + Helper.ReturnSingularOrPlural(TheLosingTeam.PitchingList[i].RunsAllowed, "run")
                                         + Helper.ReturnRandomString(new string[]{" to take the loss"," and was tagged with the 'L'"," in the loss"}) + ".";
-                                    j2c2 = blownSavePhrase;
+                                    loserPitchingText = blownSavePhrase;
                                 }
                                 else
                                 {
                                     if (i == 0)
                                     {
-                                        j2c2 = Helper.ReturnRandomString(new string[]{j, takingLossPhrase, droveFromGamePhrase, roughStartPhrase});
+                                        loserPitchingText = Helper.ReturnRandomString(new string[]{j, takingLossPhrase, droveFromGamePhrase, roughStartPhrase});
                                     }
                                     else
                                     {
-                                        j2c2 = Helper.ReturnRandomString(new string[]{j, takingLossPhrase});
+                                        loserPitchingText = Helper.ReturnRandomString(new string[]{j, takingLossPhrase});
                                     }
                                 }
                             }
@@ -1921,8 +1921,8 @@ namespace scoreboard_2019
                                 + Helper.ReturnSingularOrPlural(TheLosingTeam.PitchingList[i].Innings, "inning")
                             })+".";
 
-                            j2c2 = Helper.ReturnRandomString(new string[]{j, chargedLossPhrase});
-                            j2c2 += Helper.ReturnRandomString(new string[]{"", linePhrase, linePhrase, linePhrase});
+                            loserPitchingText = Helper.ReturnRandomString(new string[]{j, chargedLossPhrase});
+                            loserPitchingText += Helper.ReturnRandomString(new string[]{"", linePhrase, linePhrase, linePhrase});
                         }
                     }
 
@@ -1939,11 +1939,11 @@ namespace scoreboard_2019
                         }
                         if (bullPenRuns > 3)
                         {
-                            j2c2 = j2c2 + " " + Helper.Apos(Helper.ReturnTeamString(TheLosingTeam,StringHelper.ReturnTeamStringState(TheLosingTeam.Abbr),false,true))+" bullpen was incendiary, "+Helper.ReturnRandomString(new string[]{"giving up ","allowing "})+bullPenRuns+" runs over "+bullPenTime+Helper.ReturnRandomString(new string[]{" innings"," frames"})+".";
+                            loserPitchingText = loserPitchingText + " " + Helper.Apos(Helper.ReturnTeamString(TheLosingTeam,StringHelper.ReturnTeamStringState(TheLosingTeam.Abbr),false,true))+" bullpen was incendiary, "+Helper.ReturnRandomString(new string[]{"giving up ","allowing "})+bullPenRuns+" runs over "+bullPenTime+Helper.ReturnRandomString(new string[]{" innings"," frames"})+".";
                         }
                         else
                         {
-                            j2c2 = j2c2 + " " + Helper.ReturnRandomString(new string[]{Helper.ReturnTeamString(TheLosingTeam,StringHelper.ReturnTeamStringState(TheLosingTeam.Abbr),false,true),ReturnManagerName(TheLosingTeam)})
+                            loserPitchingText = loserPitchingText + " " + Helper.ReturnRandomString(new string[]{Helper.ReturnTeamString(TheLosingTeam,StringHelper.ReturnTeamStringState(TheLosingTeam.Abbr),false,true),ReturnManagerName(TheLosingTeam)})
                                 +Helper.ReturnRandomString(new string[]{" had to go to the bullpen "," went to the bullpen "," made the call to the bullpen "," needed relief help "," looked for help from the bullpen "," called on the bullpen "})
                                 +(TheLosingTeam.PitchingList.Count()-1) +" times"+Helper.ReturnRandomString(new string[]{" in the defeat"," in the loss","",
                                 " but it was too little, too late"," to try and salvage the game"})+".";
@@ -1971,18 +1971,18 @@ namespace scoreboard_2019
                 string noHitPhrase = "";
                 string breakUpPhrase = "";
                 // The hit that broke up the bid is looked up in the next inning.
-                HitterEventList j2bEvent = ReturnHittingEvent(TheLosingTeam, firstPitcherIO + 1);
-                SeasonClass.Player j2bPlayer = null;
-                string j2bPlayerAbb = "";
-                if (j2bEvent != null)
+                HitterEventList breakUpHit = ReturnHittingEvent(TheLosingTeam, firstPitcherIO + 1);
+                SeasonClass.Player breakUpHitter = null;
+                string breakUpHitterAbbr = "";
+                if (breakUpHit != null)
                 {
-                    j2bPlayerAbb = j2bEvent.Abbreviation;
+                    breakUpHitterAbbr = breakUpHit.Abbreviation;
                 }
-                if (j2bPlayerAbb != null)
+                if (breakUpHitterAbbr != null)
                 {
-                    j2bPlayer = Statistics.ReturnPlayer(j2bPlayerAbb, TheLosingTeam.Abbr);
+                    breakUpHitter = Statistics.ReturnPlayer(breakUpHitterAbbr, TheLosingTeam.Abbr);
                 }
-                if (j2bPlayer != null)
+                if (breakUpHitter != null)
                 {
                     noHitPhrase = " "+ Helper.ReturnRandomString(new string[]{
                         WinningPlayerSeason.LastName + " carried a no-hitter into the " + Helper.Ordinal(firstPitcherIO + 1),
@@ -1993,15 +1993,15 @@ namespace scoreboard_2019
                     })+ ".";
 
                     breakUpPhrase = " " + Helper.ReturnRandomString(new string[]{
-                        j2bPlayer.FirstName + " " +j2bPlayer.LastName +" broke up "+Helper.Apos(WinningPlayerSeason.LastName)+" no-hit bid with a "+Helper.ReturnHitType(j2bEvent.HitType)+" in the "+Helper.Ordinal(firstPitcherIO + 1)
+                        breakUpHitter.FirstName + " " +breakUpHitter.LastName +" broke up "+Helper.Apos(WinningPlayerSeason.LastName)+" no-hit bid with a "+Helper.ReturnHitType(breakUpHit.HitType)+" in the "+Helper.Ordinal(firstPitcherIO + 1)
                     }) + ".";
-                    if (j2bPlayer != null)
+                    if (breakUpHitter != null)
                     {
-                        j2a2 += Helper.ReturnRandomString(new string[]{noHitPhrase,breakUpPhrase});
+                        winnerPitchingText += Helper.ReturnRandomString(new string[]{noHitPhrase,breakUpPhrase});
                     }
                     else
                     {
-                        j2a2 += Helper.ReturnRandomString(new string[]{noHitPhrase});
+                        winnerPitchingText += Helper.ReturnRandomString(new string[]{noHitPhrase});
                     }
                 }
             }
@@ -2020,7 +2020,7 @@ namespace scoreboard_2019
             LosingPlayer = Statistics.ReturnPlayer(Abbreviation52, TheLosingTeam.Abbr);
             if (firstPitcherIO > 5 && LosingPlayer != null)
             {
-                j2c2 = j2c2 + " " + Helper.ReturnRandomString(new string[]{LosingPlayer.LastName + " carried a no-hitter into the " + Helper.Ordinal(firstPitcherIO + 1),
+                loserPitchingText = loserPitchingText + " " + Helper.ReturnRandomString(new string[]{LosingPlayer.LastName + " carried a no-hitter into the " + Helper.Ordinal(firstPitcherIO + 1),
                     LosingPlayer.LastName + " didn't allow a hit until the " + Helper.Ordinal(firstPitcherIO + 1) + " inning",
                     LosingPlayer.LastName + " had a no-hitter through " + firstPitcherIO + " innings"})+".";
             }
@@ -2057,28 +2057,28 @@ namespace scoreboard_2019
                         +Helper.ReturnSingularOrPlural(bullPenRuns,"run")+".";
                 }
 
-                j2a2 += Helper.ReturnRandomString(new string[]{bullPenRelievers,bullPenRelievers2});
+                winnerPitchingText += Helper.ReturnRandomString(new string[]{bullPenRelievers,bullPenRelievers2});
             }
 
-            j7 = "";
+            pitchingParagraph = "";
             // The fragments were built with inconsistent leading spaces, so each block is
             // normalized and capitalized before the paragraphs are joined.
             j4 = Helper.FirstCharToUpper(Helper.NormalizeWhiteSpace(j4));
             gameStory = Helper.FirstCharToUpper(Helper.NormalizeWhiteSpace(gameStory));
-            j7 = Helper.FirstCharToUpper(Helper.NormalizeWhiteSpace(j2a2)) +" "+ Helper.FirstCharToUpper(Helper.NormalizeWhiteSpace(j2c2));
+            pitchingParagraph = Helper.FirstCharToUpper(Helper.NormalizeWhiteSpace(winnerPitchingText)) +" "+ Helper.FirstCharToUpper(Helper.NormalizeWhiteSpace(loserPitchingText));
             j3 = Helper.FirstCharToUpper(Helper.NormalizeWhiteSpace(j3));
             // The News and Notes heading is only added for a finished game. The series details are
             // only added in as-played mode.
             if (gamecomplete == true)
             {
-                j5 = "News and Notes:\n";
+                newsAndNotes = "News and Notes:\n";
                 if (Statistics.AsPlayed == true)
                 {
-                    j5 += CurrentSeriesTeamInsights(Statistics.CurrentGame);
-                    j5 += Statistics.CurrentSeriesStatus(Statistics.CurrentGame);
+                    newsAndNotes += CurrentSeriesTeamInsights(Statistics.CurrentGame);
+                    newsAndNotes += Statistics.CurrentSeriesStatus(Statistics.CurrentGame);
                 }
             }
-            tString = tString + j4 + "\n\n" + gameStory + "\n\n" + j7 + "\n\n" + j3 + "\n\n" + j5;
+            tString = tString + j4 + "\n\n" + gameStory + "\n\n" + pitchingParagraph + "\n\n" + j3 + "\n\n" + newsAndNotes;
 
             return tString;
         }

@@ -62,7 +62,7 @@ namespace scoreboard_2019
             SeasonClass.Player SavingPlayer;
             string WinningPlayerName;
             int firstPitcherIO;
-            string Abbreviation52;
+            string loserStarterAbbr;
             SeasonClass.Player LosingPlayer;
             string pitchingParagraph;
 
@@ -2016,8 +2016,8 @@ namespace scoreboard_2019
             }
             // Entry 0 of PitchingList is treated as the losing team's starter. An empty list
             // throws here.
-            Abbreviation52 = TheLosingTeam.Pitchers[TheLosingTeam.PitchingList[0].StartInning].Abbreviation;
-            LosingPlayer = Statistics.ReturnPlayer(Abbreviation52, TheLosingTeam.Abbr);
+            loserStarterAbbr = TheLosingTeam.Pitchers[TheLosingTeam.PitchingList[0].StartInning].Abbreviation;
+            LosingPlayer = Statistics.ReturnPlayer(loserStarterAbbr, TheLosingTeam.Abbr);
             if (firstPitcherIO > 5 && LosingPlayer != null)
             {
                 loserPitchingText = loserPitchingText + " " + Helper.ReturnRandomString(new string[]{LosingPlayer.LastName + " carried a no-hitter into the " + Helper.Ordinal(firstPitcherIO + 1),

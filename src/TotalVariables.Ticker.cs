@@ -432,7 +432,7 @@ namespace scoreboard_2019
                                 List<SeasonClass.Player> LeaderInfo = Statistics.TeamLeader((int)TeamLeader.HomerunLeaders, VisitorTeam, 1);                                
                                 // Holds (team, abbreviation, rank) tuples for the league-ranking
                                 // facts. Only the entry for the team being described is kept.
-                                List<(SeasonClass.Team team, string Abbr, int rank)> tr;
+                                List<(SeasonClass.Team team, string Abbr, int rank)> TeamRank;
                                 string SeriesRecord;
                                 string[] resultarray;
                                 int Wins;
@@ -699,9 +699,9 @@ namespace scoreboard_2019
                                     case 15: //Doubles Rank Visting Team
                                         if (VisitorTeam.Wins + VisitorTeam.Losses > 0)
                                         {
-                                            // qry1 is a deferred query, so it is evaluated again
+                                            // LeagueTeams is a deferred query, so it is evaluated again
                                             // for each team inside the rank selection below.
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == VisitorTeam.League
                                                        select g;
 
@@ -711,13 +711,13 @@ namespace scoreboard_2019
                                             // 1st, 2nd, 2nd and 4th. The sort order does not
                                             // affect the rank, and only the tuple for this team is
                                             // kept.
-                                            tr = (from g in Statistics.Teams.OrderByDescending(g => g.Doubles)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.Doubles > g.Doubles).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderByDescending(g => g.Doubles)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.Doubles > g.Doubles).Count() + 1))).Where
                                                       (g => g.Abbreviation == VisitorTeam.Abbreviation).ToList();
-                                            // tr[0] exists only if the team's abbreviation is
+                                            // TeamRank[0] exists only if the team's abbreviation is
                                             // found in Statistics.Teams. Ordinal turns the rank
                                             // into text such as "2nd".
-                                            UpdatedString = VisitorTeam.City + " is " + Helper.Ordinal(tr[0].rank) + " in the " + VisitorTeam.League + " in doubles with " + VisitorTeam.Doubles.ToString();
+                                            UpdatedString = VisitorTeam.City + " is " + Helper.Ordinal(TeamRank[0].rank) + " in the " + VisitorTeam.League + " in doubles with " + VisitorTeam.Doubles.ToString();
                                         }
                                         break;
                                     // Same tie-sharing rank as the visitor doubles rank, computed
@@ -725,14 +725,14 @@ namespace scoreboard_2019
                                     case 16: //Doubles Rank Home Team
                                         if (HomeTeam.Wins + HomeTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == HomeTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderByDescending(g => g.Doubles)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.Doubles > g.Doubles).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderByDescending(g => g.Doubles)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.Doubles > g.Doubles).Count() + 1))).Where
                                                       (g => g.Abbreviation == HomeTeam.Abbreviation).ToList();
-                                            UpdatedString = HomeTeam.City + " is " + Helper.Ordinal(tr[0].rank) + " in the " + HomeTeam.League + " in doubles with " + HomeTeam.Doubles.ToString();
+                                            UpdatedString = HomeTeam.City + " is " + Helper.Ordinal(TeamRank[0].rank) + " in the " + HomeTeam.League + " in doubles with " + HomeTeam.Doubles.ToString();
                                         }
                                         break;
                                     // Triples rank: 1 plus the number of same-league teams with
@@ -740,28 +740,28 @@ namespace scoreboard_2019
                                     case 17: //Triples Rank Visting Team
                                         if (VisitorTeam.Wins + VisitorTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == VisitorTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderByDescending(g => g.Triples)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.Triples > g.Triples).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderByDescending(g => g.Triples)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.Triples > g.Triples).Count() + 1))).Where
                                                       (g => g.Abbreviation == VisitorTeam.Abbreviation).ToList();
-                                            UpdatedString = VisitorTeam.City + " is " + Helper.Ordinal(tr[0].rank) + " in the " + VisitorTeam.League + " in triples with " + VisitorTeam.Triples.ToString();
+                                            UpdatedString = VisitorTeam.City + " is " + Helper.Ordinal(TeamRank[0].rank) + " in the " + VisitorTeam.League + " in triples with " + VisitorTeam.Triples.ToString();
                                         }
                                         break;
                                     // Same triples rank rule, for the home team.
                                     case 18: //Triples Rank Home Team
                                         if (HomeTeam.Wins + HomeTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == HomeTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderByDescending(g => g.Triples)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.Triples > g.Triples).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderByDescending(g => g.Triples)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.Triples > g.Triples).Count() + 1))).Where
                                                       (g => g.Abbreviation == HomeTeam.Abbreviation).ToList();
-                                            UpdatedString = HomeTeam.City + " is " + Helper.Ordinal(tr[0].rank) + " in the " + HomeTeam.League + " in triples with " + HomeTeam.Triples.ToString();
+                                            UpdatedString = HomeTeam.City + " is " + Helper.Ordinal(TeamRank[0].rank) + " in the " + HomeTeam.League + " in triples with " + HomeTeam.Triples.ToString();
                                         }
                                         break;
                                     // Stolen base rank: 1 plus the number of same-league teams
@@ -769,28 +769,28 @@ namespace scoreboard_2019
                                     case 19: //SBs Rank Visting Team
                                         if (VisitorTeam.Wins + VisitorTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == VisitorTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderByDescending(g => g.SBs)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.SBs > g.SBs).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderByDescending(g => g.SBs)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.SBs > g.SBs).Count() + 1))).Where
                                                       (g => g.Abbreviation == VisitorTeam.Abbreviation).ToList();
-                                            UpdatedString = VisitorTeam.City + " is " + Helper.Ordinal(tr[0].rank) + " in the " + VisitorTeam.League + " in SBs with " + VisitorTeam.SBs.ToString();
+                                            UpdatedString = VisitorTeam.City + " is " + Helper.Ordinal(TeamRank[0].rank) + " in the " + VisitorTeam.League + " in SBs with " + VisitorTeam.SBs.ToString();
                                         }
                                         break;
                                     // Same stolen base rank rule, for the home team.
                                     case 20: //SBs Rank Home Team
                                         if (HomeTeam.Wins + HomeTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == HomeTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderByDescending(g => g.SBs)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.SBs > g.SBs).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderByDescending(g => g.SBs)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.SBs > g.SBs).Count() + 1))).Where
                                                       (g => g.Abbreviation == HomeTeam.Abbreviation).ToList();
-                                            UpdatedString = HomeTeam.City + " is " + Helper.Ordinal(tr[0].rank) + " in the " + HomeTeam.League + " in SBs with " + HomeTeam.SBs.ToString();
+                                            UpdatedString = HomeTeam.City + " is " + Helper.Ordinal(TeamRank[0].rank) + " in the " + HomeTeam.League + " in SBs with " + HomeTeam.SBs.ToString();
                                         }
                                         break;
                                     // Runs per game rank. Higher is better, and the value is shown
@@ -798,28 +798,28 @@ namespace scoreboard_2019
                                     case 21: //runs per game rank visiting team
                                         if (VisitorTeam.Wins + VisitorTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == VisitorTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderByDescending(g => g.RunsPerGame)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.RunsPerGame > g.RunsPerGame).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderByDescending(g => g.RunsPerGame)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.RunsPerGame > g.RunsPerGame).Count() + 1))).Where
                                                             (g => g.Abbreviation == VisitorTeam.Abbreviation).ToList();
-                                            UpdatedString = VisitorTeam.City + " is " + Helper.Ordinal(tr[0].rank) + " in the " + VisitorTeam.League + " in runs per game with " + VisitorTeam.RunsPerGame.ToString("0.0");
+                                            UpdatedString = VisitorTeam.City + " is " + Helper.Ordinal(TeamRank[0].rank) + " in the " + VisitorTeam.League + " in runs per game with " + VisitorTeam.RunsPerGame.ToString("0.0");
                                         }
                                         break;
                                     // Same runs per game rank rule, for the home team.
                                     case 22: //runs per game rank home team
                                         if (HomeTeam.Wins + HomeTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == HomeTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderByDescending(g => g.RunsPerGame)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.RunsPerGame > g.RunsPerGame).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderByDescending(g => g.RunsPerGame)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.RunsPerGame > g.RunsPerGame).Count() + 1))).Where
                                                   (g => g.Abbreviation == HomeTeam.Abbreviation).ToList();
-                                            UpdatedString = HomeTeam.City + " is " + Helper.Ordinal(tr[0].rank) + " in the " + HomeTeam.League + " in runs per game with " + HomeTeam.RunsPerGame.ToString("0.0");
+                                            UpdatedString = HomeTeam.City + " is " + Helper.Ordinal(TeamRank[0].rank) + " in the " + HomeTeam.League + " in runs per game with " + HomeTeam.RunsPerGame.ToString("0.0");
                                         }
                                         break;
                                     // For ERA, lower is better, so the rank counts same-league
@@ -828,28 +828,28 @@ namespace scoreboard_2019
                                     case 23: //ERA Ranking visiting
                                         if (VisitorTeam.Wins + VisitorTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == VisitorTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderBy(g => g.ERA)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.ERA < g.ERA).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderBy(g => g.ERA)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.ERA < g.ERA).Count() + 1))).Where
                                                   (g => g.Abbreviation == VisitorTeam.Abbreviation).ToList();
-                                            UpdatedString = VisitorTeam.City + " is " + Helper.Ordinal(tr[0].rank) + " in the " + VisitorTeam.League + " with a " + VisitorTeam.ERA.ToString("0.00") + " ERA";
+                                            UpdatedString = VisitorTeam.City + " is " + Helper.Ordinal(TeamRank[0].rank) + " in the " + VisitorTeam.League + " with a " + VisitorTeam.ERA.ToString("0.00") + " ERA";
                                         }
                                         break;
                                     // Same lower-is-better ERA rank, for the home team.
                                     case 24: //ERA Ranking home
                                         if (HomeTeam.Wins + HomeTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == HomeTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderBy(g => g.ERA)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.ERA < g.ERA).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderBy(g => g.ERA)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.ERA < g.ERA).Count() + 1))).Where
                                                   (g => g.Abbreviation == HomeTeam.Abbreviation).ToList();
-                                            UpdatedString = HomeTeam.City + " is " + Helper.Ordinal(tr[0].rank) + " in the " + HomeTeam.League + " with a " + HomeTeam.ERA.ToString("0.00") + " ERA";
+                                            UpdatedString = HomeTeam.City + " is " + Helper.Ordinal(TeamRank[0].rank) + " in the " + HomeTeam.League + " with a " + HomeTeam.ERA.ToString("0.00") + " ERA";
                                         }
                                         break;
                                     // Strikeout rank counts same-league teams with strictly more
@@ -858,14 +858,14 @@ namespace scoreboard_2019
                                     case 25: //Strikeout Ranking visiting
                                         if (VisitorTeam.Wins + VisitorTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == VisitorTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderByDescending(g => g.StrikeOutsAllowed)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.StrikeOutsAllowed > g.StrikeOutsAllowed).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderByDescending(g => g.StrikeOutsAllowed)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.StrikeOutsAllowed > g.StrikeOutsAllowed).Count() + 1))).Where
                                     (g => g.Abbreviation == VisitorTeam.Abbreviation).ToList();
-                                            UpdatedString = VisitorTeam.City + " pitching is " + Helper.Ordinal(tr[0].rank) + " in the " + VisitorTeam.League + " with " + VisitorTeam.StrikeOutsAllowed.ToString() + " strikeouts";
+                                            UpdatedString = VisitorTeam.City + " pitching is " + Helper.Ordinal(TeamRank[0].rank) + " in the " + VisitorTeam.League + " with " + VisitorTeam.StrikeOutsAllowed.ToString() + " strikeouts";
                                         }
                                         break;
                                     // The rank number comes only from the strictly-greater count.
@@ -874,14 +874,14 @@ namespace scoreboard_2019
                                     case 26: //Strikeout Ranking home
                                         if (HomeTeam.Wins + HomeTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == HomeTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderBy(g => g.StrikeOutsAllowed)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.StrikeOutsAllowed > g.StrikeOutsAllowed).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderBy(g => g.StrikeOutsAllowed)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.StrikeOutsAllowed > g.StrikeOutsAllowed).Count() + 1))).Where
                                                   (g => g.Abbreviation == HomeTeam.Abbreviation).ToList();
-                                            UpdatedString = HomeTeam.City + " pitching is " + Helper.Ordinal(tr[0].rank) + " in the " + HomeTeam.League + " with " + HomeTeam.StrikeOutsAllowed.ToString() + " strikeouts";
+                                            UpdatedString = HomeTeam.City + " pitching is " + Helper.Ordinal(TeamRank[0].rank) + " in the " + HomeTeam.League + " with " + HomeTeam.StrikeOutsAllowed.ToString() + " strikeouts";
                                         }
                                         break;
                                     // The month is passed as two-digit text, for example "05" for
@@ -1309,30 +1309,30 @@ namespace scoreboard_2019
                                     case 47: //Homerun Rank Visting Team
                                         if (VisitorTeam.Wins + VisitorTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == VisitorTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderByDescending(g => g.HomeRuns)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.HomeRuns > g.HomeRuns).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderByDescending(g => g.HomeRuns)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.HomeRuns > g.HomeRuns).Count() + 1))).Where
                                                       (g => g.Abbreviation == VisitorTeam.Abbreviation).ToList();
                                             UpdatedString = Helper.ReturnRandomString(new string[] { VisitorTeam.City + " is ",
-                                                        "The " + VisitorTeam.NickName + " are " }) + Helper.Ordinal(tr[0].rank) + " in the " + VisitorTeam.League + " in homeruns with " + VisitorTeam.HomeRuns.ToString();
+                                                        "The " + VisitorTeam.NickName + " are " }) + Helper.Ordinal(TeamRank[0].rank) + " in the " + VisitorTeam.League + " in homeruns with " + VisitorTeam.HomeRuns.ToString();
                                         }
                                         break;
                                     // Same home run rank rule, for the home team.
                                     case 48: //Home Team Homerun Rank
                                         if (HomeTeam.Wins + HomeTeam.Losses > 0)
                                         {
-                                            var qry1 = from g in Statistics.Teams
+                                            var LeagueTeams = from g in Statistics.Teams
                                                        where g.League == HomeTeam.League
                                                        select g;
 
-                                            tr = (from g in Statistics.Teams.OrderByDescending(g => g.HomeRuns)
-                                                  select (g, g.Abbreviation, (qry1.Where(i => i.HomeRuns > g.HomeRuns).Count() + 1))).Where
+                                            TeamRank = (from g in Statistics.Teams.OrderByDescending(g => g.HomeRuns)
+                                                  select (g, g.Abbreviation, (LeagueTeams.Where(i => i.HomeRuns > g.HomeRuns).Count() + 1))).Where
                                                       (g => g.Abbreviation == HomeTeam.Abbreviation).ToList();
                                             UpdatedString = Helper.ReturnRandomString(new string[] { HomeTeam.City + " is ",
-                                                        "The " + HomeTeam.NickName + " are " }) + Helper.Ordinal(tr[0].rank) + " in the " + HomeTeam.League + " in homeruns with " + HomeTeam.HomeRuns.ToString();
+                                                        "The " + HomeTeam.NickName + " are " }) + Helper.Ordinal(TeamRank[0].rank) + " in the " + HomeTeam.League + " in homeruns with " + HomeTeam.HomeRuns.ToString();
                                         }
                                         break;
                                     // Games count whether the team was visitor or home. Both

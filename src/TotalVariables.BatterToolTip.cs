@@ -30,7 +30,7 @@ namespace scoreboard_2019
                     //set duration time of tooltip
                     ToolTipService.SetShowDuration(visitorOrHome, 2000);
 
-                    TextBlock tbx1 = new TextBlock();
+                    TextBlock nameBlk = new TextBlock();
 
                     //create grid
                     SfDataGrid grid = new SfDataGrid();
@@ -86,37 +86,37 @@ namespace scoreboard_2019
                     
 
                     //create stack panelt
-                    StackPanel sp = new StackPanel();
+                    StackPanel contentPanel = new StackPanel();
                     // The logo and the name sit side by side in a horizontal WrapPanel. The year
                     // is placed separately so it can align right.
-                    WrapPanel wrpnl = new WrapPanel();
-                    wrpnl.Orientation = Orientation.Horizontal;
-                    wrpnl.Margin = new Thickness(5, 5, 0, 0);
+                    WrapPanel logoWrapPanel = new WrapPanel();
+                    logoWrapPanel.Orientation = Orientation.Horizontal;
+                    logoWrapPanel.Margin = new Thickness(5, 5, 0, 0);
                     
 
                     //create grid
                     Grid titleGrid = new Grid();
 
                     //create border
-                    Border border2 = new Border();
-                    border2.BorderBrush = Brushes.Blue;
-                    border2.BorderThickness = new Thickness(0, 0, 0, 1);
-                    border2.Margin = new Thickness(0, 5, 0, 7);
+                    Border blueBorder = new Border();
+                    blueBorder.BorderBrush = Brushes.Blue;
+                    blueBorder.BorderThickness = new Thickness(0, 0, 0, 1);
+                    blueBorder.Margin = new Thickness(0, 5, 0, 7);
 
-                    tbx1.Text = batter.FirstName + " " + batter.LastName + ", " + batter.Position;
-                    tbx1.Margin = new Thickness(5, 0, 0, 0);
-                    tbx1.FontWeight = FontWeights.Bold;
-                    tbx1.FontSize = 16;
-                    tbx1.VerticalAlignment = VerticalAlignment.Center;
-                    TextBlock tb2 = new TextBlock();
-                    tb2.Text = Statistics.Year + "" + "";
-                    tb2.Margin = new Thickness(0, 0, 5, 0);
-                    tb2.FontWeight = FontWeights.Bold;
-                    tb2.FontSize = 16;
-                    tb2.VerticalAlignment = VerticalAlignment.Center;
-                    tb2.HorizontalAlignment = HorizontalAlignment.Right;
+                    nameBlk.Text = batter.FirstName + " " + batter.LastName + ", " + batter.Position;
+                    nameBlk.Margin = new Thickness(5, 0, 0, 0);
+                    nameBlk.FontWeight = FontWeights.Bold;
+                    nameBlk.FontSize = 16;
+                    nameBlk.VerticalAlignment = VerticalAlignment.Center;
+                    TextBlock yearBlk = new TextBlock();
+                    yearBlk.Text = Statistics.Year + "" + "";
+                    yearBlk.Margin = new Thickness(0, 0, 5, 0);
+                    yearBlk.FontWeight = FontWeights.Bold;
+                    yearBlk.FontSize = 16;
+                    yearBlk.VerticalAlignment = VerticalAlignment.Center;
+                    yearBlk.HorizontalAlignment = HorizontalAlignment.Right;
 
-                    Image myimage = new Image();
+                    Image teamLogoImg = new Image();
                     // The logo file is chosen by team abbreviation and season year under
                     // DataPath's Images folder. A null result means no file was found.
                     string imagePath = Helper.FindImageFile(DataPath + "/Images/", TempTeams[teamNum].Abbr, Statistics.Year);
@@ -125,35 +125,35 @@ namespace scoreboard_2019
                         // ImageSourceConverter turns the path string into an image source. Max
                         // sizes keep the logo at no more than 35 by 35, and high-quality scaling
                         // keeps the downscaled logo smooth.
-                        myimage.Source = new ImageSourceConverter().ConvertFromString(imagePath) as ImageSource;
-                        myimage.MaxWidth = 35;
-                        myimage.MaxHeight = 35;
-                        System.Windows.Media.RenderOptions.SetBitmapScalingMode(myimage, BitmapScalingMode.HighQuality);
+                        teamLogoImg.Source = new ImageSourceConverter().ConvertFromString(imagePath) as ImageSource;
+                        teamLogoImg.MaxWidth = 35;
+                        teamLogoImg.MaxHeight = 35;
+                        System.Windows.Media.RenderOptions.SetBitmapScalingMode(teamLogoImg, BitmapScalingMode.HighQuality);
                         
                     }
                     else
                     {
                         // With no logo, the Image is still added with no source, so the name keeps
                         // its place in the panel.
-                        myimage.Source = null;
+                        teamLogoImg.Source = null;
                     }
 
                     
-                    wrpnl.Children.Add(myimage);
-                    wrpnl.Children.Add(tbx1);
+                    logoWrapPanel.Children.Add(teamLogoImg);
+                    logoWrapPanel.Children.Add(nameBlk);
 
                     // Both children go into the same single-cell Grid and overlap. The year's
                     // right alignment keeps it at the far edge, apart from the left-aligned logo
                     // and name.
-                    titleGrid.Children.Add(wrpnl);
-                    titleGrid.Children.Add(tb2);
-                    sp.Children.Add(titleGrid);
-                    sp.Children.Add(border2);
-                    sp.Children.Add(grid);
+                    titleGrid.Children.Add(logoWrapPanel);
+                    titleGrid.Children.Add(yearBlk);
+                    contentPanel.Children.Add(titleGrid);
+                    contentPanel.Children.Add(blueBorder);
+                    contentPanel.Children.Add(grid);
                     // The white panel sits inside the blue-backed border. The blue only shows
                     // through where the border and the panel don't overlap.
-                    sp.Background = Brushes.White;
-                    border.Child = sp;
+                    contentPanel.Background = Brushes.White;
+                    border.Child = contentPanel;
                     return border;
                 }
             }

@@ -300,7 +300,7 @@ namespace scoreboard_2019 {
 
             List<BatterGameDataModel> SeasonSummaries = SqliteDataAccess.LoadData<BatterGameDataModel>(this, sql).ToList();
 
-            string BestTeamBatters = "";
+            string insights = "";
             foreach (BatterGameDataModel item in SeasonSummaries) {
                 var CurrentPlayer = Statistics.ReturnPlayer(item.playerAbbr, item.teamAbbr);
 
@@ -321,17 +321,17 @@ namespace scoreboard_2019 {
 
                     // These are fixed-width columns: name 13, team 4, average 6, then at-bats,
                     // hits, HR, RBI and SB at 4 each.
-                    BestTeamBatters += "\n" + CurrentPlayer.ScreenName.PadRight(13) + item.teamAbbr.PadRight(4) + (item.battingHits / atBats).ToString(".000").PadLeft(6) +
+                    insights += "\n" + CurrentPlayer.ScreenName.PadRight(13) + item.teamAbbr.PadRight(4) + (item.battingHits / atBats).ToString(".000").PadLeft(6) +
                         atBats.ToString().PadLeft(4) + item.battingHits.ToString().PadLeft(4) + item.battingHomeRuns.ToString().PadLeft(4) + 
                         item.battingRBIs.ToString().PadLeft(4) + item.battingSBs.ToString().PadLeft(4);
 
 
                 }
                 else
-                    BestTeamBatters += "\nError finding player.";
+                    insights += "\nError finding player.";
             }
 
-            return BestTeamBatters;
+            return insights;
         }
 
 
@@ -341,7 +341,7 @@ namespace scoreboard_2019 {
         /// </summary>
         public string CurrentSeriesTeamInsights(int CurrentGame) {
             string sql= "";
-            string BestTeamBatters="";
+            string insights="";
 
             SeasonClass.Team CurrentVisitorTeam = Statistics.ReturnTeam(Statistics.Games[CurrentGame].Visitor);
             SeasonClass.Team CurrentHomeTeam = Statistics.ReturnTeam(Statistics.Games[CurrentGame].Home);
@@ -351,7 +351,7 @@ namespace scoreboard_2019 {
 
             List<TeamGameDataModel> GameLog = SqliteDataAccess.LoadData<TeamGameDataModel>(this, sql);
 
-            return BestTeamBatters;
+            return insights;
         }
 
     }

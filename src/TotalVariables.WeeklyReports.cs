@@ -112,27 +112,27 @@ namespace scoreboard_2019 {
                 "SUM(pitchingSaves) as pitchingSaves, " +
                 "SUM(pitchingWins) as pitchingWins, SUM(pitchingLosses) as pitchingLosses, SUM(pitchingHits) as pitchingHits, " +
                 "gameDate from PitcherGameData where gameDate >= " + sqlOneWeekDate + " and playerAbbr != 'PITCHER' and league == @league GROUP BY playerAbbr";
-            List<PitcherGameDataModel> GameSummaries = SqliteDataAccess.LoadData<PitcherGameDataModel>(this, sql, new Dictionary<string, object> { { "@league", league } }).ToList();
+            List<PitcherGameDataModel> PitcherWeekSummaries = SqliteDataAccess.LoadData<PitcherGameDataModel>(this, sql, new Dictionary<string, object> { { "@league", league } }).ToList();
             // Pitcher score: innings*5/9 minus earned runs, plus K/12, saves*2.5, wins*6, minus
             // losses*2. The divisions are integer or floating depending on the field types.
             // Example with floating fields: 18 IP, 4 ER, 24 K, 2 W gives 10 - 4 + 2 + 12 = 20.
-            List<PitcherGameDataModel> GameWeek = GameSummaries.OrderByDescending(item => (item.pitchingInnings * 5 / 9) - item.pitchingEarnedRuns + (item.pitchingStrikeOuts / 12) + (item.pitchingSaves * 2.5) + (item.pitchingWins * 6) - (item.pitchingLosses * 2)).Take(1).ToList();
+            List<PitcherGameDataModel> PitcherWeek = PitcherWeekSummaries.OrderByDescending(item => (item.pitchingInnings * 5 / 9) - item.pitchingEarnedRuns + (item.pitchingStrikeOuts / 12) + (item.pitchingSaves * 2.5) + (item.pitchingWins * 6) - (item.pitchingLosses * 2)).Take(1).ToList();
             SeasonClass.Player CurrentPlayer = null;
             SeasonClass.Team CurrentTeam = null;
-            if (GameWeek.Count() > 0) {
-                CurrentPlayer = Statistics.ReturnPlayer(GameWeek[0].playerAbbr, GameWeek[0].teamAbbr);
-                CurrentTeam = Statistics.ReturnTeam(GameWeek[0].teamAbbr);
+            if (PitcherWeek.Count() > 0) {
+                CurrentPlayer = Statistics.ReturnPlayer(PitcherWeek[0].playerAbbr, PitcherWeek[0].teamAbbr);
+                CurrentTeam = Statistics.ReturnTeam(PitcherWeek[0].teamAbbr);
             }
             if (CurrentPlayer != null && CurrentTeam != null) {
 
-                string saves = (GameWeek[0].pitchingSaves > 0) ? Helper.ReturnRandomString($"{GameWeek[0].pitchingSaves} Save") : "";
+                string saves = (PitcherWeek[0].pitchingSaves > 0) ? Helper.ReturnRandomString($"{PitcherWeek[0].pitchingSaves} Save") : "";
                 // A second pass overrides the singular label when there is more than one save, so
                 // 1 gives "1 Save" and 3 gives "3 Saves".
-                saves = (GameWeek[0].pitchingSaves > 1) ? Helper.ReturnRandomString($"{GameWeek[0].pitchingSaves} Saves") : saves;
-                string ks = (GameWeek[0].pitchingStrikeOuts > 0) ? Helper.ReturnRandomString($"{GameWeek[0].pitchingStrikeOuts} Ks") : "";
+                saves = (PitcherWeek[0].pitchingSaves > 1) ? Helper.ReturnRandomString($"{PitcherWeek[0].pitchingSaves} Saves") : saves;
+                string ks = (PitcherWeek[0].pitchingStrikeOuts > 0) ? Helper.ReturnRandomString($"{PitcherWeek[0].pitchingStrikeOuts} Ks") : "";
 
 
-                string insights = Helper.ReturnRandomString($"{league} Pitcher of the Week: ") + Helper.ReturnRandomString($"{CurrentPlayer.FirstName} {CurrentPlayer.LastName} of ") + Helper.ReturnRandomString($"{CurrentTeam.City ?? ""}", $"the {CurrentTeam.NickName}") + Helper.ReturnRandomString($" {GameWeek[0].pitchingWins}-" + $"{GameWeek[0].pitchingLosses} ");
+                string insights = Helper.ReturnRandomString($"{league} Pitcher of the Week: ") + Helper.ReturnRandomString($"{CurrentPlayer.FirstName} {CurrentPlayer.LastName} of ") + Helper.ReturnRandomString($"{CurrentTeam.City ?? ""}", $"the {CurrentTeam.NickName}") + Helper.ReturnRandomString($" {PitcherWeek[0].pitchingWins}-" + $"{PitcherWeek[0].pitchingLosses} ");
 
                 if (saves != "") {
                     insights = insights + "with " + saves + ", ";
@@ -140,13 +140,13 @@ namespace scoreboard_2019 {
          
                 // Zero innings gives a division by zero; with floating-point operands that yields
                 // infinity or NaN rather than throwing.
-                double ERA = GameWeek[0].pitchingEarnedRuns * 9d / GameWeek[0].pitchingInnings;
+                double ERA = PitcherWeek[0].pitchingEarnedRuns * 9d / PitcherWeek[0].pitchingInnings;
 
                 if (ks != "") {
-                   insights += $"IP: {GameWeek[0].pitchingInnings} H: {GameWeek[0].pitchingHits} K: {GameWeek[0].pitchingStrikeOuts} ERA: {ERA.ToString("0.00")}";
+                   insights += $"IP: {PitcherWeek[0].pitchingInnings} H: {PitcherWeek[0].pitchingHits} K: {PitcherWeek[0].pitchingStrikeOuts} ERA: {ERA.ToString("0.00")}";
                 }
                 else {
-                   insights += $"IP: {GameWeek[0].pitchingInnings} H: {GameWeek[0].pitchingHits} ERA: {ERA.ToString("0.00")}";
+                   insights += $"IP: {PitcherWeek[0].pitchingInnings} H: {PitcherWeek[0].pitchingHits} ERA: {ERA.ToString("0.00")}";
                 }
 
                 return insights + "\n";

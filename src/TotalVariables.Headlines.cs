@@ -562,10 +562,10 @@ namespace scoreboard_2019
                 if (Statistics.AsPlayed)
                 {
                     StandingsOverTimeEntry entryToday = SpecificEntry(yesterday, team.Abbreviation);
-                    DateTime beforeYesterday = DateTime.ParseExact(TodaysDate, "yyyyMMdd", null).AddDays(-2);
+                    DateTime beforeYesterdayDateTime = DateTime.ParseExact(TodaysDate, "yyyyMMdd", null).AddDays(-2);
 
-                    string BeforeYesterday = beforeYesterday.ToString("yyyyMMdd");
-                    StandingsOverTimeEntry entryYesterday = SpecificEntry(BeforeYesterday, team.Abbreviation);
+                    string beforeYesterday = beforeYesterdayDateTime.ToString("yyyyMMdd");
+                    StandingsOverTimeEntry entryYesterday = SpecificEntry(beforeYesterday, team.Abbreviation);
 
                     if (entryYesterday != null && entryToday != null)
                     {

@@ -125,40 +125,40 @@ namespace scoreboard_2019
 
         private void DivisionToShow_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            string TempLeague = "";
-            string TempDivision = "";
+            string SelectedLeague = "";
+            string SelectedDivision = "";
             // The selected item is compared by reference against the view model's leagues. If none
             // matches, the league and division keep their initial values and the filter below uses
             // those.
-            foreach (LeagueType LT in (Application.Current.MainWindow as MainWindow).viewModel.Leagues) { if (LT == DivisionToShow.SelectedItem) { TempLeague = LT.LeagueName; TempDivision = LT.DivisionName; break; } }
-            List<TotalVariables.ChartData> TempData = new List<TotalVariables.ChartData>();
-            List<LineSeries> TempSeries = new List<LineSeries>();
-            var JustTeams = (Application.Current.MainWindow as MainWindow).viewModel.Statistics.Teams.Where(c => c.League == TempLeague && c.Division == TempDivision);
-            foreach (var Team in JustTeams)
+            foreach (LeagueType LT in (Application.Current.MainWindow as MainWindow).viewModel.Leagues) { if (LT == DivisionToShow.SelectedItem) { SelectedLeague = LT.LeagueName; SelectedDivision = LT.DivisionName; break; } }
+            List<TotalVariables.ChartData> TeamChartData = new List<TotalVariables.ChartData>();
+            List<LineSeries> DivisionSeries = new List<LineSeries>();
+            var DivisionTeams = (Application.Current.MainWindow as MainWindow).viewModel.Statistics.Teams.Where(c => c.League == SelectedLeague && c.Division == SelectedDivision);
+            foreach (var Team in DivisionTeams)
             {
                 // Each team gets its own list of daily points, so each line series binds to
                 // separate data.
-                TempData = (Application.Current.MainWindow as MainWindow).viewModel.Statistics.CreateChartData(Team);
+                TeamChartData = (Application.Current.MainWindow as MainWindow).viewModel.Statistics.CreateChartData(Team);
                 var tooltipTemplate = new DataTemplate();
                 var textBlockFactory = new FrameworkElementFactory(typeof(TextBlock));
                 // The tooltip's data context wraps the plotted point, so the path goes through
                 // Item to reach the team name on the chart data.
-                var bindingX = new Binding { Path = new PropertyPath("Item.TeamName") };
-                textBlockFactory.SetValue(TextBlock.TextProperty, bindingX);
+                var teamNameBinding = new Binding { Path = new PropertyPath("Item.TeamName") };
+                textBlockFactory.SetValue(TextBlock.TextProperty, teamNameBinding);
                 var stackPanelFactory = new FrameworkElementFactory(typeof(StackPanel));
                 stackPanelFactory.AppendChild(textBlockFactory);
                 tooltipTemplate.VisualTree = stackPanelFactory;
                 // Clearing the chart series here removes the previous division's lines before the
                 // new set is added below. This happens only when the division has at least one
                 // team; otherwise the old lines stay.
-                if (TempSeries != null) { StandingsChart.Series.Clear(); }
+                if (DivisionSeries != null) { StandingsChart.Series.Clear(); }
                 // X is the day and Y the running plus/minus, with a three-second draw animation.
-                TempSeries.Add(new LineSeries() { ItemsSource = TempData, XBindingPath = "Day", YBindingPath = "PlusMinus", ShowTooltip = true, TooltipTemplate = tooltipTemplate, AnimationDuration = new TimeSpan(days: 0, hours: 0, minutes: 0, seconds: 3), EnableAnimation = true });
+                DivisionSeries.Add(new LineSeries() { ItemsSource = TeamChartData, XBindingPath = "Day", YBindingPath = "PlusMinus", ShowTooltip = true, TooltipTemplate = tooltipTemplate, AnimationDuration = new TimeSpan(days: 0, hours: 0, minutes: 0, seconds: 3), EnableAnimation = true });
             }
 
             // The series are added only after all of them are built, so the chart receives the
             // whole division in one pass.
-            foreach (LineSeries LS in TempSeries)
+            foreach (LineSeries LS in DivisionSeries)
             {
                
                 StandingsChart.Series.Add(LS);

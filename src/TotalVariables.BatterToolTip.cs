@@ -109,7 +109,7 @@ namespace scoreboard_2019
                     nameBlk.FontSize = 16;
                     nameBlk.VerticalAlignment = VerticalAlignment.Center;
                     TextBlock yearBlk = new TextBlock();
-                    yearBlk.Text = Statistics.Year + "" + "";
+                    yearBlk.Text = Statistics.Year ?? "";
                     yearBlk.Margin = new Thickness(0, 0, 5, 0);
                     yearBlk.FontWeight = FontWeights.Bold;
                     yearBlk.FontSize = 16;
